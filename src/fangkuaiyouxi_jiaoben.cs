@@ -85,6 +85,35 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// Hover check. Once the pointer has rested for 30 frames on a block of the board, the
+    /// description panel moves onto that block and shows its picture. Moving the pointer or a
+    /// click hides it.
+    /// </summary>
+    public virtual void ceshi_fangkuai()
+    {
+        if (((int)Input.mousePosition.x == this.mousexx) && ((int)Input.mousePosition.y == this.mouseyy)) { this.shubiaomeidong++; }
+        else
+        {
+            this.mousexx = (int)Input.mousePosition.x;
+            this.mouseyy = (int)Input.mousePosition.y;
+            this.shubiaomeidong = 0;
+            this.qingchu_fangkuaineirong();
+        }
+        if (this.shubiaomeidong < 30) { return; }
+        if (!Physics.Raycast(this.cam.ScreenPointToRay(Input.mousePosition), out this.hit, 1000)) { return; }
+        if (this.hit.collider.tag != "fangkuai") { return; }
+        fangkuai_jiaoben fk = (fangkuai_jiaoben)this.hit.collider.GetComponent("fangkuai_jiaoben");
+        if (!fk.cunzai) { return; }
+        Vector3 weizhi = this.fangkai_miaoshu.transform.position;
+        weizhi.x = this.hit.collider.transform.position.x;
+        weizhi.y = this.hit.collider.transform.position.y;
+        this.fangkai_miaoshu.transform.position = weizhi;
+        ((Renderer)this.fangkuai_miaoshu_diban.GetComponent(typeof(Renderer))).material.mainTexture = this.huoqutietu(RuntimeServices.op_Addition(RuntimeServices.op_Addition(RuntimeServices.op_Addition("fangkuai_miaoshu/", this.youxi.yuyanid), "/"), fk.id));
+        this.fangkai_miaoshu.SetActive(true);
+        this.yiqingchu = false;
+    }
+
     public virtual int r(int r1, int r2)
     {
         // Random.Range excludes the upper bound for ints, so the +1 makes r(a, b) inclusive at
@@ -163,6 +192,31 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
             weizhi = this.fangkuai[i].transform.position;
             weizhi.z = 0;
             this.fangkuai[i].transform.position = weizhi;
+        }
+    }
+
+    /// <summary>
+    /// Takes the first free block of the pool and puts it in the next slot of row hang (1..4),
+    /// at x = a, y = -hang; yidong_fangkuai then slides it to its slot. Nothing is added while the
+    /// row's slots are full or every block is in use.
+    /// </summary>
+    public virtual void tianjia_fangkuai(int a, int hang, int id)
+    {
+        int caowei = RuntimeServices.UnboxInt32(this.hang_shuliang[hang]);
+        if (caowei >= this.huang_fangkuaishuliang) { return; }
+        for (int i = 0; i < this.fangkuai_shuliang; i++)
+        {
+            if (this.fangkuai_shuxing[i].cunzai) { continue; }
+            this.fangkuai_shuxing[i].id = id;
+            this.fangkuai_shuxing[i].hang = hang;
+            this.fangkuai_shuxing[i].hp = 1;
+            this.fangkuai_shuxing[i].cunzai = true;
+            this.fangkuai[i].transform.position = new Vector3(a, -hang, 0);
+            ((Renderer)this.fangkuai[i].GetComponent(typeof(Renderer))).material.mainTexture = this.huoqutietu(RuntimeServices.op_Addition("fangkuai/", id));
+            ((GameObject[])this.hang[hang])[caowei] = this.fangkuai[i];
+            this.hang_shuliang[hang] = caowei + 1;
+            this.fangkuai_dangqianshuliang++;
+            return;
         }
     }
 
@@ -312,11 +366,11 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
     /// <summary>
     /// Shifts each row left by at most one slot per call. An empty or removed slot takes its right
     /// neighbour, and the neighbour is nulled. A gap several slots wide therefore closes over
-    /// several frames. The loop stops at count-2, so the last slot is never read as a left slot.
+    /// several frames. The last left slot is count-2, so the last slot moves up as well.
     /// </summary>
     public virtual void qianyi()
     {
-        for (int i = 0; i < (this.huang_fangkuaishuliang - 2); i++)
+        for (int i = 0; i < (this.huang_fangkuaishuliang - 1); i++)
         {
             if ((this.hang_1[i] == null) || RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(this.hang_1[i].GetComponent("fangkuai_jiaoben"), "cunzai"), false))
             {
@@ -457,15 +511,15 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         }
         else if (daoju_id == 100002)
         {
-            // Each heal adds a fraction of member 0's zuidahp to every member's hp. The hp is not
-            // capped here. Example: with zuidahp 1000, the 0.15 item adds 150 to each member.
+            // Each heal adds a fraction of each member's own zuidahp to its hp. The hp is not
+            // capped here. Example: with zuidahp 1000, the 0.15 item adds 150 to that member.
             youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
             youxi.p_shuxing[0].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.15f * youxi.p_shuxing[1].zuidahp);
             youxi.p_shuxing[1].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.15f * youxi.p_shuxing[2].zuidahp);
             youxi.p_shuxing[2].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.15f * youxi.p_shuxing[3].zuidahp);
             youxi.p_shuxing[3].zhiliao_texiao_cd = 20;
         }
         else if (daoju_id == 100003)
@@ -479,11 +533,11 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         {
             youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
             youxi.p_shuxing[0].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.3f * youxi.p_shuxing[1].zuidahp);
             youxi.p_shuxing[1].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.3f * youxi.p_shuxing[2].zuidahp);
             youxi.p_shuxing[2].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.3f * youxi.p_shuxing[3].zuidahp);
             youxi.p_shuxing[3].zhiliao_texiao_cd = 20;
         }
         else if (daoju_id == 100005)
@@ -497,11 +551,11 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         {
             youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
             youxi.p_shuxing[0].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.45f * youxi.p_shuxing[1].zuidahp);
             youxi.p_shuxing[1].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.45f * youxi.p_shuxing[2].zuidahp);
             youxi.p_shuxing[2].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.45f * youxi.p_shuxing[3].zuidahp);
             youxi.p_shuxing[3].zhiliao_texiao_cd = 20;
         }
         else if (daoju_id == 100021)
@@ -669,11 +723,11 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         {
             youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
             youxi.p_shuxing[0].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.15f * youxi.p_shuxing[1].zuidahp);
             youxi.p_shuxing[1].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.15f * youxi.p_shuxing[2].zuidahp);
             youxi.p_shuxing[2].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.15f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.15f * youxi.p_shuxing[3].zuidahp);
             youxi.p_shuxing[3].zhiliao_texiao_cd = 20;
         }
         else if (daoju_id == 200003)
@@ -687,11 +741,11 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         {
             youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
             youxi.p_shuxing[0].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.3f * youxi.p_shuxing[1].zuidahp);
             youxi.p_shuxing[1].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.3f * youxi.p_shuxing[2].zuidahp);
             youxi.p_shuxing[2].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.3f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.3f * youxi.p_shuxing[3].zuidahp);
             youxi.p_shuxing[3].zhiliao_texiao_cd = 20;
         }
         else if (daoju_id == 200005)
@@ -705,11 +759,11 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         {
             youxi.p_shuxing[0].hp = youxi.p_shuxing[0].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
             youxi.p_shuxing[0].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[1].hp = youxi.p_shuxing[1].hp + (0.45f * youxi.p_shuxing[1].zuidahp);
             youxi.p_shuxing[1].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[2].hp = youxi.p_shuxing[2].hp + (0.45f * youxi.p_shuxing[2].zuidahp);
             youxi.p_shuxing[2].zhiliao_texiao_cd = 20;
-            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.45f * youxi.p_shuxing[0].zuidahp);
+            youxi.p_shuxing[3].hp = youxi.p_shuxing[3].hp + (0.45f * youxi.p_shuxing[3].zuidahp);
             youxi.p_shuxing[3].zhiliao_texiao_cd = 20;
         }
         else if (daoju_id == 200021)
@@ -1003,8 +1057,16 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         this.dongtai_dengguang2.transform.position = weizhi2;
     }
 
+    /// <summary>
+    /// An enemy's taunt adds a black block (id 4) at the end of each row. Cleared, it gives
+    /// nothing.
+    /// </summary>
     public virtual void shuachu_heifangkuai()
     {
+        this.tianjia_fangkuai(92, 1, 4);
+        this.tianjia_fangkuai(92, 2, 4);
+        this.tianjia_fangkuai(92, 3, 4);
+        this.tianjia_fangkuai(92, 4, 4);
     }
 
     /// <summary>

@@ -332,6 +332,41 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Puts each slot's loot icon on it: gear by its icon number (the id's digits 2 to 4), items
+	/// by id. An empty slot (0) shows nothing.
+	/// </summary>
+	public virtual void xianshi_tubiao()
+	{
+		for(int a= 0;a < 4;a++)
+		{
+			Texture tietu= null;
+			if (diaoluo_bianhao[a] > 100000000000000000L)
+			{
+				tietu= huoqutietu("zhuangbei/"+ (string.Empty+ diaoluo_bianhao[a]).Substring(1,3));
+			}else if (diaoluo_bianhao[a]!= 0)
+			{
+				tietu= huoqutietu("daoju/"+ diaoluo_bianhao[a]);
+			}
+			((Renderer)jiesuan_shengli_tubiao[a].GetComponent(typeof(Renderer))).material.mainTexture = tietu;
+		}
+	}
+
+	/// <summary>
+	/// Shows the tooltip at full size with the picture of the item id, in the current language.
+	/// Called every frame while hovering, so the timer only runs out once the pointer leaves.
+	/// </summary>
+	public virtual void xianshi_xuanfukuang(long id)
+	{
+		xuanfu_jishi= 10;
+		Vector3 y;
+		y= xuanfu.transform.localScale;
+		y.x = 1;
+		y.y = 1;
+		xuanfu.transform.localScale = y;
+		((Renderer)tupian.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/"+ youxi.yuyanid+ "/"+ (id > 100000000000000000L ? (string.Empty+ id).Substring(1,3) : string.Empty+ id));
+	}
+
 	public virtual void yincang_xuanfukuang()
 	{
 		// The timer drops every frame, even below zero. Once it reaches 0 the tooltip halves in

@@ -120,14 +120,14 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 					dilei_baozha();
 				}
 				else {
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.130f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.140f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.150f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.160f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.130f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.160f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao6", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)1, (float)r(-120, (int)120), (float)r((int)210, (int)240), (float)0, 0.01f, (float)0, (float)0, (float)0, (float)0, (float)0, 0.7f, 0.8f, -0.02f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao4", (long)0, (long)4, (long)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)2, (float)r(-120, (int)120), (float)r((int)210, (int)240), (float)0, 0.01f, (float)0, (float)0, (float)0, (float)0, (float)0, 0.7f, 0.8f, -0.02f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.130f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.140f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.150f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.160f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.130f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.160f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao6", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)1, (float)r(-120, (int)120), (float)r((int)210, (int)240), (float)0, 0.01f, (float)0, (float)0, (float)0, (float)0, (float)0, 0.7f, 0.8f, -0.02f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao4", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)2, (float)r(-120, (int)120), (float)r((int)210, (int)240), (float)0, 0.01f, (float)0, (float)0, (float)0, (float)0, (float)0, 0.7f, 0.8f, -0.02f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
 					jinengshu.xiaoichu_yinxiao.Play();
 				}
 			}
@@ -136,15 +136,15 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 		else 
 		if (zhuangtai==2){
 			if (id==1000){
-				youxi.gk.jinruzhandou((long)0, (long)id);
+				youxi.gk.jinruzhandou((int)0, (long)id);
 			}
 			else if (id==900){
-				youxi.gk.jinruzhandou((long)2, (long)id);
+				youxi.gk.jinruzhandou((int)2, (long)id);
 				jinengshu.jineng_fangkuai_shuxing[jinengshu.dangqianxuanzhong].id=100;
 				jinengshu.qiehuan_zhuangtai3();
 			}
 			else {
-				youxi.gk.jinruzhandou((long)1, (long)id);
+				youxi.gk.jinruzhandou((int)1, (long)id);
 			}
 			youxi.jilu.congyouxizhongduqu();
 		}
@@ -166,12 +166,12 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 		if ((int)wupin_id==0){
 			// Gives 5 plus or minus 2: r(-100,100)*0.02 spans -2 to 2.
 			youxi.huode_xingyu((float)(5+r(-100, (int)100)*0.020f));
-			youxi.fashezidan(0, "texiao", "xingyu", (long)0, (long)78, (long)200, this.transform.position.x, this.transform.position.y, -1.100f, (float)1, (float)0, (float)360, (float)0, 0, 0, 0, 0, 0, 0, 2.500f, (float)1, 0, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)78, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0.010f*r((int)10, (int)20));
+			youxi.fashezidan(0, "texiao", "xingyu", (int)0, (int)78, (int)200, this.transform.position.x, this.transform.position.y, -1.100f, (float)1, (float)0, (float)360, (float)0, 0, 0, 0, 0, 0, 0, 2.500f, (float)1, 0, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)78, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0.010f*r((int)10, (int)20));
 		}
 		else {
 			youxi.zhuangbei.shiqu_jinbeibao(wupin_id);
 			jinengshu.diaoluo_yinxiao.Play();
-			youxi.fashezidan(0, "texiao", RuntimeServices.op_Addition("", (object)wupin_id), (long)0, (long)78, (long)200, this.transform.position.x, this.transform.position.y, -1.100f, (float)1, (float)0, (float)360, (float)0, 0, 0, 0, 0, 0, 0, 2.500f, (float)1, 0, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)78, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0.010f*r((int)10, (int)20));
+			youxi.fashezidan(0, "texiao", RuntimeServices.op_Addition("", (object)wupin_id), (int)0, (int)78, (int)200, this.transform.position.x, this.transform.position.y, -1.100f, (float)1, (float)0, (float)360, (float)0, 0, 0, 0, 0, 0, 0, 2.500f, (float)1, 0, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)78, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0.010f*r((int)10, (int)20));
 		}
 		// Cleared so that a later drop starts from no item.
 		wupin_id=(long)0;
@@ -271,11 +271,11 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 				}
 			}
 		}
-		youxi.fashezidan(0, "texiao", "caileibaozha2", (long)0, (long)0, (long)15, this.transform.position.x, this.transform.position.y, -0.2f, (float)1, (float)0, (float)1, (float)0, 0.050f, (float)0, (float)0, (float)0, (float)0, (float)0, (float)1, (float)1, 0.15f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)0, (float)0, 0, 0, 1, (float)10, (float)0, (float)0);
-		youxi.fashezidan(0, "texiao", "caileibaozha3", (long)0, (long)0, (long)9, this.transform.position.x, this.transform.position.y-0.5f, -0.3f, (float)1, (float)0, (float)1, (float)0, 0.020f, (float)0, (float)0, (float)0, (float)0, (float)0, (float)2, (float)1, 0.35f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)0, (float)0, 0, 0, 1, (float)8, (float)0, (float)0);
-		youxi.fashezidan(0, "texiao", "1103_texiao4", (long)0, (long)0, (long)35, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)0, (float)360, (float)0, 0.020f, -0.0010f, (float)0, (float)0, (float)0, (float)0, r((int)185, (int)285)*0.010f, (float)1, 0.010f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)30, (float)0, (float)0);
-		youxi.fashezidan(0, "texiao", "1103_texiao7", (long)0, (long)0, (long)65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)r((int)-80, (int)80), (float)360, (float)0, 0.010f, (float)0, (float)0, (float)0, (float)0, (float)0, r((int)160, (int)260)*0.010f, (float)1, 0.050f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)20, (float)0, 0.020f);
-		youxi.fashezidan(0, "texiao", "1103_texiao7", (long)0, (long)0, (long)65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)r((int)-80, (int)80), (float)360, (float)0, 0.010f, (float)0, (float)0, (float)0, (float)0, (float)0, r((int)160, (int)260)*0.010f, (float)1, 0.050f, (long)0, (long)0, (long)0, (long)0, (long)0, (long)-1, (long)0, (long)0, "wu", (long)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)20, (float)0, 0.020f);
+		youxi.fashezidan(0, "texiao", "caileibaozha2", (int)0, (int)0, (int)15, this.transform.position.x, this.transform.position.y, -0.2f, (float)1, (float)0, (float)1, (float)0, 0.050f, (float)0, (float)0, (float)0, (float)0, (float)0, (float)1, (float)1, 0.15f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)0, (float)0, 0, 0, 1, (float)10, (float)0, (float)0);
+		youxi.fashezidan(0, "texiao", "caileibaozha3", (int)0, (int)0, (int)9, this.transform.position.x, this.transform.position.y-0.5f, -0.3f, (float)1, (float)0, (float)1, (float)0, 0.020f, (float)0, (float)0, (float)0, (float)0, (float)0, (float)2, (float)1, 0.35f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)0, (float)0, 0, 0, 1, (float)8, (float)0, (float)0);
+		youxi.fashezidan(0, "texiao", "1103_texiao4", (int)0, (int)0, (int)35, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)0, (float)360, (float)0, 0.020f, -0.0010f, (float)0, (float)0, (float)0, (float)0, r((int)185, (int)285)*0.010f, (float)1, 0.010f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)30, (float)0, (float)0);
+		youxi.fashezidan(0, "texiao", "1103_texiao7", (int)0, (int)0, (int)65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)r((int)-80, (int)80), (float)360, (float)0, 0.010f, (float)0, (float)0, (float)0, (float)0, (float)0, r((int)160, (int)260)*0.010f, (float)1, 0.050f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)20, (float)0, 0.020f);
+		youxi.fashezidan(0, "texiao", "1103_texiao7", (int)0, (int)0, (int)65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)r((int)-80, (int)80), (float)360, (float)0, 0.010f, (float)0, (float)0, (float)0, (float)0, (float)0, r((int)160, (int)260)*0.010f, (float)1, 0.050f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)20, (float)0, 0.020f);
 	}
 	/// <summary>
 	/// Picks the battle marker prefab by id (1000, 900, or any other) and puts it 0.6 nearer on z
@@ -339,5 +339,58 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 		this.lv=lv;
 		this.dangqian_biaoji=-1;
 		this.biaoji=biaoji;
+	}
+	/// <summary>
+	/// Puts the tile back for a new map: the battle marker goes, the flag comes off, and
+	/// dangqianzhuangtai and dangqian_biaoji at -1 make Update show it afresh.
+	/// </summary>
+	public virtual void chongzhi(int id, int zhuangtai){
+		cuihui_jiqiren();
+		this.id=id;
+		this.zhuangtai=zhuangtai;
+		this.dangqianzhuangtai=-1;
+		this.lv=0;
+		this.youzhandou=0;
+		this.biaoji=0;
+		this.dangqian_biaoji=-1;
+	}
+	/// <summary>
+	/// The tile's image follows its state: 0 unopened, 1 can be opened, 2 a battle, 3 opened,
+	/// showing what the tile is and, when mines touch it, their count on lv_tubiao. The void
+	/// (id 0) shows nothing in any state.
+	/// </summary>
+	public virtual void qiehuan_tietu(){
+		string tietu= "weikaiqi";
+		if (id==0){
+			tietu= "kong";
+		}
+		else if (zhuangtai==1){
+			tietu= "kedianji";
+		}
+		else if (zhuangtai==2){
+			tietu= "zhandou";
+		}
+		else if (zhuangtai==3){
+			tietu= RuntimeServices.op_Addition("", (object)id);
+		}
+		((Renderer)this.GetComponent(typeof(Renderer))).material.mainTexture=huoqutietu(tietu);
+		lv_tubiao.SetActive(id!=0 && zhuangtai==3 && lv>0);
+		((Renderer)lv_tubiao.GetComponent(typeof(Renderer))).material.mainTexture=huoqutietu(RuntimeServices.op_Addition("lv", (object)lv));
+		dangqianzhuangtai=zhuangtai;
+	}
+	public virtual void Update(){
+		if (dangqianzhuangtai!=zhuangtai){
+			qiehuan_tietu();
+		}
+		beibiaoji();
+	}
+	/// <summary>
+	/// The tiles are made by jinengshu during youxi's loading, after youxi has found jinengshu.
+	/// </summary>
+	public virtual void Main(){
+		youxi= ((youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben"));
+		jinengshu= youxi.jinengshu;
+		qi= this.transform.FindChild("qi").gameObject;
+		lv_tubiao= this.transform.FindChild("lv_tubiao").gameObject;
 	}
 }

@@ -879,6 +879,65 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 		}
 	}
 	
+	/// <summary>
+	/// Pointing at a battle tile pops its tooltip over it, with the picture of that battle in the
+	/// player's language. The counter keeps it up while the pointer stays.
+	/// </summary>
+	public virtual void xianshi_jinengxuanfu() {
+		if (!Physics.Raycast (cam.ScreenPointToRay (Input.mousePosition), out hit, 1000)) return;
+		if (hit.collider.tag != "ditu") return;
+		var fangkuai = (jinengfangkuai_jiaoben) hit.collider.GetComponent("jinengfangkuai_jiaoben");
+		if (fangkuai.zhuangtai != 2) return;
+		jinengxuanfu_jishi = 2;
+		var weizhi = fangkuai.transform.position;
+		weizhi.z -= 1;
+		jineng_xuanfu.transform.position = weizhi;
+		var suofang = jineng_xuanfu.transform.localScale;
+		suofang.x = 1;
+		suofang.y = 1;
+		jineng_xuanfu.transform.localScale = suofang;
+		((Renderer) jineng_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("jineng_xuanfu/" + youxi.yuyanid + "/" + fangkuai.id);
+	}
+	
+	/// <summary>
+	/// Pointing at a tile that can be opened brings up the how-to-play box of the panel
+	/// (zhuangbei's wanfatishi_xuanfukuang) in the player's language.
+	/// </summary>
+	public virtual void xianshi_wanfaxuanfu() {
+		if (!Physics.Raycast (cam.ScreenPointToRay (Input.mousePosition), out hit, 1000)) return;
+		if (hit.collider.tag != "ditu") return;
+		if (((jinengfangkuai_jiaoben) hit.collider.GetComponent("jinengfangkuai_jiaoben")).zhuangtai != 1) return;
+		wanfaxuanfu_jishi = 2;
+		var suofang = youxi.zhuangbei.wanfatishi_xuanfukuang.transform.localScale;
+		suofang.x = 1;
+		suofang.y = 1;
+		youxi.zhuangbei.wanfatishi_xuanfukuang.transform.localScale = suofang;
+		((Renderer) youxi.zhuangbei.wanfatishi_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("wanfa_tishi/" + youxi.yuyanid);
+	}
+	
+	/// <summary>
+	/// Shrinks the how-to-play box as yincang_jinengxuanfu does the tile tooltip.
+	/// </summary>
+	public virtual void yincang_wanfaxuanfu() {
+		wanfaxuanfu_jishi--;
+		if (wanfaxuanfu_jishi>0) return;
+		var kuang = youxi.zhuangbei.wanfatishi_xuanfukuang;
+		if (kuang.transform.localScale.x > 0.001f) {
+			var suofang = kuang.transform.localScale;
+			suofang.x = kuang.transform.localScale.x * 0.5f;
+			suofang.y = kuang.transform.localScale.y * 0.5f;
+			kuang.transform.localScale = suofang;
+		}
+	}
+	
+	/// <summary>
+	/// Shows the new map's mine shape (leiqu_xingzhuang) in the panel's leiqu_tishikuang, so the
+	/// player knows which tiles round the battles hold mines.
+	/// </summary>
+	public virtual void xianshi_leiqu_tishi() {
+		((Renderer) youxi.zhuangbei.leiqu_tishikuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("leiqu_tishi/" + leiqu_xingzhuang);
+	}
+	
 	public virtual void zairu_shenchengmoxing()  {
 		for (var i=0; i < jineng_shuliang; i++) if (jineng_fangkuai_shuxing[i].zhuangtai == 2) jineng_fangkuai_shuxing[i].shengcheng_jiqiren();
 	}

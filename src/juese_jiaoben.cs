@@ -29,6 +29,7 @@ public partial class juese_jiaoben : MonoBehaviour {
 	public string dangqiandonghua;
 	public float shejijiaodu;
 	public float daxiao;
+	public float sudu;//移动速度
 	public float hp;
 	public float zuidahp;
 	public float jichu_hp;

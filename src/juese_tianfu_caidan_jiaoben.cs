@@ -401,6 +401,22 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 		jisuan_xingyu_weizhi();
 	}
 
+	/// <summary>
+	/// Marks the unlocked skills and passives: icon i from level 6 * i, passive i from level
+	/// 36 + 6 * i, the levels the hover hint names.
+	/// </summary>
+	public virtual void xianshi_yijihuo_jineng()
+	{
+		for (int i = 0; i < jineng_shuliang; i++)
+		{
+			jineng_tubiao[i].transform.FindChild("yijihuo").gameObject.SetActive(youxi.p_shuxing[dangqian_juese_id].dengji >= i * 6);
+		}
+		for (int j = 0; j < beidong_tianfu_shuliang; j++)
+		{
+			beidong_tianfu[j].transform.FindChild("yijihuo").gameObject.SetActive(youxi.p_shuxing[dangqian_juese_id].dengji >= 36 + j * 6);
+		}
+	}
+
 	public virtual void xianshi_tianfu_xuyao_dengji(int dengji)
 	{
 		// This check runs before the language check, so level 0 clears the hint in every language.

@@ -142,6 +142,18 @@ public class kaishi_chuangkou_jiaoben : MonoBehaviour
 	}
 
 	/// <summary>
+	/// Answers the menu's clicks, then keeps the volume label and the on/off marks of music and
+	/// monster voice in step with youxi and the save, as the pause window's chongzhi does.
+	/// </summary>
+	public virtual void Update()
+	{
+		shubiao_zhixing();
+		yinliang_1.text = "" + youxi.yinliang;
+		((Renderer)bgm_anniu_zhuangtai.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu(youxi.jilu.jilu_bgm_guanbi == 1L ? "anniu_kai" : "anniu_guan");
+		((Renderer)guaiwuyuyin_anniu_zhuangtai.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu(youxi.jilu.jilu_guaiwuyuyin_guanbi == 1L ? "anniu_kai" : "anniu_guan");
+	}
+
+	/// <summary>
 	/// Looks up the shared youxi object and the menu parts by hierarchy path, so renaming any of
 	/// these children breaks the lookups. The camera is set to local z = -30 each time this runs.
 	/// </summary>

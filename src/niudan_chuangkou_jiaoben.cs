@@ -22,6 +22,11 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 		return Convert.ToInt32(UnityEngine.Random.Range(r1, r2 + 1));
 	}
 
+	public virtual Texture huoqutietu(string tietumingzi)
+	{
+		return (Texture)Resources.Load(tietumingzi, typeof(Texture));
+	}
+
 	/// <summary>
 	/// Caches the six capsule objects by their global names; niudan_yunxing indexes all six each
 	/// frame, so each name must exist in the scene.
@@ -37,6 +42,28 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 		niuidan[4] = GameObject.Find("niudan_donghua_4").gameObject;
 		niuidan[5] = GameObject.Find("niudan_donghua_5").gameObject;
 		niudan_tubiao = ((Component)gameObject.transform.FindChild("Camera/niudan_tubiao")).gameObject;
+	}
+
+	/// <summary>
+	/// Starts the spin again from frame 0, with the prize icon shrunk away until the reveal.
+	/// </summary>
+	public virtual void chushihua()
+	{
+		shijian = Convert.ToInt32(0);
+		sudu = Convert.ToInt32(0);
+		wancheng = false;
+		var suofang = niudan_tubiao.transform.localScale;
+		suofang.x = 0.001f;
+		suofang.y = 0.001f;
+		niudan_tubiao.transform.localScale = suofang;
+	}
+
+	/// <summary>
+	/// Puts the prize's icon on the capsule window's icon, which grows in once the capsule opens.
+	/// </summary>
+	public virtual void xianshi_jiangpin(int bianhao)
+	{
+		((Renderer)niudan_tubiao.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("daoju/" + bianhao);
 	}
 
 	/// <summary>

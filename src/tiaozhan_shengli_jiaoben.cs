@@ -128,6 +128,34 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 		}
 	}
 
+	/// <summary>
+	/// Puts the won item's icon on the window: gear by its icon number (the id's digits 2 to 4),
+	/// items by id; nothing for 0.
+	/// </summary>
+	public virtual void xianshi_tubiao()
+	{
+		Texture tietu = null;
+		if (tiaozhan_daoju_bianhao > 100000000000000000L)
+			tietu = huoqutietu("zhuangbei/" + (string.Empty + tiaozhan_daoju_bianhao).Substring(1, 3));
+		else if (tiaozhan_daoju_bianhao != 0)
+			tietu = huoqutietu("daoju/" + tiaozhan_daoju_bianhao);
+		((Renderer)tiaozhan_daoju_tubiao.GetComponent(typeof(Renderer))).material.mainTexture = tietu;
+	}
+
+	/// <summary>
+	/// Shows the tooltip at full size with the picture of the item id, in the current language.
+	/// </summary>
+	public virtual void xianshi_xuanfukuang(long id)
+	{
+		xuanfu_jishi = Convert.ToInt32(10);
+		var suofang = xuanfu.transform.localScale;
+		suofang.x = 1;
+		suofang.y = 1;
+		xuanfu.transform.localScale = suofang;
+		((Renderer)tupian.GetComponent(typeof(Renderer))).material.mainTexture =
+			huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + (id > 100000000000000000L ? (string.Empty + id).Substring(1, 3) : string.Empty + id));
+	}
+
 	public virtual void chushihua_jiangli_tishi()
 	{
 		jiangli_tishi_jinbi =

@@ -69,6 +69,7 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
     public GameObject   teshu_daoju_zu;         //scroll列表组GameObject
     public int          teshu_daoju_shuliang;   //道具数
     public GameObject[] teshu_daoju_liebiao;    //用于scroll的道具表
+    public int[]        teshu_daoju_id;         //每个图标的道具id
     //选中物品 选中框
     public GameObject   teshu_daoju_xuanfukuang;//悬浮框
     public GameObject   xuanfu_diban;           //选中框 底板
@@ -110,6 +111,19 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
         return (TextMesh)gameObject.transform.Find(a).GetComponent(typeof(TextMesh));
     }
 
+
+    //---------------------------------------------------------------------------------------------------
+    //唤醒
+    //---------------------------------------------------------------------------------------------------
+    public void Main()
+    {
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
+        // The window's own camera; its raycasts reach the buttons under this window.
+        cam = (Camera)gameObject.transform.FindChild("Camera").GetComponent(typeof(Camera));
+        // yincang_caidan (run by chushihua_diyici) hides this page, and nothing else sets it.
+        tiaozhan_caidan = gameObject.transform.FindChild("tiaozhan_caidan").gameObject;
+        chushihua_diyici();
+    }
 
     //---------------------------------------------------------------------------------------------------
     //第一次初始化
@@ -760,6 +774,7 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
         // exactly.
         teshu_daoju_shuliang = 35;									//总数
         teshu_daoju_liebiao = new GameObject[teshu_daoju_shuliang];	//生成列表
+        teshu_daoju_id = new int[teshu_daoju_shuliang];
         GameObject moban = null;
 
         // teshu_daoju_0 is only the template. It is removed after cloning.
@@ -828,6 +843,22 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
 
 
     //---------------------------------------------------------------------------------------------------
+    //作用:修改特殊道具图标 (第bianhao个图标, 道具id, 第hang列, 第ceng行)
+    //---------------------------------------------------------------------------------------------------
+    public void xiugai_teshu_daoju_tubiao(int bianhao, int id, float hang, int ceng)
+    {
+        teshu_daoju_id[bianhao] = id;
+        ((Renderer)teshu_daoju_liebiao[bianhao].GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("daoju/" + id);
+        // Cells are 1.2 apart from where the template stood; the half columns leave a gap
+        // between the five item levels.
+        Vector3 weizhi = teshu_daoju_liebiao[bianhao].transform.localPosition;
+        teshu_daoju_liebiao[bianhao].transform.localPosition = new Vector3(weizhi.x + hang * 1.2f, weizhi.y - ceng * 1.2f, weizhi.z);
+    }
+
+
+
+
+    //---------------------------------------------------------------------------------------------------
     //选中物品 选中框
     //---------------------------------------------------------------------------------------------------
 
@@ -840,6 +871,28 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
         // Depends on shangdian_caidan, so it must run after chushihua_teshu_daoju_liebiao.
         teshu_daoju_xuanfukuang = shangdian_caidan.transform.FindChild("teshu_daoju_zu/teshu_daoju_xuanfukuang").gameObject;
         xuanfu_diban = teshu_daoju_xuanfukuang.transform.FindChild("xuanfukuang_diban").gameObject;
+    }
+    //---------------------------------------------------------------------------------------------------
+    //作用:选中框 显示
+    //---------------------------------------------------------------------------------------------------
+    public void xianshi_xuanfukuang()
+    {
+        // Hovering a shop icon puts the box, full size, on it with that item's picture.
+        RaycastHit hit = new RaycastHit();
+        if (!Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, 1000) || hit.collider.name != "teshu_daoju_liebiao_tubiao")
+        {
+            return;
+        }
+        for (int s = 0; s < teshu_daoju_shuliang; s++)
+        {
+            if (teshu_daoju_liebiao[s] == hit.collider.gameObject)
+            {
+                xuanfu_jishi = 10;
+                teshu_daoju_xuanfukuang.transform.position = new Vector3(teshu_daoju_liebiao[s].transform.position.x, teshu_daoju_liebiao[s].transform.position.y, teshu_daoju_xuanfukuang.transform.position.z);
+                teshu_daoju_xuanfukuang.transform.localScale = new Vector3(1, 1, teshu_daoju_xuanfukuang.transform.localScale.z);
+                ((Renderer)xuanfu_diban.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + teshu_daoju_id[s]);
+            }
+        }
     }
     //---------------------------------------------------------------------------------------------------
     //作用:选中框 隐藏
@@ -864,6 +917,46 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
         }
     }
 
+
+    //---------------------------------------------------------------------------------------------------
+    //作用:新手帮助
+    //---------------------------------------------------------------------------------------------------
+    public void xianshi_xinshou_bangzhu()
+    {
+        // The help shows while the pointer is on the help button, then shrinks like the item box.
+        RaycastHit hit = new RaycastHit();
+        if (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, 1000) && hit.collider.name == "xinshou_tishi_anniu")
+        {
+            xinshou_bangzhu_cd = 10;
+            xinshou_bangzhu.transform.localScale = new Vector3(1, 1, xinshou_bangzhu.transform.localScale.z);
+        }
+        xinshou_bangzhu_cd--;
+        if (xinshou_bangzhu_cd <= 0 && xinshou_bangzhu.transform.localScale.x > 0.001f)
+        {
+            xinshou_bangzhu.transform.localScale = new Vector3(
+                (xinshou_bangzhu.transform.localScale.x * 0.65f),
+                (xinshou_bangzhu.transform.localScale.y * 0.65f),
+                xinshou_bangzhu.transform.localScale.z);
+        }
+    }
+    //---------------------------------------------------------------------------------------------------
+    //作用:难度提示 (写在选中关卡的提示上)
+    //---------------------------------------------------------------------------------------------------
+    public void xianshi_nandu_tishi()
+    {
+        // youxi.nandu (-800..800) raises or lowers the enemies of every stage.
+        TextMesh tishi = (TextMesh)guanka_liebiao[xuanzhong_guanka_id - 1].transform.FindChild("tishi").GetComponent(typeof(TextMesh));
+        if (youxi.yuyanid == 0)
+            tishi.text = "难度: " + youxi.nandu;
+        else if (youxi.yuyanid == 1)
+            tishi.text = "Difficulty: " + youxi.nandu;
+        else if (youxi.yuyanid == 2)
+            tishi.text = "難易度: " + youxi.nandu;
+        else if (youxi.yuyanid == 3)
+            tishi.text = "Сложность: " + youxi.nandu;
+        else if (youxi.yuyanid == 4)
+            tishi.text = "난이도: " + youxi.nandu;
+    }
 
     //---------------------------------------------------------------------------------------------------
     //界面文字显示

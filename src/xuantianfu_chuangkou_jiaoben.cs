@@ -137,6 +137,26 @@ public class xuantianfu_chuangkou_jiaoben : MonoBehaviour {
 		}
 	}
 
+	/// <summary>
+	/// Puts the tooltip at x, y at full size with the picture named by tishi in the current
+	/// language; LateUpdate keeps it in its box. Hovering calls this every frame.
+	/// </summary>
+	public virtual void xianshi_tianfu_xuanfu_tishi( float x, float y, string tishi )
+	{
+		Vector3 weizhi;
+		Vector3 suofang;
+		xuanfu_cd = 10;
+		weizhi = tianfu_xuanfu_tishi.transform.position;
+		weizhi.x = x;
+		weizhi.y = y;
+		tianfu_xuanfu_tishi.transform.position = weizhi;
+		suofang = tianfu_xuanfu_tishi.transform.localScale;
+		suofang.x = 1F;
+		suofang.y = 1F;
+		tianfu_xuanfu_tishi.transform.localScale = suofang;
+		((Renderer)(tianfu_xuanfu_tishi.GetComponent(typeof(Renderer)))).material.mainTexture = huoqutietu(("tianfu_xuanfu/") + (youxi.yuyanid) + ("/") + (tishi));
+	}
+
 	public virtual void chushihua(  )
 	{
 	}

@@ -11,6 +11,19 @@ public partial class yuyantietu_jiaoben : MonoBehaviour {
 		return ((Texture)(Resources.Load((string.Empty) + (tietumingzi), typeof(Texture))));
 	}
 
+	/// <summary>
+	/// Puts this object's picture for the current language on it, only when the language changes.
+	/// </summary>
+	public virtual void qiehuan_yuyantietu(  )
+	{
+		if ( youxi.yuyanid == dangqian_yuyan )
+		{
+			return;
+		}
+		dangqian_yuyan = youxi.yuyanid;
+		((Renderer)(GetComponent(typeof(Renderer)))).material.mainTexture = huoqutietu(("yuyantietu/") + (gameObject.name) + ("_") + (dangqian_yuyan));
+	}
+
 	public virtual void Update(  )
 	{
 		qiehuan_yuyantietu();

@@ -509,10 +509,10 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         youxi.p_shuxing[1].zhuangtai = "putong";
         youxi.p_shuxing[2].zhuangtai = "putong";
         youxi.p_shuxing[3].zhuangtai = "putong";
-        juese_caidan_jiaoben[0].zhenshu = 0f;
-        juese_caidan_jiaoben[1].zhenshu = 0f;
-        juese_caidan_jiaoben[2].zhenshu = 0f;
-        juese_caidan_jiaoben[3].zhenshu = 0f;
+        juese_caidan_jiaoben[0].zhenshu = 0;
+        juese_caidan_jiaoben[1].zhenshu = 0;
+        juese_caidan_jiaoben[2].zhenshu = 0;
+        juese_caidan_jiaoben[3].zhenshu = 0;
         if (leixing == 1)
         {
             daoju_id[bianhao] = 0L;
@@ -526,8 +526,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     }
 
     /// <summary>
-    /// Sets the sell price in daoju_jiage, which chushou_zhuangbei later adds to the coin total.
-    /// Call this for the id being sold first, or a stale price is paid out.
+    /// Sets the sell price in daoju_jiage, which chushou_zhuangbei adds to the coin total after
+    /// calling this for the id being sold.
     /// </summary>
     public virtual void jisuan_daoju_jiage(long id)
     {
@@ -706,6 +706,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             {
                 return;
             }
+            jisuan_daoju_jiage(zhuangbei_id[bianhao]);
             zhuangbei_id[bianhao] = 0L;
         }
         else if (leixing == 1)
@@ -718,6 +719,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             {
                 return;
             }
+            jisuan_daoju_jiage(daoju_id[bianhao]);
             daoju_id[bianhao] = 0L;
             dangqian_daoju_shuliang--;
         }
@@ -727,6 +729,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             {
                 return;
             }
+            jisuan_daoju_jiage(beibao_id[bianhao]);
             beibao_id[bianhao] = 0L;
             dangqian_beibao_shuliang--;
         }
@@ -1034,6 +1037,37 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         zhuangtai = "xuanguan";
     }
 
+    public virtual void xianshi_zhandou()
+    {
+        zhuangbei_xiangji.gameObject.SetActive(true);
+        zhandou_zhuangbeizu.SetActive(true);
+        zhandou_daojuzu.SetActive(true);
+        zhandou_diban.SetActive(true);
+        zanting_anniu.SetActive(true);
+        zhandou_xuanfu.SetActive(true);
+        fangkuai_kucun_tubiao.SetActive(true);
+        fangkuai_kucun_tishi.SetActive(true);
+        diren_duihua_cd = 0;
+        lv.gameObject.SetActive(true);
+        zhuangtai = "zhandou";
+    }
+
+    /// <summary>
+    /// The map shows the level-select panel plus the stage level, the leave button and the map's
+    /// hints. Any zhuangtai but "xuanguan" sends the talent window's back button to the map.
+    /// </summary>
+    public virtual void xianshi_feizhandou()
+    {
+        xuanguankazhong_xianshi();
+        lv.gameObject.SetActive(true);
+        tuichu_guanka_anniu.SetActive(true);
+        youjian_tishi.SetActive(true);
+        wanfatishi_xuanfukuang.SetActive(true);
+        leiqu_tishikuang.SetActive(true);
+        leiqu_xuanfu.SetActive(true);
+        zhuangtai = "feizhandou";
+    }
+
     public virtual void zhuangbei_yincang()
     {
         zhandou_zhuangbeizu.SetActive(false);
@@ -1290,6 +1324,20 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     }
 
     /// <summary>
+    /// Shows the subtitle image of the line being played. guaiwuduihua sets the timer to -1000
+    /// when the line ends.
+    /// </summary>
+    public virtual void xianshi_duihua_zimu(string wenjianming)
+    {
+        diren_duihua_cd = 1000;
+        Vector3 localScale = diren_duihua_zimu.transform.localScale;
+        localScale.x = 1f;
+        localScale.y = 1f;
+        diren_duihua_zimu.transform.localScale = localScale;
+        ((Renderer)diren_duihua_zimu.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("duihua_zimu/" + youxi.yuyanid + "/" + wenjianming);
+    }
+
+    /// <summary>
     /// Once the timer runs out, the bubble shrinks by a factor each frame until its x scale is at
     /// most 0.001.
     /// </summary>
@@ -1307,6 +1355,37 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         }
     }
 
+    /// <summary>
+    /// In battle, hovering a filled slot shows the picture for its id beside it. Called every
+    /// frame, so the timer only runs out once the pointer leaves.
+    /// </summary>
+    public virtual void xianshi_zhandouxuanfu()
+    {
+        if (zhuangtai != "zhandou")
+        {
+            return;
+        }
+        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).tag != "zhuangbei")
+        {
+            return;
+        }
+        zhuangbeifangkuai_jiaoben gezi = (zhuangbeifangkuai_jiaoben)((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben");
+        if (gezi.id == 0L)
+        {
+            return;
+        }
+        zhandouxuanfu_jishi = 10;
+        Vector3 position = zhandou_xuanfu.transform.position;
+        position.x = gezi.transform.position.x;
+        position.y = gezi.transform.position.y;
+        zhandou_xuanfu.transform.position = position;
+        Vector3 localScale = zhandou_xuanfu.transform.localScale;
+        localScale.x = 1f;
+        localScale.y = 1f;
+        zhandou_xuanfu.transform.localScale = localScale;
+        ((Renderer)zhandou_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + gezi.id);
+    }
+
     public virtual void yincang_zhandouxuanfu()
     {
         zhandouxuanfu_jishi--;
@@ -1319,6 +1398,23 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             localScale2.y = localScale2.y * 0.5f;
             zhandou_xuanfu.transform.localScale = localScale2;
         }
+    }
+
+    /// <summary>
+    /// Hovering the minefield hint box explains the current minefield shape.
+    /// </summary>
+    public virtual void xianshi_leiquxuanfu()
+    {
+        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).gameObject != leiqu_tishikuang)
+        {
+            return;
+        }
+        leiqu_xuanfu_jishi = 10;
+        Vector3 localScale = leiqu_xuanfu.transform.localScale;
+        localScale.x = 1f;
+        localScale.y = 1f;
+        leiqu_xuanfu.transform.localScale = localScale;
+        ((Renderer)leiqu_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("leiqu_xuanfu/" + youxi.yuyanid + "/" + youxi.jinengshu.leiqu_xingzhuang);
     }
 
     /// <summary>
@@ -1337,6 +1433,55 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         Vector3 localScale2 = leiqu_xuanfu.transform.localScale;
         localScale2.y = localScale2.y * 0.85f;
         leiqu_xuanfu.transform.localScale = localScale2;
+    }
+
+    /// <summary>
+    /// Off battle, hovering a filled slot shows its picture (gear by icon number) and its figures:
+    /// a weapon's six skill powers or an armour's three resistances.
+    /// </summary>
+    public virtual void xianshi_saoleixuanfu()
+    {
+        if (zhuangtai == "zhandou")
+        {
+            return;
+        }
+        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).tag != "zhuangbei")
+        {
+            return;
+        }
+        zhuangbeifangkuai_jiaoben gezi = (zhuangbeifangkuai_jiaoben)((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben");
+        if (gezi.id == 0L)
+        {
+            return;
+        }
+        saoleixuanfu_jishi = 10;
+        Vector3 position = saolei_xuanfu.transform.position;
+        position.x = gezi.transform.position.x;
+        position.y = gezi.transform.position.y;
+        saolei_xuanfu.transform.position = position;
+        Vector3 localScale = saolei_xuanfu.transform.localScale;
+        localScale.x = 1f;
+        localScale.y = 1f;
+        saolei_xuanfu.transform.localScale = localScale;
+        TextMesh[] tishi = new TextMesh[] { zhuangbei_tishi1, zhuangbei_tishi2, zhuangbei_tishi3, zhuangbei_tishi4, zhuangbei_tishi5, zhuangbei_tishi6 };
+        for (int i = 0; i < 6; i++)
+        {
+            tishi[i].text = string.Empty;
+        }
+        if (gezi.id > 1500000000000000000L)
+        {
+            tishi[0].text = "+" + Mathf.Floor(gezi.baozha * 100f) + "%";
+            tishi[1].text = "+" + Mathf.Floor(gezi.jiguang * 100f) + "%";
+            tishi[2].text = "+" + Mathf.Floor(gezi.chuanci * 100f) + "%";
+        }
+        else if (gezi.id > 100000000000000000L)
+        {
+            for (int j = 0; j < 6; j++)
+            {
+                tishi[j].text = "+" + to_int((int)(gezi.juese_jineng[j] * 100f)) + "%";
+            }
+        }
+        ((Renderer)saolei_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + (gezi.id > 100000000000000000L ? gezi.zhuangbei_tubiao : gezi.id));
     }
 
     public virtual void yincang_saoleixuanfu()
@@ -1639,6 +1784,18 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             }
             yaoshui_xuyao_jinbi_jisuan();
         }
+    }
+
+    /// <summary>
+    /// The bag-full popup stays at full size for two seconds before it shrinks.
+    /// </summary>
+    public virtual void xianshi_tankuang_beibaoman()
+    {
+        tankuang_jishi = 120;
+        Vector3 localScale = beibaoman_tankuangtishi.transform.localScale;
+        localScale.x = 1f;
+        localScale.y = 1f;
+        beibaoman_tankuangtishi.transform.localScale = localScale;
     }
 
     public virtual void yincang_tankuang_beibaoman()

@@ -41,6 +41,35 @@ public partial class zhuangbeifangkuai_jiaoben : MonoBehaviour
 		}
 		qiehuan_tietu();
 	}
+	///切换贴图
+	public virtual void qiehuan_tietu() {
+		// The id comes from zhuangbei by leixing: 0 gear, 1 item slot, 2 backpack.
+		if (leixing == 0) {
+			id = zhuangbei.zhuangbei_id[bianhao];
+		} else if (leixing == 1) {
+			id = zhuangbei.daoju_id[bianhao];
+		} else {
+			id = zhuangbei.beibao_id[bianhao];
+		}
+		if (id == dangqian_id) {
+			return;
+		}
+		dangqian_id = id;
+		// Gear is decoded (armour above 1.5e18) and shown by icon number; items, and 999 for a
+		// locked slot, by id; an empty slot shows nothing.
+		qingkong_shuju();
+		Texture tietu = null;
+		if (id > 1500000000000000000) {
+			fenge_fangjushuxing();
+			tietu = huoquwuqitietu("zhuangbei/" + zhuangbei_tubiao);
+		} else if (id > 100000000000000000) {
+			fenge_wuqishuxing();
+			tietu = huoquwuqitietu("zhuangbei/" + zhuangbei_tubiao);
+		} else if (id != 0) {
+			tietu = huoquwuqitietu("daoju/" + id);
+		}
+		((Renderer)GetComponent(typeof(Renderer))).material.mainTexture = tietu;
+	}
 	///对战斗方的信息解释
 	public  void fenge_wuqishuxing() {
 		// The id is read as decimal digits by position, so it needs at least 19 digits; a shorter

@@ -56,15 +56,22 @@ namespace UnityEngine
         /// <summary>Full path of an object from its root.</summary>
         public static string PathOf(Transform t) => t.parent == null ? t.name : PathOf(t.parent) + "/" + t.name;
 
-        /// <summary>The active object whose path ends in this one; the last in scene order wins.</summary>
+        /// <summary>The active object whose path ends in this one; the last in scene order wins.
+        /// PATH#N picks the N-th (from 0) of the active objects that share that path.</summary>
         public static GameObject Find(string path)
         {
+            int index = -1, hash = path.LastIndexOf('#');
+            if (hash > 0 && int.TryParse(path.Substring(hash + 1), out index)) path = path.Substring(0, hash);
+            else index = -1;
             GameObject found = null;
+            int n = 0;
             foreach (Transform t in Scene.All())
             {
                 if (!t.gameObject.activeInHierarchy) continue;
                 string p = PathOf(t);
-                if (p == path || p.EndsWith("/" + path)) found = t.gameObject;
+                if (p != path && !p.EndsWith("/" + path)) continue;
+                if (index < 0) found = t.gameObject;
+                else if (n++ == index) return t.gameObject;
             }
             return found;
         }
