@@ -181,8 +181,10 @@ public static class qidong
 		xuanguanka_chuangkou_jiaoben xuanguanka = jiaoben<xuanguanka_chuangkou_jiaoben>(xuanguanka_wuti);
 		Camera xuanguanka_xiangji = xiangji("Camera", xuanguanka_wuti);
 		GameObject zhucaidan = wuti("zhucaidan", xuanguanka_wuti);
-		foreach (string mingzi in new[] { "guanka_caidan_anniu", "tiaozhan_caidan_anniu", "shangdian_caidan_anniu", "shoucangpin_anniu" })
-			anniu(mingzi, zhucaidan, null);
+		// 菜单按钮排成一列, 选中框随点中的按钮移动
+		string[] caidan_anniu = { "guanka_caidan_anniu", "tiaozhan_caidan_anniu", "shangdian_caidan_anniu", "shoucangpin_anniu" };
+		for (int i = 0; i < caidan_anniu.Length; i++)
+			anniu(caidan_anniu[i], zhucaidan, null).transform.localPosition = new Vector3(0, -1.5f * i, 0);
 		GameObject guanka_caidan = wuti("guanka_caidan", xuanguanka_wuti);
 		wuti("guanka0", wuti("guanka_liebiao_zu", guanka_caidan));
 		anniu("jinru_saolei_anniu", guanka_caidan, null);
