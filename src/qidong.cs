@@ -163,9 +163,15 @@ public static class qidong
 		jiaoben<kaishi_chuangkou_jiaoben>(kaishi);
 		Camera kaishi_shexiangji = xiangji("kaishi_shexiangji", kaishi);
 		GameObject caidan_3d = wuti("caidan_3d", kaishi);
+		// 带文字的按钮图片随语言换 (yuyantietu/<名字>_<语言>), 加减两个箭头没有文字
 		foreach (string mingzi in new[] { "kaishiyouxi_anniu", "yinliang_jia", "yinliang_jian", "yuyan_anniu", "bgm_anniu", "guaiwuyuyin_anniu", "tuichuyouxi_anniu", "shanchu_cundang" })
-			anniu(mingzi, caidan_3d, "kaishi_jiemian");
-		wuti("yinliang_1", wuti("yinliang_anniu", caidan_3d));
+		{
+			GameObject w = anniu(mingzi, caidan_3d, "kaishi_jiemian");
+			if (!mingzi.StartsWith("yinliang")) jiaoben<yuyantietu_jiaoben>(w);
+		}
+		GameObject yinliang_anniu = wuti("yinliang_anniu", caidan_3d);
+		jiaoben<yuyantietu_jiaoben>(yinliang_anniu);
+		wuti("yinliang_1", yinliang_anniu);
 		jiaoben<bangzhu_jiaoben>(wuti("bangzhu", caidan_3d));
 
 		// 战斗窗口和暂停窗口
