@@ -797,6 +797,7 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 		else if (wzbl_x < 0.7f && Input.GetMouseButtonDown (1)) {
 			// A right click toggles the mark, and only on clickable tiles (state 1).
 			if (Physics.Raycast (cam.ScreenPointToRay (Input.mousePosition), out hit, 1000)) {
+				if (hit.collider.tag != "ditu") return;
 				if (((jinengfangkuai_jiaoben) hit.collider.GetComponent("jinengfangkuai_jiaoben")).zhuangtai == 1) {
 					if (((jinengfangkuai_jiaoben) hit.collider.GetComponent("jinengfangkuai_jiaoben")).dangqian_biaoji == 0) ((jinengfangkuai_jiaoben) hit.collider.GetComponent("jinengfangkuai_jiaoben")).biaoji = 1;
 					else if (((jinengfangkuai_jiaoben) hit.collider.GetComponent("jinengfangkuai_jiaoben")).dangqian_biaoji == 1) ((jinengfangkuai_jiaoben) hit.collider.GetComponent("jinengfangkuai_jiaoben")).biaoji = 0;
@@ -956,7 +957,7 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 			if (id > 1500000000000000000) jineng_fangkuai_shuxing[dangqianxuanzhong].id = 600; //随机1元
 			else if (id > 1000000000000000000) jineng_fangkuai_shuxing[dangqianxuanzhong].id = 500; //随机2元绿
 			else if (id > 100000) jineng_fangkuai_shuxing[dangqianxuanzhong].id = 700; //随机4元金
-			else if (id > 10000 || id < 30000) jineng_fangkuai_shuxing[dangqianxuanzhong].id = (int) id;
+			else if (id > 10000 && id < 30000) jineng_fangkuai_shuxing[dangqianxuanzhong].id = (int) id;
 		}
 		
 		// The selected tile is cleared first. If it was 1000, every battle tile is shown; if it

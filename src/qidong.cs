@@ -82,11 +82,14 @@ public static class qidong
 
 		// 地图和摄像机
 		GameObject all = wuti("all", null);
-		GameObject jinengshu_wuti = wuti("jinengshu", wuti("ditu", all));
+		GameObject ditu = wuti("ditu", all);
+		GameObject jinengshu_wuti = wuti("jinengshu", ditu);
 		jinengshu_jiaoben jinengshu = jiaoben<jinengshu_jiaoben>(jinengshu_wuti);
 		jinengshu.cam_zujian = wuti("xiangji", jinengshu_wuti);
 		jinengshu.cam = (Camera)jinengshu.cam_zujian.GetComponent(typeof(Camera));
 		Camera shuiping = (Camera)wuti("Main Camera shuiping", all).GetComponent(typeof(Camera));
+		// 格子悬浮框: the popup shrinks to hide its box and goes with the map
+		wuti("jineng_xuanfukuang", wuti("jineng_xuanfu", ditu));
 
 		jiaoben<diaoluokongzhi_jiaoben>(wuti("diaoluokongzhi", null));
 		jiaoben<texiaokongzhi_jiaoben>(wuti("texiaokongzhi", null));
@@ -102,7 +105,7 @@ public static class qidong
 		guaiwuduihua.GetComponent(typeof(AudioSource));
 		foreach (string mingzi in new[] { "caizhi_fangkuai", "caizhi_jineng", "caizhi_texiao", "caizhi_diaoluo", "caizhi_daoju" })
 			jiaoben<caizhi_jiaoben>(wuti(mingzi, null));
-		foreach (string mingzi in new[] { "yinxiao_zu", "texiao_zu", "texiao2_zu", "chanjing_all", "cailei_yinxiao", "xiaoichu_yinxiao", "diaoluo_yinxiao", "yincangguan_yinxiao", "xialou_yinxiao", "diren_duihua_zimu", "jineng_xuanfu", "jineng_xuanfukuang", "dongtai_dengguang", "dongtai_dengguang2" })
+		foreach (string mingzi in new[] { "yinxiao_zu", "texiao_zu", "texiao2_zu", "chanjing_all", "cailei_yinxiao", "xiaoichu_yinxiao", "diaoluo_yinxiao", "yincangguan_yinxiao", "xialou_yinxiao", "diren_duihua_zimu", "dongtai_dengguang", "dongtai_dengguang2" })
 			wuti(mingzi, null);
 
 		// 方块游戏
