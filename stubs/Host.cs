@@ -76,7 +76,8 @@ namespace UnityEngine
             return found;
         }
 
-        /// <summary>What is on screen under root (all when null): active texts and textures, in scene order.</summary>
+        /// <summary>What is on screen under root (all when null): active texts and textures, in scene
+        /// order, leaving out what is hidden, disabled or shrunk to nothing.</summary>
         public static List<string> Show(GameObject root = null)
         {
             var lines = new List<string>();
@@ -87,6 +88,9 @@ namespace UnityEngine
                 if (!g.activeInHierarchy) continue;
                 Renderer r = g.components.OfType<Renderer>().FirstOrDefault();
                 if (r != null && !r.enabled) continue;
+                // An object shrunk to almost nothing (a closed popup) is not seen.
+                Vector3 scale = t.LossyScale;
+                if (Math.Abs(scale.x) < 0.01f || Math.Abs(scale.y) < 0.01f) continue;
                 TextMesh text = g.components.OfType<TextMesh>().FirstOrDefault();
                 if (text != null && text.text != "") lines.Add(PathOf(t) + ": " + text.text.Replace("\n", "\\n"));
                 if (r != null && r.material.mainTexture != null) lines.Add(PathOf(t) + " [" + r.material.mainTexture.name + "]");
