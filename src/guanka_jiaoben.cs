@@ -700,6 +700,8 @@ public void tiaozhan_siwang_panduan() {
 	c=0;
 	a = tiaozhan_jiangli_jinbi(zhandou_id );
 	b = tiaozhan_jiangli_xingyu(zhandou_id );
+	youxi.jinbi += a;
+	youxi.xingyu += b;
 	// The zhandou_id<3 test comes first, so an early loss gives the lowest item tier in every
 	// challenge, endless mode included.
 	if (zhandou_id<3)c = shengcheng_teshu_daoju_bianhao(0);
@@ -755,6 +757,8 @@ public void tuichu_tiaozhan() {
 	a = tiaozhan_jiangli_jinbi(zhandou_id);
 	b = tiaozhan_jiangli_xingyu(zhandou_id);
 	}
+	youxi.jinbi += a;
+	youxi.xingyu += b;
 	if (tiaozhan_id == 0)c = shengcheng_teshu_daoju_bianhao(2);
 	else if (tiaozhan_id == 1)c = shengcheng_teshu_daoju_bianhao(3);
 	else if (tiaozhan_id == 2)c = shengcheng_teshu_daoju_bianhao(4);
