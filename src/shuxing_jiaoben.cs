@@ -43,6 +43,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
     public float sudu, yidongsudu, jiasudu, xuanzhuanjiaodu, xuanzhuanjiasu, jiaodu, shejijiaodu, xuanzhuanshejijiaodu;
     public float zizhuan, zizhuanjiasu, xx, yy;
     public GameObject mubiao;
+    public bool[] jiechu;//上一帧碰到的敌人
     public float dangqianjuli = 999999999;
     public float juli = 999999999;
 
@@ -184,6 +185,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
         fuzhu1= 0; sheji= 0; sheji1= 0; sheji2= 0; texiao= 0; shuadiren1= 0;
         xingwei= ai != 0 ? 1 : 0;
         mubiao= null;
+        jiechu= new bool[youxi.diren_shuliang];
         dangqianjuli= 999999999;
         juli= 999999999;
         this.gameObject.SetActive(true);
@@ -224,8 +226,9 @@ public partial class shuxing_jiaoben : MonoBehaviour
     }
 
     /// <summary>
-    /// Hits by distance: a player's shot reaching a living enemy hurts it, an enemy's barrage
-    /// reaching a living character calls its shouji with the barrage's kind (jizhongxiaoguo).
+    /// Hits by distance: a player's shot coming into reach of a living enemy hurts it once (not
+    /// again while it stays in reach), an enemy's barrage reaching a living character calls its
+    /// shouji with the barrage's kind (jizhongxiaoguo).
     /// </summary>
     public virtual void pengzhuang()
     {
@@ -234,7 +237,9 @@ public partial class shuxing_jiaoben : MonoBehaviour
             for (int i= 0; i<youxi.diren_shuliang; i++)
             {
                 shuxing_jiaoben diren= (shuxing_jiaoben)youxi.diren[i].GetComponent(typeof(shuxing_jiaoben));
-                if (diren.cunzai && diren.hp > 0 && RuntimeServices.UnboxSingle(ceshijuli(px() - diren.px(), py() - diren.py())) < daxiao + diren.daxiao)
+                bool yijiechu= jiechu[i];
+                jiechu[i]= diren.cunzai && diren.hp > 0 && RuntimeServices.UnboxSingle(ceshijuli(px() - diren.px(), py() - diren.py())) < daxiao + diren.daxiao;
+                if (jiechu[i] && !yijiechu)
                 {
                     diren.shouji(weili);
                     // shoujitexiao names the hit effect; 0 takes one of the six shouji1 sparks.
