@@ -21,13 +21,14 @@ public class fangkuai_jiaoben : MonoBehaviour
     public float shanghaifantan;
 
     /// <summary>
-    /// Marks this block for removal (hp 0) unless wudi protects it. A colour block (0..3) also
+    /// Marks this block for removal (hp 0) unless wudi protects it or it is not on the board (a
+    /// parked block, which a player cannot reach). A colour block (0..3) also
     /// marks every block of its colour joined to it: left and right in its row, and the same slot
     /// in the rows above and below. Black, skill and item blocks go alone.
     /// </summary>
     public virtual void xiaochu()
     {
-        if (this.wudi > 0) { return; }
+        if (this.wudi > 0 || !this.cunzai) { return; }
         this.hp = 0;
         if (this.id < 0 || this.id > 3) { return; }
         int i = System.Array.IndexOf((GameObject[])this.youxi.fangkuaiyouxi.hang[this.hang], this.gameObject);
