@@ -14,15 +14,9 @@ namespace UnityEngine
     {
         public Texture mainTexture;
         public Color color = Color.white;
-        readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
 
-        public void SetColor(string propertyName, Color value)
-        {
-            colors[propertyName] = value;
-            if (propertyName == "_Color") color = value;
-        }
-
-        public Color GetColor(string propertyName) => colors.TryGetValue(propertyName, out Color c) ? c : color;
+        /// <summary>The shaders' tint (_Color, _TintColor) is the material's colour.</summary>
+        public void SetColor(string propertyName, Color value) => color = value;
     }
 
     public sealed class TextMesh : Component
@@ -201,7 +195,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime => 1f / 60f;
-        public static int frameCount => Scene.frame;
     }
 
     public static class Resources
