@@ -340,15 +340,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 	{
 		for(int a= 0;a < 4;a++)
 		{
-			Texture tietu= null;
-			if (diaoluo_bianhao[a] > 100000000000000000L)
-			{
-				tietu= huoqutietu("zhuangbei/"+ (string.Empty+ diaoluo_bianhao[a]).Substring(1,3));
-			}else if (diaoluo_bianhao[a]!= 0)
-			{
-				tietu= huoqutietu("daoju/"+ diaoluo_bianhao[a]);
-			}
-			((Renderer)jiesuan_shengli_tubiao[a].GetComponent(typeof(Renderer))).material.mainTexture = tietu;
+			((Renderer)jiesuan_shengli_tubiao[a].GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.wupin_tietu(diaoluo_bianhao[a]);
 		}
 	}
 
@@ -364,7 +356,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		y.x = 1;
 		y.y = 1;
 		xuanfu.transform.localScale = y;
-		((Renderer)tupian.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/"+ youxi.yuyanid+ "/"+ (id > 100000000000000000L ? (string.Empty+ id).Substring(1,3) : string.Empty+ id));
+		((Renderer)tupian.GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.xuanfu_tietu(id);
 	}
 
 	public virtual void yincang_xuanfukuang()

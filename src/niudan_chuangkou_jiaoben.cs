@@ -22,11 +22,6 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 		return Convert.ToInt32(UnityEngine.Random.Range(r1, r2 + 1));
 	}
 
-	public virtual Texture huoqutietu(string tietumingzi)
-	{
-		return (Texture)Resources.Load(tietumingzi, typeof(Texture));
-	}
-
 	/// <summary>
 	/// Caches the six capsule objects by their global names; niudan_yunxing indexes all six each
 	/// frame, so each name must exist in the scene.
@@ -63,7 +58,7 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void xianshi_jiangpin(int bianhao)
 	{
-		((Renderer)niudan_tubiao.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("daoju/" + bianhao);
+		((Renderer)niudan_tubiao.GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.wupin_tietu(bianhao);
 	}
 
 	/// <summary>

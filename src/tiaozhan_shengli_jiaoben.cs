@@ -134,12 +134,7 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void xianshi_tubiao()
 	{
-		Texture tietu = null;
-		if (tiaozhan_daoju_bianhao > 100000000000000000L)
-			tietu = huoqutietu("zhuangbei/" + (string.Empty + tiaozhan_daoju_bianhao).Substring(1, 3));
-		else if (tiaozhan_daoju_bianhao != 0)
-			tietu = huoqutietu("daoju/" + tiaozhan_daoju_bianhao);
-		((Renderer)tiaozhan_daoju_tubiao.GetComponent(typeof(Renderer))).material.mainTexture = tietu;
+		((Renderer)tiaozhan_daoju_tubiao.GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.wupin_tietu(tiaozhan_daoju_bianhao);
 	}
 
 	/// <summary>
@@ -152,8 +147,7 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 		suofang.x = 1;
 		suofang.y = 1;
 		xuanfu.transform.localScale = suofang;
-		((Renderer)tupian.GetComponent(typeof(Renderer))).material.mainTexture =
-			huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + (id > 100000000000000000L ? (string.Empty + id).Substring(1, 3) : string.Empty + id));
+		((Renderer)tupian.GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.xuanfu_tietu(id);
 	}
 
 	public virtual void chushihua_jiangli_tishi()

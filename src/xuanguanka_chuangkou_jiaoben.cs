@@ -848,7 +848,7 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
     public void xiugai_teshu_daoju_tubiao(int bianhao, int id, float hang, int ceng)
     {
         teshu_daoju_id[bianhao] = id;
-        ((Renderer)teshu_daoju_liebiao[bianhao].GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("daoju/" + id);
+        ((Renderer)teshu_daoju_liebiao[bianhao].GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.wupin_tietu(id);
         // Cells are 1.2 apart from where the template stood; the half columns leave a gap
         // between the five item levels.
         Vector3 weizhi = teshu_daoju_liebiao[bianhao].transform.localPosition;
@@ -890,7 +890,7 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
                 xuanfu_jishi = 10;
                 teshu_daoju_xuanfukuang.transform.position = new Vector3(teshu_daoju_liebiao[s].transform.position.x, teshu_daoju_liebiao[s].transform.position.y, teshu_daoju_xuanfukuang.transform.position.z);
                 teshu_daoju_xuanfukuang.transform.localScale = new Vector3(1, 1, teshu_daoju_xuanfukuang.transform.localScale.z);
-                ((Renderer)xuanfu_diban.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + teshu_daoju_id[s]);
+                ((Renderer)xuanfu_diban.GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.xuanfu_tietu(teshu_daoju_id[s]);
             }
         }
     }

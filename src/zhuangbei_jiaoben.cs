@@ -1356,6 +1356,58 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     }
 
     /// <summary>
+    /// The picture of an id: gear (above 1e17) by its icon number, the id's digits 2 to 4; an
+    /// item by its id; nothing for an empty slot (0).
+    /// </summary>
+    public virtual Texture wupin_tietu(long id)
+    {
+        if (id > 100000000000000000L)
+        {
+            return huoqutietu("zhuangbei/" + (string.Empty + id).Substring(1, 3));
+        }
+        if (id != 0L)
+        {
+            return huoqutietu("daoju/" + id);
+        }
+        return null;
+    }
+
+    /// <summary>
+    /// The tooltip picture of an id in the current language: gear by its icon number, an item by
+    /// its id.
+    /// </summary>
+    public virtual Texture xuanfu_tietu(long id)
+    {
+        return huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + (id > 100000000000000000L ? (string.Empty + id).Substring(1, 3) : string.Empty + id));
+    }
+
+    /// <summary>
+    /// The filled slot under the pointer, with the tooltip xuanfu put over it at full size; null
+    /// when the pointer is on no filled slot.
+    /// </summary>
+    public virtual zhuangbeifangkuai_jiaoben xianshi_gezi_xuanfu(GameObject xuanfu)
+    {
+        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).tag != "zhuangbei")
+        {
+            return null;
+        }
+        zhuangbeifangkuai_jiaoben gezi = (zhuangbeifangkuai_jiaoben)((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben");
+        if (gezi.id == 0L)
+        {
+            return null;
+        }
+        Vector3 position = xuanfu.transform.position;
+        position.x = gezi.transform.position.x;
+        position.y = gezi.transform.position.y;
+        xuanfu.transform.position = position;
+        Vector3 localScale = xuanfu.transform.localScale;
+        localScale.x = 1f;
+        localScale.y = 1f;
+        xuanfu.transform.localScale = localScale;
+        return gezi;
+    }
+
+    /// <summary>
     /// In battle, hovering a filled slot shows the picture for its id beside it. Called every
     /// frame, so the timer only runs out once the pointer leaves.
     /// </summary>
@@ -1365,24 +1417,12 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         {
             return;
         }
-        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).tag != "zhuangbei")
-        {
-            return;
-        }
-        zhuangbeifangkuai_jiaoben gezi = (zhuangbeifangkuai_jiaoben)((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben");
-        if (gezi.id == 0L)
+        zhuangbeifangkuai_jiaoben gezi = xianshi_gezi_xuanfu(zhandou_xuanfu);
+        if (gezi == null)
         {
             return;
         }
         zhandouxuanfu_jishi = 10;
-        Vector3 position = zhandou_xuanfu.transform.position;
-        position.x = gezi.transform.position.x;
-        position.y = gezi.transform.position.y;
-        zhandou_xuanfu.transform.position = position;
-        Vector3 localScale = zhandou_xuanfu.transform.localScale;
-        localScale.x = 1f;
-        localScale.y = 1f;
-        zhandou_xuanfu.transform.localScale = localScale;
         ((Renderer)zhandou_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + gezi.id);
     }
 
@@ -1445,24 +1485,12 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         {
             return;
         }
-        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).tag != "zhuangbei")
-        {
-            return;
-        }
-        zhuangbeifangkuai_jiaoben gezi = (zhuangbeifangkuai_jiaoben)((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben");
-        if (gezi.id == 0L)
+        zhuangbeifangkuai_jiaoben gezi = xianshi_gezi_xuanfu(saolei_xuanfu);
+        if (gezi == null)
         {
             return;
         }
         saoleixuanfu_jishi = 10;
-        Vector3 position = saolei_xuanfu.transform.position;
-        position.x = gezi.transform.position.x;
-        position.y = gezi.transform.position.y;
-        saolei_xuanfu.transform.position = position;
-        Vector3 localScale = saolei_xuanfu.transform.localScale;
-        localScale.x = 1f;
-        localScale.y = 1f;
-        saolei_xuanfu.transform.localScale = localScale;
         TextMesh[] tishi = new TextMesh[] { zhuangbei_tishi1, zhuangbei_tishi2, zhuangbei_tishi3, zhuangbei_tishi4, zhuangbei_tishi5, zhuangbei_tishi6 };
         for (int i = 0; i < 6; i++)
         {
@@ -1481,7 +1509,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 tishi[j].text = "+" + to_int((int)(gezi.juese_jineng[j] * 100f)) + "%";
             }
         }
-        ((Renderer)saolei_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + (gezi.id > 100000000000000000L ? gezi.zhuangbei_tubiao : gezi.id));
+        ((Renderer)saolei_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = xuanfu_tietu(gezi.id);
     }
 
     public virtual void yincang_saoleixuanfu()

@@ -58,17 +58,12 @@ public partial class zhuangbeifangkuai_jiaoben : MonoBehaviour
 		// Gear is decoded (armour above 1.5e18) and shown by icon number; items, and 999 for a
 		// locked slot, by id; an empty slot shows nothing.
 		qingkong_shuju();
-		Texture tietu = null;
 		if (id > 1500000000000000000) {
 			fenge_fangjushuxing();
-			tietu = huoquwuqitietu("zhuangbei/" + zhuangbei_tubiao);
 		} else if (id > 100000000000000000) {
 			fenge_wuqishuxing();
-			tietu = huoquwuqitietu("zhuangbei/" + zhuangbei_tubiao);
-		} else if (id != 0) {
-			tietu = huoquwuqitietu("daoju/" + id);
 		}
-		((Renderer)GetComponent(typeof(Renderer))).material.mainTexture = tietu;
+		((Renderer)GetComponent(typeof(Renderer))).material.mainTexture = zhuangbei.wupin_tietu(id);
 	}
 	///对战斗方的信息解释
 	public  void fenge_wuqishuxing() {

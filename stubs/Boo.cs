@@ -3,6 +3,7 @@
 // any boxed type compare and combine as numbers; members are reached by name.
 using System;
 using System.Globalization;
+using System.Numerics;
 using System.Reflection;
 
 namespace Boo.Lang
@@ -53,23 +54,7 @@ namespace Boo.Lang.Runtime
             return n is long l && !(a is long || b is long) ? (object)(int)l : n;
         }
 
-        static object Apply(string op, double x, double y)
-        {
-            switch (op)
-            {
-                case "op_Addition": return x + y;
-                case "op_Subtraction": return x - y;
-                case "op_Multiply": return x * y;
-                case "op_Division": return x / y;
-                case "op_LessThan": return x < y;
-                case "op_LessThanOrEqual": return x <= y;
-                case "op_GreaterThan": return x > y;
-                case "op_GreaterThanOrEqual": return x >= y;
-                default: throw new InvalidOperationException(op);
-            }
-        }
-
-        static object Apply(string op, long x, long y)
+        static object Apply<T>(string op, T x, T y) where T : INumber<T>
         {
             switch (op)
             {

@@ -36,12 +36,6 @@ namespace UnityEngine
             return copy;
         }
 
-        public static Object Instantiate(Object original)
-        {
-            GameObject source = original as GameObject ?? (original as Component)?.gameObject;
-            if (source == null) throw new ArgumentException("The Object you want to instantiate is null.");
-            return Instantiate(original, source.transform.position, source.transform.rotation);
-        }
 
         public static void Destroy(Object obj) => Destroy(obj, 0f);
 
@@ -213,7 +207,16 @@ namespace UnityEngine
         /// <summary>Unity's log line; here it goes to the error stream, not the screen.</summary>
         public static void print(object message) => Console.Error.WriteLine(message);
 
-        internal Action Hook(string method)
+        /// <summary>Finds the script's Main, Update, LateUpdate and FixedUpdate, when it has them.</summary>
+        internal void Hooks()
+        {
+            mainCall = Hook("Main");
+            updateCall = Hook("Update");
+            lateUpdateCall = Hook("LateUpdate");
+            fixedUpdateCall = Hook("FixedUpdate");
+        }
+
+        Action Hook(string method)
         {
             MethodInfo m = GetType().GetMethod(method, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null, Type.EmptyTypes, null);
             return m == null ? null : (Action)m.CreateDelegate(typeof(Action), this);

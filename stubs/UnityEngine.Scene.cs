@@ -47,13 +47,7 @@ namespace UnityEngine
 
         internal static void Added(Component c)
         {
-            if (c is MonoBehaviour m)
-            {
-                m.mainCall = m.Hook("Main");
-                m.updateCall = m.Hook("Update");
-                m.lateUpdateCall = m.Hook("LateUpdate");
-                m.fixedUpdateCall = m.Hook("FixedUpdate");
-            }
+            if (c is MonoBehaviour m) m.Hooks();
             if (!loading && c.go.activeInHierarchy) RunMain(c);
             else if (!c.go.isAsset || c.go.transform.parent != null) pending.Add(c);
         }
@@ -121,13 +115,7 @@ namespace UnityEngine
             foreach (Transform child in source.transform.children)
                 CopyTree(child.gameObject, copy.transform, map);
             foreach (Component n in copy.components)
-                if (n is MonoBehaviour m)
-                {
-                    m.mainCall = m.Hook("Main");
-                    m.updateCall = m.Hook("Update");
-                    m.lateUpdateCall = m.Hook("LateUpdate");
-                    m.fixedUpdateCall = m.Hook("FixedUpdate");
-                }
+                if (n is MonoBehaviour m) m.Hooks();
             if (loading) pending.AddRange(copy.components.Where(c => !(c is Transform)));
             return copy;
         }
