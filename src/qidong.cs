@@ -30,6 +30,13 @@ public static class qidong
 		return w;
 	}
 
+	/// <summary>A part that is only art: its picture is a blank placeholder named by the path.</summary>
+	static GameObject tupian(GameObject w, string lujing)
+	{
+		((Renderer)w.GetComponent(typeof(Renderer))).material.mainTexture = (Texture)Resources.Load(lujing, typeof(Texture));
+		return w;
+	}
+
 	static T jiaoben<T>(GameObject w) where T : Component
 	{
 		return (T)w.AddComponent(typeof(T));
@@ -132,6 +139,7 @@ public static class qidong
 		foreach (string mingzi in new[] { "goumai_yaoshui_anniu", "goumai_zhuangbei_anniu", "dakai_tianfu_anniu" })
 			anniu(mingzi, anniu_caidan, "zhuangbei_anniu");
 		wuti("leiqu_tishikuang", zhuangbei);
+		tupian(wuti("beibaoman_tankuangtishi", zhuangbei), "beibaoman_tankuangtishi");
 		GameObject juese_caidan = wuti("juese_caidan", zhuangbei);
 		GameObject zhandou_juese = wuti("zhandou_juese", zhuangbei);
 		for (int i = 0; i < 4; i++)
@@ -205,7 +213,7 @@ public static class qidong
 		wuti("teshu_daoju_0", wuti("teshu_daoju_zu", shangdian_caidan));
 		foreach (string mingzi in new[] { "xinshou_tishi_anniu", "fanhui_kaishi_anniu", "jinru_tiaozhan_anniu" })
 			anniu(mingzi, xuanguanka_wuti, null);
-		xuanguanka.xinshou_bangzhu = wuti("xinshou_bangzhu", xuanguanka_wuti);
+		xuanguanka.xinshou_bangzhu = tupian(wuti("xinshou_bangzhu", xuanguanka_wuti), "xinshou_bangzhu");
 		xuanguanka.niudan_xuyao_jinbi = new float[] { 1000, 3000, 8000, 20000, 50000 };
 		xuanguanka.jinru_xianzhi_dengji = new int[] { 0, 3, 6, 10, 15 };
 		xuanguanka.jinru_tiaozhan_dengji = new int[] { 3, 6, 9, 12 };
@@ -272,7 +280,7 @@ public static class qidong
 		Resources.Register("fangkuai", fangkuai);
 		GameObject gezi = anniu("jineng_fangkuai_ceshi", null, "ditu");
 		jiaoben<jinengfangkuai_jiaoben>(gezi);
-		wuti("qi", gezi);
+		tupian(wuti("qi", gezi), "jinengtubiao/qi");
 		wuti("lv_tubiao", gezi);
 		Resources.Register("jineng_fangkuai_ceshi", gezi);
 	}

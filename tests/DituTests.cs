@@ -129,9 +129,11 @@ public class DituTests : Changjing
 		jinru_ditu();
 		youjian(g(313));
 		Assert.True(gezi(313).qi.activeSelf);
+		Assert.Contains("jineng_fangkuai_ceshi/qi [jinengtubiao/qi]", xianshi(g(313)));
 		dian(g(313));
 		zhen(1);
 		Assert.False(gezi(313).qi.activeSelf);
+		Assert.DoesNotContain("qi [", xianshi(g(313)));
 		Assert.Equal(1, gezi(313).zhuangtai);
 		Assert.Equal(312, js.dangqianxuanzhong);
 

@@ -67,6 +67,21 @@ public class XuanguankaTests : Changjing
 	}
 
 	[Fact]
+	public void Pointing_at_the_help_button_shows_the_beginner_help_which_shrinks_away_after()
+	{
+		dakai();
+		zhen(30);
+		Assert.Equal("", xianshi("xinshou_bangzhu"));
+		zhi("xinshou_tishi_anniu");
+		zhen(30);
+		Assert.Equal("xuanguanka_chuangkou/xinshou_bangzhu [xinshou_bangzhu]", xianshi("xinshou_bangzhu"));
+		zhi("guanka_caidan_anniu");
+		zhen(30);
+		Assert.Equal("", xianshi("xinshou_bangzhu"));
+		meiyou_cuowu();
+	}
+
+	[Fact]
 	public void The_selected_stage_starts_its_map_and_the_back_button_returns_to_the_start_menu()
 	{
 		dakai(wancheng: 4);

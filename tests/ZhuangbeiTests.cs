@@ -147,15 +147,17 @@ public class ZhuangbeiTests : Changjing
 		Assert.Equal(48, zb.dangqian_beibao_shuliang);
 		youxi.jinbi = 9000;
 		zhen(150);
-		Assert.True(daxiao("beibaoman_tankuangtishi") < 0.01f);
+		Assert.Equal("", xianshi("beibaoman_tankuangtishi"));
 		dian("goumai_zhuangbei_anniu");
-		Assert.Equal(1f, daxiao("beibaoman_tankuangtishi"));
+		Assert.Equal("zhuangbei/beibaoman_tankuangtishi [beibaoman_tankuangtishi]", xianshi("beibaoman_tankuangtishi"));
 		dian("goumai_yaoshui_anniu");
 		dian("feizhandou_zhuangbei/zhuangbei_4");
 		dian("feizhandou_daoju/daoju_3");
 		Assert.Equal(9000, youxi.jinbi);
 		Assert.Equal(hujia, zb.zhuangbei_id[4]);
 		Assert.Equal(100002, zb.daoju_id[3]);
+		zhen(150);
+		Assert.Equal("", xianshi("beibaoman_tankuangtishi"));
 		meiyou_cuowu();
 	}
 
