@@ -129,8 +129,9 @@ public static class qidong
 		foreach (string zu in new[] { "zhandouzhong_zhuangbei/zhuangbei_", "zhandouzhong_daoju/daoju_", "feizhandou_zhuangbei/zhuangbei_", "feizhandou_daoju/daoju_" })
 		{
 			GameObject zu_wuti = wuti(zu.Split('/')[0], zhuangbei);
+			// 战斗中的装备格 show their gear, but in battle only the item slots answer the pointer
 			for (int i = 0; i < (zu.Contains("daoju") ? 9 : 6); i++)
-				jiaoben<zhuangbeifangkuai_jiaoben>(anniu(zu.Split('/')[1] + i, zu_wuti, "zhuangbei"));
+				jiaoben<zhuangbeifangkuai_jiaoben>(zu.StartsWith("zhandouzhong_zhuangbei") ? wuti(zu.Split('/')[1] + i, zu_wuti) : anniu(zu.Split('/')[1] + i, zu_wuti, "zhuangbei"));
 		}
 		jiaoben<zhuangbeifangkuai_jiaoben>(anniu("beibao_0", wuti("beibao", zhuangbei), "zhuangbei"));
 		anniu("tuichu_guanka_anniu", zhuangbei, "zhuangbei_anniu");

@@ -198,6 +198,8 @@ public class ZhuangbeiTests : Changjing
 	{
 		xuanguan();
 		zhandou();
+		dian("zhandouzhong_zhuangbei/zhuangbei_3");
+		Assert.Equal(100002, zb.daoju_id[3]);
 		dian("zhandouzhong_daoju/daoju_3");
 		Assert.Equal(0, zb.daoju_id[3]);
 		Assert.Equal(0, youxi.jilu.jilu_daoju[3]);
