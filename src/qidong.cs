@@ -22,10 +22,12 @@ public static class qidong
 		return w;
 	}
 
-	/// <summary>A clickable object: the raycast hits it when it lies under its window's camera.</summary>
+	/// <summary>A clickable object: it carries a collider, so the raycast hits it when it lies under its
+	/// window's camera. Texts, frames and backgrounds carry none.</summary>
 	static GameObject anniu(string mingzi, GameObject shangji, string biaoqian)
 	{
 		GameObject w = wuti(mingzi, shangji);
+		w.AddComponent(typeof(Collider));
 		if (biaoqian != null) w.tag = biaoqian;
 		return w;
 	}
@@ -139,7 +141,7 @@ public static class qidong
 		GameObject anniu_caidan = wuti("anniu_caidan", zhuangbei);
 		foreach (string mingzi in new[] { "goumai_yaoshui_anniu", "goumai_zhuangbei_anniu", "dakai_tianfu_anniu" })
 			anniu(mingzi, anniu_caidan, "zhuangbei_anniu");
-		wuti("leiqu_tishikuang", zhuangbei);
+		anniu("leiqu_tishikuang", zhuangbei, null);
 		tupian(wuti("beibaoman_tankuangtishi", zhuangbei), "beibaoman_tankuangtishi");
 		GameObject juese_caidan = wuti("juese_caidan", zhuangbei);
 		GameObject zhandou_juese = wuti("zhandou_juese", zhuangbei);
@@ -204,14 +206,15 @@ public static class qidong
 		for (int i = 0; i < caidan_anniu.Length; i++)
 			anniu(caidan_anniu[i], zhucaidan, null).transform.localPosition = new Vector3(0, -1.5f * i, 0);
 		GameObject guanka_caidan = wuti("guanka_caidan", xuanguanka_wuti);
-		wuti("guanka0", wuti("guanka_liebiao_zu", guanka_caidan));
+		// 关卡模板: only its icon (renamed to the stage's number) is clicked
+		anniu("guanka_tubiao0", wuti("guanka0", wuti("guanka_liebiao_zu", guanka_caidan)), null);
 		anniu("jinru_saolei_anniu", guanka_caidan, null);
 		GameObject tiaozhan_caidan = wuti("tiaozhan_caidan", xuanguanka_wuti);
 		foreach (string mingzi in new[] { "0", "1", "2", "99" })
 			anniu("tiaozhan_anniu_" + mingzi, tiaozhan_caidan, null);
 		GameObject shangdian_caidan = wuti("shangdian_caidan", xuanguanka_wuti);
 		for (int i = 1; i <= 5; i++) anniu("mainiudan_anniu_" + i, shangdian_caidan, null);
-		wuti("teshu_daoju_0", wuti("teshu_daoju_zu", shangdian_caidan));
+		anniu("teshu_daoju_0", wuti("teshu_daoju_zu", shangdian_caidan), null);
 		foreach (string mingzi in new[] { "xinshou_tishi_anniu", "fanhui_kaishi_anniu", "jinru_tiaozhan_anniu" })
 			anniu(mingzi, xuanguanka_wuti, null);
 		xuanguanka.xinshou_bangzhu = tupian(wuti("xinshou_bangzhu", xuanguanka_wuti), "xinshou_bangzhu");
@@ -233,6 +236,15 @@ public static class qidong
 			caidan.xuantianfu_chuangkou = xuantianfu;
 			caidan.dangqian_juese_id = i;
 			caidan.juese_mingzi = juese_mingzi[i];
+			// 升级、买天赋、天赋按钮和技能、被动天赋图标
+			anniu("juese_shengji_anniu", caidan.gameObject, null);
+			anniu("goumai_ewai_tianfu_anniu", caidan.gameObject, null);
+			for (int j = 0; j < 6; j++)
+			{
+				if (j < 3) anniu("tianfu_shengji_anniu_" + j, caidan.gameObject, null);
+				anniu("jineng_tubiao_" + j, caidan.gameObject, null);
+				if (j < 5) anniu("beidong_tianfu_" + j, caidan.gameObject, null);
+			}
 		}
 
 		// 扭蛋

@@ -100,8 +100,9 @@ namespace UnityEngine
 
         public T AddComponent<T>() where T : Component => (T)AddComponent(typeof(T));
 
-        // Engine parts that the scene gives every object as soon as they are asked for.
-        static readonly Type[] engineParts = { typeof(TextMesh), typeof(Renderer), typeof(MeshRenderer), typeof(Collider), typeof(AudioSource), typeof(Animation), typeof(Camera) };
+        // Engine parts that the scene gives every object as soon as they are asked for; a collider
+        // is only where the scene put one.
+        static readonly Type[] engineParts = { typeof(TextMesh), typeof(Renderer), typeof(MeshRenderer), typeof(AudioSource), typeof(Animation), typeof(Camera) };
 
         public Component GetComponent(Type type)
         {

@@ -72,19 +72,21 @@ namespace UnityEngine
 
     public static class Physics
     {
-        /// <summary>Hits the object the pointer is on when it is active and lies under the camera's
-        /// parent (the window the camera belongs to).</summary>
+        /// <summary>Hits the object the pointer is on when it is active, carries a collider and lies
+        /// under the camera's parent (the window the camera belongs to).</summary>
         public static bool Raycast(Ray ray, out RaycastHit hitInfo, float maxDistance)
         {
             hitInfo = default;
             GameObject target = Input.pointer;
             if (target == null || ray.camera == null || !target.activeInHierarchy) return false;
+            Collider collider = (Collider)target.GetComponent(typeof(Collider));
+            if (collider == null) return false;
             Transform window = ray.camera.transform.parent ?? ray.camera.transform;
             for (Transform t = target.transform; t != null; t = t.parent)
             {
                 if (t == window)
                 {
-                    hitInfo.collider = (Collider)target.GetComponent(typeof(Collider));
+                    hitInfo.collider = collider;
                     return true;
                 }
             }

@@ -49,6 +49,10 @@ public class XuanguankaTests : Changjing
 		Assert.Contains("guanka_4: Lv.4", xianshi("guanka_liebiao_zu"));
 		Assert.Equal(2f, guanka(6).transform.localScale.x);
 
+		// a stage's label carries no collider: only its icon answers a click
+		dian("guanka_3");
+		zhen(1);
+		Assert.Equal(6, xg.xuanzhong_guanka_id);
 		dian("3");
 		zhen(1);
 		Assert.Equal(3, xg.xuanzhong_guanka_id);
