@@ -298,8 +298,8 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
                 {
                     youxi.zhuangbei.jineng_434(this.xiaochushuliang);
                 }
-                this.dedao_jinengfangkuai(fangkuai_id);
                 youxi.p_shuxing[fangkuai_id].gongjicishu = (youxi.p_shuxing[fangkuai_id].gongjicishu + this.xiaochushuliang);
+                this.dedao_jinengfangkuai(fangkuai_id);
             }
             else if (fangkuai_id >= 1000 && fangkuai_id < 100000)
             {

@@ -269,7 +269,7 @@ public class jilu_jiaoben
 		duqu_neirong = File.ReadAllText (path) ;
 
 		//判断是否为空
-		int bendizfc = jiluchangdu*19 - 1;
+		int bendizfc = jiluchangdu*19;
 		if (duqu_neirong.Length < bendizfc) 
 		{
 			duqu_neirong = xinshuju;

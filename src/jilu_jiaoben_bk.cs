@@ -267,7 +267,7 @@ public class jilu_jiaoben_bk
 		duqu_neirong = File.ReadAllText (path) ;
 		
 		//判断是否为空
-		int bendizfc = jiluchangdu*19 - 1;
+		int bendizfc = jiluchangdu*19;
 		if (duqu_neirong.Length < bendizfc) 
 		{
 			duqu_neirong = xinshuju;

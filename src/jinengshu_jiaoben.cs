@@ -825,6 +825,7 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 			yincang_jinengxuanfu();
 			xianshi_wanfaxuanfu();
 			yincang_wanfaxuanfu();
+			saolei_siwang_panduan();
 		}
 		
 	}

@@ -721,14 +721,15 @@ public class youxi_jiaoben : MonoBehaviour
     }
 
     /// <summary>
-    /// Id 0 stops the music; asking for the track already set does nothing, so a track is not
-    /// restarted. Only ids 1 and 2 have clips.
+    /// Id 0 stops the music and clears the track, so the next request starts it again; asking for
+    /// the track already playing does nothing, so a track is not restarted. Only ids 1 and 2 have clips.
     /// </summary>
     public virtual void qiehuanbgm(int id)
     {
         if (id == 0)
         {
             beijingyinyue.Stop();
+            dangqian_bgm = 0;
         }
         else if (id != dangqian_bgm)
         {
@@ -1340,9 +1341,13 @@ public class youxi_jiaoben : MonoBehaviour
         {
             return;
         }
-        // The dedupe list holds 20 names and is reset every second frame.
-        bofangzhong_yinxiao[bofangzhong_yinxiao_weizhi] = yinxiao_mingzi;
-        bofangzhong_yinxiao_weizhi++;
+        // The dedupe list holds 20 names and is reset every second frame; past 20 a sound still
+        // plays but is not listed.
+        if (bofangzhong_yinxiao_weizhi < bofangzhong_yinxiao_shuliang)
+        {
+            bofangzhong_yinxiao[bofangzhong_yinxiao_weizhi] = yinxiao_mingzi;
+            bofangzhong_yinxiao_weizhi++;
+        }
         yinxiao_liebiao_jiaoben[num2].chushihua_bofang(yinxiao_mingzi, yinliang, sulv, shangji, weizhi.transform.position);
     }
 
@@ -1623,7 +1628,7 @@ public class youxi_jiaoben : MonoBehaviour
     public virtual void Main()
     {
         Application.targetFrameRate = 60;
-        p0 = GameObject.Find("juese3");
+        p0 = GameObject.Find("juese0");
         p0shuxing = (juese_jiaoben)GameObject.Find("juese0").GetComponent("juese_jiaoben");
         p1 = GameObject.Find("juese1");
         p1shuxing = (juese_jiaoben)GameObject.Find("juese1").GetComponent("juese_jiaoben");

@@ -82,13 +82,18 @@ public class DituTests : Changjing
 	[Fact]
 	public void A_mine_strikes_a_living_member_only()
 	{
-		jinru_ditu();
+		jinru_ditu(true);
 		gezi(313).id = 200;
 		for (int i = 0; i < 3; i++) youxi.p_shuxing[i].hp = 0;
 		dian(g(313)); dian(g(313)); zhen(1);
 		Assert.Equal(0, youxi.p_shuxing[3].hp);
 		Assert.Equal("siwang", youxi.p_shuxing[3].zhuangtai);
 		Assert.Contains("[jinengtubiao/200]", xianshi(g(313)));
+		// the death window stops the map's music; a revive starts it again
+		Host.Key(KeyCode.Alpha6);
+		dian("fuhuo_anniu");
+		Assert.Equal(1, youxi.dangqian_bgm);
+		Assert.True(youxi.beijingyinyue.isPlaying);
 		meiyou_cuowu();
 	}
 

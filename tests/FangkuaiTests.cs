@@ -89,7 +89,9 @@ public class FangkuaiTests : Changjing
 		jinru_zhandou();
 		youxi.zhuangbei.juese_jineng_dengji[1] = 2;
 		bai(new[] { 1, 1, 1, 1, 0 }, new[] { 1, 1, 1 }, new[] { 2 });
+		int cishu = youxi.p_shuxing[1].gongjicishu;
 		Host.Click(ge(2, 2));
+		Assert.Equal(cishu + 7, youxi.p_shuxing[1].gongjicishu);
 		Assert.Equal(3, fk.fangkuai_dangqianshuliang);
 		Assert.Equal(1, fk.fangkuai_kucun);
 		Assert.Single(fk.fangkuai_shuxing, x => x.cunzai && x.id == 2103);
