@@ -273,4 +273,16 @@ public class ZhandouTests : Changjing
 		Assert.Equal(hei0 + 4, hei());
 		meiyou_cuowu();
 	}
+
+	[Fact]
+	public void Every_distinct_sound_asked_for_in_a_busy_frame_plays_and_a_repeat_is_skipped()
+	{
+		jiazai();
+		Func<int> zhong = () => youxi.yinxiao_liebiao.Count(y => y.activeSelf);
+		int zhong0 = zhong();
+		for (int i = 0; i < 22; i++) youxi.tianjia_yinxiao("yinxiao_" + i, 1, 1, null, youxi.gameObject, 0, 0, 0);
+		youxi.tianjia_yinxiao("yinxiao_0", 1, 1, null, youxi.gameObject, 0, 0, 0);
+		Assert.Equal(zhong0 + 22, zhong());
+		meiyou_cuowu();
+	}
 }
