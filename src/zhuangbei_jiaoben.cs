@@ -1423,7 +1423,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             return;
         }
         zhandouxuanfu_jishi = 10;
-        ((Renderer)zhandou_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = huoqutietu("zhuangbei_xuanfu/" + youxi.yuyanid + "/" + gezi.id);
+        ((Renderer)zhandou_xuanfukuang.GetComponent(typeof(Renderer))).material.mainTexture = xuanfu_tietu(gezi.id);
     }
 
     public virtual void yincang_zhandouxuanfu()

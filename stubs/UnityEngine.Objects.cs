@@ -36,7 +36,6 @@ namespace UnityEngine
             return copy;
         }
 
-
         public static void Destroy(Object obj) => Destroy(obj, 0f);
 
         public static void Destroy(Object obj, float t)
