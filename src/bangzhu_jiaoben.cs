@@ -17,31 +17,31 @@ public class bangzhu_jiaoben : MonoBehaviour
 	{
 		if (youxi.yuyanid == 0)
 		{
-			((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.TextMesh))).text = "帮助";
+			((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = "帮助";
 		}
 		else
 		{
 			if (youxi.yuyanid == 1)
 			{
-				((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.TextMesh))).text = "Help";
+				((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = "Help";
 			}
 			else
 			{
 				if (youxi.yuyanid == 2)
 				{
-					((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.TextMesh))).text = "ヘルプ";
+					((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = "ヘルプ";
 				}
 				else
 				{
 					if (youxi.yuyanid == 3)
 					{
-						((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.TextMesh))).text = "помочь";
+						((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = "помочь";
 					}
 					else
 					{
 						if (youxi.yuyanid == 4)
 						{
-							((UnityEngine.TextMesh)((UnityEngine.Component)this).GetComponent(typeof(UnityEngine.TextMesh))).text = "도움";
+							((UnityEngine.TextMesh)GetComponent(typeof(UnityEngine.TextMesh))).text = "도움";
 						}
 					}
 				}
