@@ -19,6 +19,6 @@ public class linshi : MonoBehaviour
 	///运行程序
 	public  void Main() {
 		a = 0;
-		youxi = (youxi_jiaoben)((GameObject)(GameObject.Find("youxi"))).GetComponent("youxi_jiaoben");
+		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
 	}
 }
