@@ -12,6 +12,6 @@ public class kaishi_zhezhao : MonoBehaviour
 	
 	public virtual void Main()
 	{
-		shijian = Convert.ToInt32(0);
+		shijian = 0;
 	}
 }
