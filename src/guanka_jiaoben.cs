@@ -2752,18 +2752,16 @@ public void jinruzhandou(int bianhao, long wupin_id) {//进入战斗
 	
 	zhuangtai = "qiehuanchangjing";
 	qiehuanchangjing = 0;//切换场景
-	int xx = 0;
 	// The root is put at x 0 before three pieces are laid at 0, 2000 and 4000. It is then moved to
 	// -1000 so the first scroll starts from a known spot.
 	var cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x =xx;
+	cy.x = 0;
 	GameObject.Find("chanjing_all").transform.position = cy;
 	shachuchangjing(0);
 	shachuchangjing(1);
 	shachuchangjing(2);
-	xx = -1000;
 	cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x =xx;
+	cy.x = -1000;
 	GameObject.Find("chanjing_all").transform.position = cy;
 	
 	
@@ -2803,16 +2801,14 @@ public void jinrutiaozhan(int a) {
 	
 	zhuangtai = "qiehuanchangjing";
 	qiehuanchangjing = 0;//切换场景
-	int xx = 0;
 	var cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x =xx;
+	cy.x = 0;
 	GameObject.Find("chanjing_all").transform.position = cy;
 	shachuchangjing(0);
 	shachuchangjing(1);
 	shachuchangjing(2);
-	xx = -1000;
 	cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x =xx;
+	cy.x = -1000;
 	GameObject.Find("chanjing_all").transform.position = cy;
 	
 	
