@@ -940,10 +940,10 @@ public void guankayunxing() {
 				if (zhandou_id%2==1)shachuchangjing(zhandou_id/2+3);
 			}
 			qiehuanchangjing+=8;
-			var cx = GameObject.Find("chanjing_all").transform.position.x-8;
-			var cy = GameObject.Find("chanjing_all").transform.position;
-			cy.x=cx;
-			GameObject.Find("chanjing_all").transform.position = cy;
+			var changjing_x = GameObject.Find("chanjing_all").transform.position.x-8;
+			var changjing_weizhi = GameObject.Find("chanjing_all").transform.position;
+			changjing_weizhi.x=changjing_x;
+			GameObject.Find("chanjing_all").transform.position = changjing_weizhi;
 			
 		}else {
 			// After the scroll, combat resumes. The wait counter is reset so the empty-field check
@@ -2641,14 +2641,14 @@ public void shachuchangjing(int weizhi) {
 	Quaternion.identity);
 		// The piece goes weizhi*2000 units to the right of the scenery root's current x. Called
 		// with 0, 1 and 2, it lays pieces at 0, 2000 and 4000 relative to the root.
-		var px = GameObject.Find("chanjing_all").transform.position.x+weizhi*2000;
-		var cy = changjingliebiao[dangqianchangjing].transform.position;
-		cy.x=px;
-		changjingliebiao[dangqianchangjing].transform.position = cy;
-		cy = changjingliebiao[dangqianchangjing].transform.position;
+		var changjing_x = GameObject.Find("chanjing_all").transform.position.x+weizhi*2000;
+		var changjing_weizhi = changjingliebiao[dangqianchangjing].transform.position;
+		changjing_weizhi.x=changjing_x;
+		changjingliebiao[dangqianchangjing].transform.position = changjing_weizhi;
+		changjing_weizhi = changjingliebiao[dangqianchangjing].transform.position;
 		// A fixed depth of 220 keeps every piece on the same plane, whatever the prefab's own z.
-		cy.z = 220;
-		changjingliebiao[dangqianchangjing].transform.position = cy;
+		changjing_weizhi.z = 220;
+		changjingliebiao[dangqianchangjing].transform.position = changjing_weizhi;
 		// Parenting to chanjing_all makes the piece scroll with the root when guankayunxing moves
 		// it.
 		changjingliebiao[dangqianchangjing].transform.parent = GameObject.Find("chanjing_all").transform;
@@ -2754,15 +2754,15 @@ public void jinruzhandou(int bianhao, long wupin_id) {//进入战斗
 	qiehuanchangjing = 0;//切换场景
 	// The root is put at x 0 before three pieces are laid at 0, 2000 and 4000. It is then moved to
 	// -1000 so the first scroll starts from a known spot.
-	var cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x = 0;
-	GameObject.Find("chanjing_all").transform.position = cy;
+	var changjing_weizhi = GameObject.Find("chanjing_all").transform.position;
+	changjing_weizhi.x = 0;
+	GameObject.Find("chanjing_all").transform.position = changjing_weizhi;
 	shachuchangjing(0);
 	shachuchangjing(1);
 	shachuchangjing(2);
-	cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x = -1000;
-	GameObject.Find("chanjing_all").transform.position = cy;
+	changjing_weizhi = GameObject.Find("chanjing_all").transform.position;
+	changjing_weizhi.x = -1000;
+	GameObject.Find("chanjing_all").transform.position = changjing_weizhi;
 	
 	
 	// zhandou_id is reset after the scenery is built. shachuchangjing does not read it, but the
@@ -2801,15 +2801,15 @@ public void jinrutiaozhan(int a) {
 	
 	zhuangtai = "qiehuanchangjing";
 	qiehuanchangjing = 0;//切换场景
-	var cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x = 0;
-	GameObject.Find("chanjing_all").transform.position = cy;
+	var changjing_weizhi = GameObject.Find("chanjing_all").transform.position;
+	changjing_weizhi.x = 0;
+	GameObject.Find("chanjing_all").transform.position = changjing_weizhi;
 	shachuchangjing(0);
 	shachuchangjing(1);
 	shachuchangjing(2);
-	cy = GameObject.Find("chanjing_all").transform.position;
-	cy.x = -1000;
-	GameObject.Find("chanjing_all").transform.position = cy;
+	changjing_weizhi = GameObject.Find("chanjing_all").transform.position;
+	changjing_weizhi.x = -1000;
+	GameObject.Find("chanjing_all").transform.position = changjing_weizhi;
 	
 	
 	// zhandou_id must be 0 before chanshen_guanka, because the challenge scaling multiplies by
