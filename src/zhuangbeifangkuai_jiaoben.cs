@@ -106,7 +106,7 @@ public partial class zhuangbeifangkuai_jiaoben : MonoBehaviour
 		chuanci = 0;
 	}
 	public  void Main() {
-		zhuangbei = (zhuangbei_jiaoben)((GameObject)(GameObject.Find("zhuangbei"))).GetComponent("zhuangbei_jiaoben");
+		zhuangbei = (zhuangbei_jiaoben)GameObject.Find("zhuangbei").GetComponent("zhuangbei_jiaoben");
 		cd = transform.FindChild("cd");
 		hp_tiao = transform.FindChild("hp");
 		// Created here, so the decode and clear methods must run after Main or the array is null.
