@@ -31,7 +31,7 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 	
 	public virtual int r(int r1, int r2)
 	{
-		return Convert.ToInt32(UnityEngine.Random.Range(r1, r2 + 1));
+		return UnityEngine.Random.Range(r1, r2 + 1);
 	}
 
 	public virtual Texture huoqutietu(string tietumingzi)
@@ -56,8 +56,8 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void shubiao_zhixing()
 	{
-		if (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, Convert.ToSingle(1000)) &&
-			hit.collider.tag == Convert.ToString("jiesuan_wupin"))
+		if (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, 1000) &&
+			hit.collider.tag == "jiesuan_wupin")
 		{
 			if (Input.GetMouseButtonDown(0))
 			{
@@ -142,7 +142,7 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void xianshi_xuanfukuang(long id)
 	{
-		xuanfu_jishi = Convert.ToInt32(10);
+		xuanfu_jishi = 10;
 		var suofang = xuanfu.transform.localScale;
 		suofang.x = 1;
 		suofang.y = 1;
@@ -154,11 +154,11 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 	{
 		jiangli_tishi_jinbi =
 			(TextMesh)
-			((Component)gameObject.transform.FindChild("jiangli_tishi_jinbi")).gameObject.GetComponent(
+			gameObject.transform.FindChild("jiangli_tishi_jinbi").gameObject.GetComponent(
 				typeof(TextMesh));
 		jiangli_tishi_xingyu =
 			(TextMesh)
-			((Component)gameObject.transform.FindChild("jiangli_tishi_xingyu")).gameObject.GetComponent(
+			gameObject.transform.FindChild("jiangli_tishi_xingyu").gameObject.GetComponent(
 				typeof(TextMesh));
 	}
 
@@ -183,47 +183,47 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 		switch (RuntimeServices.EqualityOperator(youxi.yuyanid, Convert.ToInt64(0)))
 		{
 		case true:
-			jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(Convert.ToString("得分: "), (to_int((int)youxi.defen)));
-			jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(jiangli_tishi_jinbi.text, RuntimeServices.op_Addition(Convert.ToString("\n当前波数: "), youxi.gk.zhandou_id + 1));
+			jiangli_tishi_jinbi.text = RuntimeServices.op_Addition("得分: ", (to_int((int)youxi.defen)));
+			jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(jiangli_tishi_jinbi.text, RuntimeServices.op_Addition("\n当前波数: ", youxi.gk.zhandou_id + 1));
 			break;
 		
 		default:
 		{
 			if (youxi.yuyanid == 1L)
 			{
-				jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(Convert.ToString("Score: "),
+				jiangli_tishi_jinbi.text = RuntimeServices.op_Addition("Score: ",
 					(to_int((int)youxi.defen)));
 				jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(jiangli_tishi_jinbi.text,
-					RuntimeServices.op_Addition(Convert.ToString("\nCurrent wave: "), youxi.gk.zhandou_id + 1));
+					RuntimeServices.op_Addition("\nCurrent wave: ", youxi.gk.zhandou_id + 1));
 			}
 			else
 			{
 				if (youxi.yuyanid == 2L)
 				{
-					jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(Convert.ToString("スコア: "),
+					jiangli_tishi_jinbi.text = RuntimeServices.op_Addition("スコア: ",
 						(to_int((int)youxi.defen)));
 					jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(jiangli_tishi_jinbi.text,
-						RuntimeServices.op_Addition(Convert.ToString("\n現在の敵の波: "),
+						RuntimeServices.op_Addition("\n現在の敵の波: ",
 							youxi.gk.zhandou_id + 1));
 				}
 				else
 				{
 					if (youxi.yuyanid == 3L)
 					{
-						jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(Convert.ToString("фракция: "),
+						jiangli_tishi_jinbi.text = RuntimeServices.op_Addition("фракция: ",
 							(to_int((int)youxi.defen)));
 						jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(jiangli_tishi_jinbi.text,
-							RuntimeServices.op_Addition(Convert.ToString("\nТекущее количество волну: "),
+							RuntimeServices.op_Addition("\nТекущее количество волну: ",
 								youxi.gk.zhandou_id + 1));
 					}
 					else
 					{
 						if (youxi.yuyanid == 4L)
 						{
-							jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(Convert.ToString("점수: "),
+							jiangli_tishi_jinbi.text = RuntimeServices.op_Addition("점수: ",
 								(to_int((int)youxi.defen)));
 							jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(jiangli_tishi_jinbi.text,
-								RuntimeServices.op_Addition(Convert.ToString("\n파도의 현재 양: "),
+								RuntimeServices.op_Addition("\n파도의 현재 양: ",
 									youxi.gk.zhandou_id + 1));
 						}
 					}
@@ -236,9 +236,9 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 		// The coin line is added after the language block, so for ids outside 0 to 4 it is
 		// appended to whatever text was already in the field.
 		jiangli_tishi_jinbi.text = RuntimeServices.op_Addition(jiangli_tishi_jinbi.text,
-			RuntimeServices.op_Addition(Convert.ToString("\n$  + "),
+			RuntimeServices.op_Addition("\n$  + ",
 				jiangli_jinbi));
-		jiangli_tishi_xingyu.text =RuntimeServices.op_Addition(Convert.ToString("+ "),
+		jiangli_tishi_xingyu.text =RuntimeServices.op_Addition("+ ",
 			jiangli_xingyu);
 	}
 
@@ -250,12 +250,12 @@ public partial class tiaozhan_shengli_jiaoben : MonoBehaviour
 		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
 		cam =
 			(Camera)
-			((Component)transform.FindChild("Camera")).gameObject.GetComponent(
+			transform.FindChild("Camera").gameObject.GetComponent(
 				typeof(Camera));
-		xuanfu = ((Component)gameObject.transform.FindChild("xuanfu")).gameObject;
-		tupian = ((Component)gameObject.transform.FindChild("xuanfu/tupian")).gameObject;
-		tiaozhan_daoju_tubiao = ((Component)gameObject.transform.FindChild("tiaozhan_daoju_tubiao")).gameObject;
-		xuanfu_jishi = Convert.ToInt32(0);
+		xuanfu = gameObject.transform.FindChild("xuanfu").gameObject;
+		tupian = gameObject.transform.FindChild("xuanfu/tupian").gameObject;
+		tiaozhan_daoju_tubiao = gameObject.transform.FindChild("tiaozhan_daoju_tubiao").gameObject;
+		xuanfu_jishi = 0;
 		chushihua_jiangli_tishi();
 	}
 }
