@@ -38,13 +38,13 @@ public class jiesuan_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void chushihua_anniu()
 	{
-		if (((UnityEngine.Component)this).gameObject.transform.FindChild("fuhuo_anniu") != null)
+		if (gameObject.transform.FindChild("fuhuo_anniu") != null)
 		{
-			fuhuo_anniu = ((UnityEngine.GameObject)((UnityEngine.Component)this).gameObject.transform.FindChild("fuhuo_anniu").gameObject);
+			fuhuo_anniu = gameObject.transform.FindChild("fuhuo_anniu").gameObject;
 		}
-		if (((UnityEngine.Component)this).gameObject.transform.FindChild("tuichu_guanka_anniu") != null)
+		if (gameObject.transform.FindChild("tuichu_guanka_anniu") != null)
 		{
-			tuichu_guanka_anniu = ((UnityEngine.GameObject)((UnityEngine.Component)this).gameObject.transform.FindChild("tuichu_guanka_anniu").gameObject);
+			tuichu_guanka_anniu = gameObject.transform.FindChild("tuichu_guanka_anniu").gameObject;
 		}
 	}
 
@@ -128,12 +128,12 @@ public class jiesuan_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void chushihua()
 	{
-		UnityEngine.Vector3 scale = ((UnityEngine.Component)this).transform.localScale;
+		UnityEngine.Vector3 scale = transform.localScale;
 		scale.x = 0.001f;
-		((UnityEngine.Component)this).transform.localScale = scale;
-		scale = ((UnityEngine.Component)this).transform.localScale;
+		transform.localScale = scale;
+		scale = transform.localScale;
 		scale.y = 0.001f;
-		((UnityEngine.Component)this).transform.localScale = scale;
+		transform.localScale = scale;
 	}
 
 	public virtual void shubiao_zhixing()
@@ -181,16 +181,16 @@ public class jiesuan_jiaoben : MonoBehaviour
 		}
 		// Adds 0.03 per frame on x and y until x reaches 1. From 0.001 that takes 34 frames and
 		// ends near 1.021, not exactly 1.
-		if (((UnityEngine.Component)this).gameObject.transform.localScale.x < 1)
+		if (gameObject.transform.localScale.x < 1)
 		{
-			float newX = ((UnityEngine.Component)this).gameObject.transform.localScale.x + 0.03f;
-			UnityEngine.Vector3 scale = ((UnityEngine.Component)this).gameObject.transform.localScale;
+			float newX = gameObject.transform.localScale.x + 0.03f;
+			UnityEngine.Vector3 scale = gameObject.transform.localScale;
 			scale.x = newX;
-			((UnityEngine.Component)this).gameObject.transform.localScale = scale;
-			float newY = ((UnityEngine.Component)this).gameObject.transform.localScale.y + 0.03f;
-			scale = ((UnityEngine.Component)this).gameObject.transform.localScale;
+			gameObject.transform.localScale = scale;
+			float newY = gameObject.transform.localScale.y + 0.03f;
+			scale = gameObject.transform.localScale;
 			scale.y = newY;
-			((UnityEngine.Component)this).gameObject.transform.localScale = scale;
+			gameObject.transform.localScale = scale;
 		}
 		// The cost is recomputed before the labels are drawn so the price shown follows
 		// youxi.wujia.
@@ -237,7 +237,7 @@ public class jiesuan_jiaoben : MonoBehaviour
 	public virtual void Main()
 	{
 		chushihua_anniu();
-		cam = ((UnityEngine.Camera)((UnityEngine.Component)((UnityEngine.Component)this).transform.FindChild("Camera")).GetComponent(typeof(UnityEngine.Camera)));
+		cam = ((UnityEngine.Camera)transform.FindChild("Camera").GetComponent(typeof(UnityEngine.Camera)));
 	}
 	#endregion/Methodss
 }
