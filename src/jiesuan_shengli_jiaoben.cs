@@ -81,25 +81,21 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 	{
 		if (moshi == "yiban")
 		{
-			float ad;
 			Vector3 aa;
 			aa= jiesuan_shengli_tubiao[0].transform.localPosition;
-			aa.x = ad= -1.8f;
+			aa.x = -1.8f;
 			jiesuan_shengli_tubiao[0].transform.localPosition = aa;
-			float ag;
 			Vector3 ab;
 			ab= jiesuan_shengli_tubiao[1].transform.localPosition;
-			ab.x = ag= -0.6f;
+			ab.x = -0.6f;
 			jiesuan_shengli_tubiao[1].transform.localPosition = ab;
-			float aj;
 			Vector3 ac;
 			ac= jiesuan_shengli_tubiao[2].transform.localPosition;
-			ac.x = aj= 0.6f;
+			ac.x = 0.6f;
 			jiesuan_shengli_tubiao[2].transform.localPosition = ac;
-			float am;
 			Vector3 af;
 			af= jiesuan_shengli_tubiao[3].transform.localPosition;
-			af.x = am= 1.8f;
+			af.x = 1.8f;
 			jiesuan_shengli_tubiao[3].transform.localPosition = af;
 		}else if (moshi == "suiji")
 		{
@@ -134,25 +130,21 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 				a[2]= 0;
 				a[3]= 2;
 			}
-			float ap;
 			Vector3 ah;
 			ah= jiesuan_shengli_tubiao[(int)a[0]].transform.localPosition;
-			ah.x = ap= -1.8f;
+			ah.x = -1.8f;
 			jiesuan_shengli_tubiao[(int)a[0]].transform.localPosition = ah;
-			float ar;
 			Vector3 ai;
 			ai= jiesuan_shengli_tubiao[(int)a[1]].transform.localPosition;
-			ai.x = ar= -0.6f;
+			ai.x = -0.6f;
 			jiesuan_shengli_tubiao[(int)a[1]].transform.localPosition = ai;
-			float at;
 			Vector3 aj;
 			aj= jiesuan_shengli_tubiao[(int)a[2]].transform.localPosition;
-			aj.x = at= 0.6f;
+			aj.x = 0.6f;
 			jiesuan_shengli_tubiao[(int)a[2]].transform.localPosition = aj;
-			float av;
 			Vector3 ak;
 			ak= jiesuan_shengli_tubiao[(int)a[3]].transform.localPosition;
-			ak.x = av= 1.8f;
+			ak.x = 1.8f;
 			jiesuan_shengli_tubiao[(int)a[3]].transform.localPosition = ak;
 		}else if (moshi == "yiban_2ge")
 		{
@@ -163,48 +155,38 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 			{
 				if (diaoluo_bianhao[d]!= 0)
 				{
-					float ax;
 					Vector3 al;
 					al= jiesuan_shengli_tubiao[d].transform.localPosition;
 					// Filled slots are packed from the left in slot order, and empty ones (id 0)
 					// are moved away.
-					al.x = ax= (float)(-1.8f+ c* 1.2f);
+					al.x = -1.8f+ c* 1.2f;
 					jiesuan_shengli_tubiao[d].transform.localPosition = al;
 					c++;
 				}else
 				{
-					int ab;
-					ab= 500;
 					Vector3 am;
 					am= jiesuan_shengli_tubiao[d].transform.localPosition;
-					am.x = ab;
+					am.x = 500;
 					jiesuan_shengli_tubiao[d].transform.localPosition = am;
 				}
 			}
 		}else if (moshi == "yiban_1ge")
 		{
-			float az;
 			Vector3 an;
 			an= jiesuan_shengli_tubiao[0].transform.localPosition;
-			an.x = az= -1.8f;
+			an.x = -1.8f;
 			jiesuan_shengli_tubiao[0].transform.localPosition = an;
-			int ad;
-			ad= 500;
 			Vector3 ao;
 			ao= jiesuan_shengli_tubiao[1].transform.localPosition;
-			ao.x = ad;
+			ao.x = 500;
 			jiesuan_shengli_tubiao[1].transform.localPosition = ao;
-			int af;
-			af= 500;
 			Vector3 ap;
 			ap= jiesuan_shengli_tubiao[2].transform.localPosition;
-			ap.x = af;
+			ap.x = 500;
 			jiesuan_shengli_tubiao[2].transform.localPosition = ap;
-			int ah;
-			ah= 500;
 			Vector3 aq;
 			aq= jiesuan_shengli_tubiao[3].transform.localPosition;
-			aq.x = ah;
+			aq.x = 500;
 			jiesuan_shengli_tubiao[3].transform.localPosition = aq;
 		}
 	}
@@ -270,15 +252,13 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 
 	public virtual void chushihua()
 	{
-		float c;
 		Vector3 y;
 		y= this.transform.localScale;
-		y.x = c= 0.001f;
+		y.x = 0.001f;
 		this.transform.localScale = y;
-		float e;
 		Vector3 z;
 		z= this.transform.localScale;
-		z.y = e= 0.001f;
+		z.y = 0.001f;
 		this.transform.localScale = z;
 	}
 
@@ -288,15 +268,13 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		// 1.021.
 		if (this.gameObject.transform.localScale.x < 1)
 		{
-			float c;
 			Vector3 y;
 			y= this.gameObject.transform.localScale;
-			y.x = c= this.gameObject.transform.localScale.x+ 0.03f;
+			y.x = this.gameObject.transform.localScale.x+ 0.03f;
 			this.gameObject.transform.localScale = y;
-			float e;
 			Vector3 z;
 			z= this.gameObject.transform.localScale;
-			z.y = e= this.gameObject.transform.localScale.y+ 0.03f;
+			z.y = this.gameObject.transform.localScale.y+ 0.03f;
 			this.gameObject.transform.localScale = z;
 		};
 		// Each frame on this path spawns six explosions at random offsets and shakes the screen.
@@ -370,15 +348,13 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		};
 		if (xuanfu.transform.localScale.x > 0.001f)
 		{
-			float c;
 			Vector3 y;
 			y= xuanfu.transform.localScale;
-			y.x = c= xuanfu.transform.localScale.x* 0.5f;
+			y.x = xuanfu.transform.localScale.x* 0.5f;
 			xuanfu.transform.localScale = y;
-			float e;
 			Vector3 z;
 			z= xuanfu.transform.localScale;
-			z.y = e= xuanfu.transform.localScale.y* 0.5f;
+			z.y = xuanfu.transform.localScale.y* 0.5f;
 			xuanfu.transform.localScale = z;
 		}
 	}
