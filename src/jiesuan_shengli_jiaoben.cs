@@ -229,7 +229,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 						{
 							youxi.uigongneng.zhixing("xuantianfu_chuangkou");
 							youxi.qiehuanbgm(1);
-						};shiqu((long)diaoluo_bianhao[a]);
+						};shiqu(diaoluo_bianhao[a]);
 						return;
 					}
 				}
@@ -242,7 +242,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 						if (diaoluo_bianhao[b]== 0)
 						{
 							continue;
-						};xianshi_xuanfukuang((long)diaoluo_bianhao[b]);
+						};xianshi_xuanfukuang(diaoluo_bianhao[b]);
 						break;
 					}
 				}
@@ -583,8 +583,8 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 
 	public virtual void chushihua_jiangli_tishi()
 	{
-		jiangli_tishi_jinbi = (TextMesh) ((GameObject)this.gameObject.transform.FindChild("jiangli_tishi_jinbi").gameObject).GetComponent(typeof(TextMesh));
-		jiangli_tishi_xingyu = (TextMesh) ((GameObject)this.gameObject.transform.FindChild("jiangli_tishi_xingyu").gameObject).GetComponent(typeof(TextMesh));
+		jiangli_tishi_jinbi = (TextMesh) this.gameObject.transform.FindChild("jiangli_tishi_jinbi").gameObject.GetComponent(typeof(TextMesh));
+		jiangli_tishi_xingyu = (TextMesh) this.gameObject.transform.FindChild("jiangli_tishi_xingyu").gameObject.GetComponent(typeof(TextMesh));
 	}
 
 	public virtual void huode_jiangli(int jinbi_shuliang,int xingyu_shuliang)
@@ -606,10 +606,10 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 	public virtual void Main()
 	{
 		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
-		cam = (Camera) ((GameObject)this.transform.FindChild("Camera").gameObject).GetComponent(typeof(Camera));
-		xuanfu = ((GameObject)this.gameObject.transform.FindChild("xuanfu").gameObject);
-		tupian = ((GameObject)this.gameObject.transform.FindChild("xuanfu/tupian").gameObject);
-		jiesuan_shengli_tubiao = new GameObject[4]{((GameObject)this.gameObject.transform.FindChild("jiesuan_shengli_tubiao0").gameObject),((GameObject)this.gameObject.transform.FindChild("jiesuan_shengli_tubiao1").gameObject),((GameObject)this.gameObject.transform.FindChild("jiesuan_shengli_tubiao2").gameObject),((GameObject)this.gameObject.transform.FindChild("jiesuan_shengli_tubiao3").gameObject)};
+		cam = (Camera) this.transform.FindChild("Camera").gameObject.GetComponent(typeof(Camera));
+		xuanfu = this.gameObject.transform.FindChild("xuanfu").gameObject;
+		tupian = this.gameObject.transform.FindChild("xuanfu/tupian").gameObject;
+		jiesuan_shengli_tubiao = new GameObject[4]{this.gameObject.transform.FindChild("jiesuan_shengli_tubiao0").gameObject,this.gameObject.transform.FindChild("jiesuan_shengli_tubiao1").gameObject,this.gameObject.transform.FindChild("jiesuan_shengli_tubiao2").gameObject,this.gameObject.transform.FindChild("jiesuan_shengli_tubiao3").gameObject};
 		diaoluo_bianhao = new long[4]{0,0,0,0};
 		xuanfu_jishi = 0;
 		chushihua_jiangli_tishi();
