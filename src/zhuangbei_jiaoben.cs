@@ -1387,11 +1387,11 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     /// </summary>
     public virtual zhuangbeifangkuai_jiaoben xianshi_gezi_xuanfu(GameObject xuanfu)
     {
-        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).tag != "zhuangbei")
+        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || hit.collider.tag != "zhuangbei")
         {
             return null;
         }
-        zhuangbeifangkuai_jiaoben gezi = (zhuangbeifangkuai_jiaoben)((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben");
+        zhuangbeifangkuai_jiaoben gezi = (zhuangbeifangkuai_jiaoben)hit.collider.GetComponent("zhuangbeifangkuai_jiaoben");
         if (gezi.id == 0L)
         {
             return null;
@@ -1445,7 +1445,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void xianshi_leiquxuanfu()
     {
-        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || ((Component)hit.collider).gameObject != leiqu_tishikuang)
+        if (!Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) || hit.collider.gameObject != leiqu_tishikuang)
         {
             return;
         }
@@ -1693,11 +1693,11 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
 
     public virtual void chushihua_anniu_caidan()
     {
-        anniu_caidan = ((Component)gameObject.transform.FindChild("anniu_caidan")).gameObject;
-        goumai_yaoshui_tishi = (TextMesh)((Component)anniu_caidan.transform.FindChild("goumai_yaoshui_tishi")).gameObject.GetComponent(typeof(TextMesh));
-        goumai_zhuangbei_tishi = (TextMesh)((Component)anniu_caidan.transform.FindChild("goumai_zhuangbei_tishi")).gameObject.GetComponent(typeof(TextMesh));
-        dakai_tianfu_tishi = (TextMesh)((Component)anniu_caidan.transform.FindChild("dakai_tianfu_tishi")).gameObject.GetComponent(typeof(TextMesh));
-        anniu_shuoming = (TextMesh)((Component)anniu_caidan.transform.FindChild("anniu_shuoming")).gameObject.GetComponent(typeof(TextMesh));
+        anniu_caidan = gameObject.transform.FindChild("anniu_caidan").gameObject;
+        goumai_yaoshui_tishi = (TextMesh)anniu_caidan.transform.FindChild("goumai_yaoshui_tishi").gameObject.GetComponent(typeof(TextMesh));
+        goumai_zhuangbei_tishi = (TextMesh)anniu_caidan.transform.FindChild("goumai_zhuangbei_tishi").gameObject.GetComponent(typeof(TextMesh));
+        dakai_tianfu_tishi = (TextMesh)anniu_caidan.transform.FindChild("dakai_tianfu_tishi").gameObject.GetComponent(typeof(TextMesh));
+        anniu_shuoming = (TextMesh)anniu_caidan.transform.FindChild("anniu_shuoming").gameObject.GetComponent(typeof(TextMesh));
     }
 
     public virtual void xianshi_anniu_tishi()
@@ -1882,15 +1882,15 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
         diren_duihua_zimu = GameObject.Find("diren_duihua_zimu");
         diren_duihua_cd = 0;
-        zhandou_juese = ((Component)gameObject.transform.FindChild("zhandou_juese")).gameObject;
-        juese_caidan = ((Component)gameObject.transform.FindChild("juese_caidan")).gameObject;
-        zhuangbei_diban = ((Component)gameObject.transform.FindChild("zhuangbei_diban")).gameObject;
-        zhandou_diban = ((Component)gameObject.transform.FindChild("zhandou_diban")).gameObject;
-        tuichu_guanka_anniu = ((Component)gameObject.transform.FindChild("tuichu_guanka_anniu")).gameObject;
-        zanting_anniu = ((Component)gameObject.transform.FindChild("zanting_anniu")).gameObject;
-        fangkuai_kucun_tubiao = ((Component)gameObject.transform.FindChild("fangkuai_kucun_tubiao")).gameObject;
-        fangkuai_kucun_tishi = ((Component)gameObject.transform.FindChild("zhuangbei_xiangji/fangkuai_kucun_tishi")).gameObject;
-        fangkuai_kucun = ((Component)gameObject.transform.FindChild("zhuangbei_xiangji/fangkuai_kucun_tishi/fangkuai_kucun")).gameObject;
+        zhandou_juese = gameObject.transform.FindChild("zhandou_juese").gameObject;
+        juese_caidan = gameObject.transform.FindChild("juese_caidan").gameObject;
+        zhuangbei_diban = gameObject.transform.FindChild("zhuangbei_diban").gameObject;
+        zhandou_diban = gameObject.transform.FindChild("zhandou_diban").gameObject;
+        tuichu_guanka_anniu = gameObject.transform.FindChild("tuichu_guanka_anniu").gameObject;
+        zanting_anniu = gameObject.transform.FindChild("zanting_anniu").gameObject;
+        fangkuai_kucun_tubiao = gameObject.transform.FindChild("fangkuai_kucun_tubiao").gameObject;
+        fangkuai_kucun_tishi = gameObject.transform.FindChild("zhuangbei_xiangji/fangkuai_kucun_tishi").gameObject;
+        fangkuai_kucun = gameObject.transform.FindChild("zhuangbei_xiangji/fangkuai_kucun_tishi/fangkuai_kucun").gameObject;
         Vector3 localPosition = fangkuai_kucun_tubiao.transform.localPosition;
         localPosition.x = 42f;
         fangkuai_kucun_tubiao.transform.localPosition = localPosition;
@@ -1903,32 +1903,32 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         Vector3 localPosition4 = fangkuai_kucun_tishi.transform.localPosition;
         localPosition4.y = -10.3f;
         fangkuai_kucun_tishi.transform.localPosition = localPosition4;
-        beibaoman_tankuangtishi = ((Component)gameObject.transform.FindChild("beibaoman_tankuangtishi")).gameObject;
-        zhuangbei_tishi1 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi1")).gameObject.GetComponent(typeof(TextMesh)));
-        zhuangbei_tishi2 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi2")).gameObject.GetComponent(typeof(TextMesh)));
-        zhuangbei_tishi3 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi3")).gameObject.GetComponent(typeof(TextMesh)));
-        zhuangbei_tishi4 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi4")).gameObject.GetComponent(typeof(TextMesh)));
-        zhuangbei_tishi5 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi5")).gameObject.GetComponent(typeof(TextMesh)));
-        zhuangbei_tishi6 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi6")).gameObject.GetComponent(typeof(TextMesh)));
-        defentishi = ((Component)gameObject.transform.FindChild("defentishi")).gameObject;
-        dangqiandefen_1 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("defentishi/dangqiandefen_1")).gameObject.GetComponent(typeof(TextMesh)));
-        zuigaodefen_1 = (TextMesh)((Component)((Component)gameObject.transform.FindChild("defentishi/zuigaodefen_1")).gameObject.GetComponent(typeof(TextMesh)));
-        youjian_tishi = ((Component)gameObject.transform.FindChild("youjian_tishi")).gameObject;
-        lv_tishi = ((Component)gameObject.transform.FindChild("lv_tishi")).gameObject;
-        lv = (TextMesh)((Component)((Component)gameObject.transform.FindChild("lv_tishi/lv")).gameObject.GetComponent(typeof(TextMesh)));
-        beibao_xuanzhongkuang = ((Component)gameObject.transform.FindChild("beibao/beibao_xuanzhongkuang")).gameObject;
-        zhandou_zhuangbeizu = ((Component)gameObject.transform.FindChild("zhandouzhong_zhuangbei")).gameObject;
-        zhandou_daojuzu = ((Component)gameObject.transform.FindChild("zhandouzhong_daoju")).gameObject;
-        feizhandou_zhuangbeizu = ((Component)gameObject.transform.FindChild("feizhandou_zhuangbei")).gameObject;
-        feizhandou_daojuzu = ((Component)gameObject.transform.FindChild("feizhandou_daoju")).gameObject;
-        beibaozu = ((Component)gameObject.transform.FindChild("beibao")).gameObject;
-        xingyu = ((Component)gameObject.transform.FindChild("xingyu")).gameObject;
-        xingyu_shuliang = (TextMesh)((Component)((Component)gameObject.transform.FindChild("xingyu/xingyu_shuliang")).gameObject.GetComponent(typeof(TextMesh)));
-        jiantou = ((Component)gameObject.transform.FindChild("jiantou")).gameObject;
+        beibaoman_tankuangtishi = gameObject.transform.FindChild("beibaoman_tankuangtishi").gameObject;
+        zhuangbei_tishi1 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi1").gameObject.GetComponent(typeof(TextMesh));
+        zhuangbei_tishi2 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi2").gameObject.GetComponent(typeof(TextMesh));
+        zhuangbei_tishi3 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi3").gameObject.GetComponent(typeof(TextMesh));
+        zhuangbei_tishi4 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi4").gameObject.GetComponent(typeof(TextMesh));
+        zhuangbei_tishi5 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi5").gameObject.GetComponent(typeof(TextMesh));
+        zhuangbei_tishi6 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi6").gameObject.GetComponent(typeof(TextMesh));
+        defentishi = gameObject.transform.FindChild("defentishi").gameObject;
+        dangqiandefen_1 = (TextMesh)gameObject.transform.FindChild("defentishi/dangqiandefen_1").gameObject.GetComponent(typeof(TextMesh));
+        zuigaodefen_1 = (TextMesh)gameObject.transform.FindChild("defentishi/zuigaodefen_1").gameObject.GetComponent(typeof(TextMesh));
+        youjian_tishi = gameObject.transform.FindChild("youjian_tishi").gameObject;
+        lv_tishi = gameObject.transform.FindChild("lv_tishi").gameObject;
+        lv = (TextMesh)gameObject.transform.FindChild("lv_tishi/lv").gameObject.GetComponent(typeof(TextMesh));
+        beibao_xuanzhongkuang = gameObject.transform.FindChild("beibao/beibao_xuanzhongkuang").gameObject;
+        zhandou_zhuangbeizu = gameObject.transform.FindChild("zhandouzhong_zhuangbei").gameObject;
+        zhandou_daojuzu = gameObject.transform.FindChild("zhandouzhong_daoju").gameObject;
+        feizhandou_zhuangbeizu = gameObject.transform.FindChild("feizhandou_zhuangbei").gameObject;
+        feizhandou_daojuzu = gameObject.transform.FindChild("feizhandou_daoju").gameObject;
+        beibaozu = gameObject.transform.FindChild("beibao").gameObject;
+        xingyu = gameObject.transform.FindChild("xingyu").gameObject;
+        xingyu_shuliang = (TextMesh)gameObject.transform.FindChild("xingyu/xingyu_shuliang").gameObject.GetComponent(typeof(TextMesh));
+        jiantou = gameObject.transform.FindChild("jiantou").gameObject;
         juese_caidan_jiaoben = new juesecaidan_jiaoben[4];
         for (int i = 0; i < 4; i++)
         {
-            juese_caidan_jiaoben[i] = (juesecaidan_jiaoben)((Component)((Component)gameObject.transform.FindChild(RuntimeServices.op_Addition("juese_caidan/juese_moxing", i + 1))).gameObject.GetComponent("juesecaidan_jiaoben"));
+            juese_caidan_jiaoben[i] = (juesecaidan_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("juese_caidan/juese_moxing", i + 1)).gameObject.GetComponent("juesecaidan_jiaoben");
         }
         daoju_shuliang = 9;
         daoju_id = new long[daoju_shuliang];
@@ -1937,22 +1937,22 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         zhandouzhong_zhuangbei = new zhuangbeifangkuai_jiaoben[6];
         for (int j = 0; j < 6; j++)
         {
-            zhandouzhong_zhuangbei[j] = (zhuangbeifangkuai_jiaoben)((Component)((Component)gameObject.transform.FindChild(RuntimeServices.op_Addition("zhandouzhong_zhuangbei/zhuangbei_", j))).gameObject.GetComponent("zhuangbeifangkuai_jiaoben"));
+            zhandouzhong_zhuangbei[j] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("zhandouzhong_zhuangbei/zhuangbei_", j)).gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
         zhandouzhong_daoju = new zhuangbeifangkuai_jiaoben[daoju_shuliang];
         for (int k = 0; k < daoju_shuliang; k++)
         {
-            zhandouzhong_daoju[k] = (zhuangbeifangkuai_jiaoben)((Component)((Component)gameObject.transform.FindChild(RuntimeServices.op_Addition("zhandouzhong_daoju/daoju_", k))).gameObject.GetComponent("zhuangbeifangkuai_jiaoben"));
+            zhandouzhong_daoju[k] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("zhandouzhong_daoju/daoju_", k)).gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
         feizhandou_zhuangbei = new zhuangbeifangkuai_jiaoben[6];
         for (int l = 0; l < 6; l++)
         {
-            feizhandou_zhuangbei[l] = (zhuangbeifangkuai_jiaoben)((Component)((Component)gameObject.transform.FindChild(RuntimeServices.op_Addition("feizhandou_zhuangbei/zhuangbei_", l))).gameObject.GetComponent("zhuangbeifangkuai_jiaoben"));
+            feizhandou_zhuangbei[l] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("feizhandou_zhuangbei/zhuangbei_", l)).gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
         feizhandou_daoju = new zhuangbeifangkuai_jiaoben[daoju_shuliang];
         for (int m = 0; m < daoju_shuliang; m++)
         {
-            feizhandou_daoju[m] = (zhuangbeifangkuai_jiaoben)((Component)((Component)gameObject.transform.FindChild(RuntimeServices.op_Addition("feizhandou_daoju/daoju_", m))).gameObject.GetComponent("zhuangbeifangkuai_jiaoben"));
+            feizhandou_daoju[m] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("feizhandou_daoju/daoju_", m)).gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
         beibao_shuliang = 48;
         beibao_id = new long[beibao_shuliang];
@@ -1962,15 +1962,15 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         // -4.5) from cell 0.
         for (int n = 1; n < beibao_shuliang; n++)
         {
-            beibao[0] = (zhuangbeifangkuai_jiaoben)((Component)((Component)gameObject.transform.FindChild("beibao/beibao_0")).gameObject.GetComponent("zhuangbeifangkuai_jiaoben"));
+            beibao[0] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild("beibao/beibao_0").gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
             GameObject gezi = (GameObject)UnityEngine.Object.Instantiate(beibao[0].gameObject, beibao[0].transform.position + new Vector3(n % 8, (float)(-n / 8), 0f) * 4.5f, beibao[0].transform.rotation);
             gezi.name = RuntimeServices.op_Addition("beibao_", n);
-            gezi.transform.parent = ((Component)gameObject.transform.FindChild("beibao")).gameObject.transform;
+            gezi.transform.parent = gameObject.transform.FindChild("beibao").gameObject.transform;
             beibao[n] = (zhuangbeifangkuai_jiaoben)gezi.gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
         dangqian_zhuangbei_shuliang = 0;
         dangqian_daoju_shuliang = 0;
-        zhuangbei_xiangji = (Camera)((Component)((Component)gameObject.transform.FindChild("zhuangbei_xiangji")).GetComponent(typeof(Camera)));
+        zhuangbei_xiangji = (Camera)gameObject.transform.FindChild("zhuangbei_xiangji").GetComponent(typeof(Camera));
         // This must run after every slot array is filled, because it calls chushihua on each slot
         // and places the selection frame on backpack cell 0.
         chushihua_zhuangbeifangkuai();
@@ -1983,25 +1983,25 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         jineng134_cd = 0;
         jineng331_cd = 0;
         jineng434_shuliang = 0;
-        zhandou_xuanfu = ((Component)gameObject.transform.FindChild("zhandou_xuanfu")).gameObject;
-        zhandou_xuanfukuang = ((Component)gameObject.transform.FindChild("zhandou_xuanfu/zhandou_xuanfukuang")).gameObject;
-        wanfatishi_xuanfukuang = ((Component)gameObject.transform.FindChild("wanfatishi_xuanfukuang")).gameObject;
-        leiqu_tishikuang = ((Component)gameObject.transform.FindChild("leiqu_tishikuang")).gameObject;
-        leiqu_xuanfu = ((Component)gameObject.transform.FindChild("leiqu_xuanfu")).gameObject;
-        leiqu_xuanfukuang = ((Component)gameObject.transform.FindChild("leiqu_xuanfu/leiqu_xuanfukuang")).gameObject;
-        saolei_xuanfu = ((Component)gameObject.transform.FindChild("saolei_xuanfu")).gameObject;
-        saolei_xuanfukuang = ((Component)gameObject.transform.FindChild("saolei_xuanfu/saolei_xuanfukuang")).gameObject;
+        zhandou_xuanfu = gameObject.transform.FindChild("zhandou_xuanfu").gameObject;
+        zhandou_xuanfukuang = gameObject.transform.FindChild("zhandou_xuanfu/zhandou_xuanfukuang").gameObject;
+        wanfatishi_xuanfukuang = gameObject.transform.FindChild("wanfatishi_xuanfukuang").gameObject;
+        leiqu_tishikuang = gameObject.transform.FindChild("leiqu_tishikuang").gameObject;
+        leiqu_xuanfu = gameObject.transform.FindChild("leiqu_xuanfu").gameObject;
+        leiqu_xuanfukuang = gameObject.transform.FindChild("leiqu_xuanfu/leiqu_xuanfukuang").gameObject;
+        saolei_xuanfu = gameObject.transform.FindChild("saolei_xuanfu").gameObject;
+        saolei_xuanfukuang = gameObject.transform.FindChild("saolei_xuanfu/saolei_xuanfukuang").gameObject;
         niuniu_jineng = new float[6];
         shine_jineng = new float[6];
         nvpu_jineng = new float[6];
         xingjianshi_jineng = new float[6];
         zhuangbei_gezishuliang = 6;
         jineng_shuliang = 6;
-        baozha_fangyu = (TextMesh)((Component)((Component)gameObject.transform.FindChild("juese_caidan/fangyu_leixing/baozha_fangyu/baozha_shuzhi")).gameObject.GetComponent(typeof(TextMesh)));
-        jiguang_fangyu = (TextMesh)((Component)((Component)gameObject.transform.FindChild("juese_caidan/fangyu_leixing/jiguang_fangyu/jiguang_shuzhi")).gameObject.GetComponent(typeof(TextMesh)));
-        chuanci_fangyu = (TextMesh)((Component)((Component)gameObject.transform.FindChild("juese_caidan/fangyu_leixing/chuanci_fangyu/chuanci_shuzhi")).gameObject.GetComponent(typeof(TextMesh)));
+        baozha_fangyu = (TextMesh)gameObject.transform.FindChild("juese_caidan/fangyu_leixing/baozha_fangyu/baozha_shuzhi").gameObject.GetComponent(typeof(TextMesh));
+        jiguang_fangyu = (TextMesh)gameObject.transform.FindChild("juese_caidan/fangyu_leixing/jiguang_fangyu/jiguang_shuzhi").gameObject.GetComponent(typeof(TextMesh));
+        chuanci_fangyu = (TextMesh)gameObject.transform.FindChild("juese_caidan/fangyu_leixing/chuanci_fangyu/chuanci_shuzhi").gameObject.GetComponent(typeof(TextMesh));
         chushihua_anniu_caidan();
-        jinbi_tishi = (TextMesh)((Component)((Component)gameObject.transform.FindChild("jinbi_tishi")).GetComponent(typeof(TextMesh)));
+        jinbi_tishi = (TextMesh)gameObject.transform.FindChild("jinbi_tishi").GetComponent(typeof(TextMesh));
         bunengdianji = false;
     }
 
