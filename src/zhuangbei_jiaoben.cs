@@ -831,9 +831,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         Vector3 position = beibao_xuanzhongkuang.transform.position;
                         position.x = ((Component)hit.collider).gameObject.transform.position.x;
                         beibao_xuanzhongkuang.transform.position = position;
-                        Vector3 position2 = beibao_xuanzhongkuang.transform.position;
-                        position2.y = ((Component)hit.collider).gameObject.transform.position.y;
-                        beibao_xuanzhongkuang.transform.position = position2;
+                        position = beibao_xuanzhongkuang.transform.position;
+                        position.y = hit.collider.gameObject.transform.position.y;
+                        beibao_xuanzhongkuang.transform.position = position;
                     }
                 }
             }
@@ -892,12 +892,12 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             if (leixing == 2)
             {
                 dangqianxuanzhong_bianhao = bianhao;
-                Vector3 position3 = beibao_xuanzhongkuang.transform.position;
-                position3.x = ((Component)beibao[dangqianxuanzhong_bianhao]).gameObject.transform.position.x;
-                beibao_xuanzhongkuang.transform.position = position3;
-                Vector3 position4 = beibao_xuanzhongkuang.transform.position;
-                position4.y = ((Component)beibao[dangqianxuanzhong_bianhao]).gameObject.transform.position.y;
-                beibao_xuanzhongkuang.transform.position = position4;
+                Vector3 position = beibao_xuanzhongkuang.transform.position;
+                position.x = beibao[dangqianxuanzhong_bianhao].gameObject.transform.position.x;
+                beibao_xuanzhongkuang.transform.position = position;
+                position = beibao_xuanzhongkuang.transform.position;
+                position.y = beibao[dangqianxuanzhong_bianhao].gameObject.transform.position.y;
+                beibao_xuanzhongkuang.transform.position = position;
             }
             chushou_zhuangbei(bianhao, leixing);
         }
@@ -929,9 +929,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         Vector3 position = beibao_xuanzhongkuang.transform.position;
         position.x = beibao[0].gameObject.transform.position.x;
         beibao_xuanzhongkuang.transform.position = position;
-        Vector3 position2 = beibao_xuanzhongkuang.transform.position;
-        position2.y = beibao[0].gameObject.transform.position.y;
-        beibao_xuanzhongkuang.transform.position = position2;
+        position = beibao_xuanzhongkuang.transform.position;
+        position.y = beibao[0].gameObject.transform.position.y;
+        beibao_xuanzhongkuang.transform.position = position;
     }
 
     /// <summary>
@@ -1027,9 +1027,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         Vector3 localScale = beibaoman_tankuangtishi.transform.localScale;
         localScale.x = 0.001f;
         beibaoman_tankuangtishi.transform.localScale = localScale;
-        Vector3 localScale2 = beibaoman_tankuangtishi.transform.localScale;
-        localScale2.y = 0.001f;
-        beibaoman_tankuangtishi.transform.localScale = localScale2;
+        localScale = beibaoman_tankuangtishi.transform.localScale;
+        localScale.y = 0.001f;
+        beibaoman_tankuangtishi.transform.localScale = localScale;
         beibaoman_tankuangtishi.SetActive(true);
         xingyu.SetActive(true);
         anniu_caidan.gameObject.SetActive(true);
@@ -1349,9 +1349,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             Vector3 localScale = diren_duihua_zimu.transform.localScale;
             localScale.x = localScale.x * 0.75f;
             diren_duihua_zimu.transform.localScale = localScale;
-            Vector3 localScale2 = diren_duihua_zimu.transform.localScale;
-            localScale2.y = localScale2.y * 0.75f;
-            diren_duihua_zimu.transform.localScale = localScale2;
+            localScale = diren_duihua_zimu.transform.localScale;
+            localScale.y = localScale.y * 0.75f;
+            diren_duihua_zimu.transform.localScale = localScale;
         }
     }
 
@@ -1434,9 +1434,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             Vector3 localScale = zhandou_xuanfu.transform.localScale;
             localScale.x = localScale.x * 0.5f;
             zhandou_xuanfu.transform.localScale = localScale;
-            Vector3 localScale2 = zhandou_xuanfu.transform.localScale;
-            localScale2.y = localScale2.y * 0.5f;
-            zhandou_xuanfu.transform.localScale = localScale2;
+            localScale = zhandou_xuanfu.transform.localScale;
+            localScale.y = localScale.y * 0.5f;
+            zhandou_xuanfu.transform.localScale = localScale;
         }
     }
 
@@ -1470,9 +1470,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         Vector3 localScale = leiqu_xuanfu.transform.localScale;
         localScale.x = localScale.x * 0.85f;
         leiqu_xuanfu.transform.localScale = localScale;
-        Vector3 localScale2 = leiqu_xuanfu.transform.localScale;
-        localScale2.y = localScale2.y * 0.85f;
-        leiqu_xuanfu.transform.localScale = localScale2;
+        localScale = leiqu_xuanfu.transform.localScale;
+        localScale.y = localScale.y * 0.85f;
+        leiqu_xuanfu.transform.localScale = localScale;
     }
 
     /// <summary>
@@ -1520,9 +1520,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             Vector3 localScale = saolei_xuanfu.transform.localScale;
             localScale.x = localScale.x * 0.5f;
             saolei_xuanfu.transform.localScale = localScale;
-            Vector3 localScale2 = saolei_xuanfu.transform.localScale;
-            localScale2.y = localScale2.y * 0.5f;
-            saolei_xuanfu.transform.localScale = localScale2;
+            localScale = saolei_xuanfu.transform.localScale;
+            localScale.y = localScale.y * 0.5f;
+            saolei_xuanfu.transform.localScale = localScale;
         }
     }
 
@@ -1836,9 +1836,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         Vector3 localScale = beibaoman_tankuangtishi.transform.localScale;
         localScale.x = localScale.x * 0.8f;
         beibaoman_tankuangtishi.transform.localScale = localScale;
-        Vector3 localScale2 = beibaoman_tankuangtishi.transform.localScale;
-        localScale2.y = localScale2.y * 0.8f;
-        beibaoman_tankuangtishi.transform.localScale = localScale2;
+        localScale = beibaoman_tankuangtishi.transform.localScale;
+        localScale.y = localScale.y * 0.8f;
+        beibaoman_tankuangtishi.transform.localScale = localScale;
     }
 
     /// <summary>
@@ -1894,15 +1894,15 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         Vector3 localPosition = fangkuai_kucun_tubiao.transform.localPosition;
         localPosition.x = 42f;
         fangkuai_kucun_tubiao.transform.localPosition = localPosition;
-        Vector3 localPosition2 = fangkuai_kucun_tubiao.transform.localPosition;
-        localPosition2.y = -39f;
-        fangkuai_kucun_tubiao.transform.localPosition = localPosition2;
-        Vector3 localPosition3 = fangkuai_kucun_tishi.transform.localPosition;
-        localPosition3.x = 56.2f;
-        fangkuai_kucun_tishi.transform.localPosition = localPosition3;
-        Vector3 localPosition4 = fangkuai_kucun_tishi.transform.localPosition;
-        localPosition4.y = -10.3f;
-        fangkuai_kucun_tishi.transform.localPosition = localPosition4;
+        localPosition = fangkuai_kucun_tubiao.transform.localPosition;
+        localPosition.y = -39f;
+        fangkuai_kucun_tubiao.transform.localPosition = localPosition;
+        localPosition = fangkuai_kucun_tishi.transform.localPosition;
+        localPosition.x = 56.2f;
+        fangkuai_kucun_tishi.transform.localPosition = localPosition;
+        localPosition = fangkuai_kucun_tishi.transform.localPosition;
+        localPosition.y = -10.3f;
+        fangkuai_kucun_tishi.transform.localPosition = localPosition;
         beibaoman_tankuangtishi = gameObject.transform.FindChild("beibaoman_tankuangtishi").gameObject;
         zhuangbei_tishi1 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi1").gameObject.GetComponent(typeof(TextMesh));
         zhuangbei_tishi2 = (TextMesh)gameObject.transform.FindChild("saolei_xuanfu/zhuangbei_tishi2").gameObject.GetComponent(typeof(TextMesh));
