@@ -598,88 +598,84 @@ public class youxi_jiaoben : MonoBehaviour
     public virtual void fashezidan(int weili, string lei, string tuxingmingzi, int shejiai, int ai, float hp, float X, float Y, float Z, float shuliang, float jiaodu1, float jiaodu2, float hudu, float sudu, float jiasudu, float xuanzhuan, float xuanzhuanjiasu, float shejifangxiang, float xuanzhuanshejifangxiang, float daxiao, float gaodu, float bianda, int chuantouli, int siwangxiaoguo, int jizhongxiaoguo, int wudi, int wuxiao, int hphuifu, int diaoluo, int dengji, string bianjiexingwei, int boss, float zizhuan, float zizhuanjiasu, int shoujitexiao, int siwangtexiao, int uvdonghua, float touming, float xx, float yy)
     {
         // Fewer than one shot means nothing is fired; fractions above one are floored below.
-        if ((double)shuliang < 1)
+        if (shuliang < 1)
         {
             return;
         }
         shuliang = Mathf.Floor(shuliang);
         // The arc is taken as a whole non-negative number of degrees and capped at a full circle.
         jiaodu2 = Mathf.Floor(Mathf.Abs(jiaodu2));
-        if ((double)jiaodu2 > 360)
+        if (jiaodu2 > 360)
         {
             jiaodu2 = 360;
         }
         // The count is capped at half the arc in degrees, so shots stay at least two degrees
         // apart; an arc of 6 allows at most 3 shots.
-        if ((double)shuliang > (double)jiaodu2 / 2)
+        if (shuliang > jiaodu2 / 2)
         {
             shuliang = Mathf.Floor(jiaodu2 / 2);
         }
         // An arc of 0 or 1 degree floors the cap to 0, so at least one shot is still fired.
-        if ((double)shuliang == 0)
+        if (shuliang == 0)
         {
             shuliang = 1;
         }
         // Each pool stops the loop when it is exhausted, so a spread can come out with fewer shots
         // than asked.
-        for (int i = 0; (double)i < (double)shuliang; i++)
+        for (int i = 0; i < shuliang; i++)
         {
-            float num = default(float);
-            float num2 = default(float);
-            num2 = sudu;
             // Shots farther from the centre of the spread move faster. With 5 shots, speed 10 and
             // hudu 20, the outer shot (offset 2) gets 10 + 10*2*20*0.01 = 14, the middle one stays
             // at 10.
-            num2 = sudu + sudu * Mathf.Abs((float)i - ((float)shuliang - 1) / 2) * hudu * 0.01f;
+            float fashe_sudu = sudu + sudu * Mathf.Abs(i - (shuliang - 1) / 2) * hudu * 0.01f;
             // Spread angle per shot. With several shots and an arc below 360 the ends land on both
             // edges: 5 shots, arc 60, centre 90 gives 60, 75, 90, 105, 120. A full 360 circle
             // divides by the count instead, so the first and last shot do not overlap: 4 shots
             // give 180, 270, 0, 90 relative steps of 90.
-            num = ((!((double)shuliang == 1)) ? ((!((double)jiaodu2 == 360)) ? (jiaodu2 * (float)i / ((float)shuliang - 1) + jiaodu1 - jiaodu2 / 2) : (jiaodu2 * (float)i / (float)shuliang + jiaodu1 - jiaodu2 / 2)) : jiaodu1);
-            string a = lei;
-            if (a == "danmu")
+            float jiaodu = shuliang != 1 ? (jiaodu2 != 360 ? jiaodu2 * i / (shuliang - 1) + jiaodu1 - jiaodu2 / 2 : jiaodu2 * i / shuliang + jiaodu1 - jiaodu2 / 2) : jiaodu1;
+            if (lei == "danmu")
             {
                 if (danmu_id >= danmu_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 danmu_id++;
             }
-            else if (a == "zidan")
+            else if (lei == "zidan")
             {
                 if (zidan_id >= zidan_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)zidan[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidanweiyong[zidan_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)zidan[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidanweiyong[zidan_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 zidan_id++;
             }
-            else if (a == "texiao")
+            else if (lei == "texiao")
             {
                 if (texiao_id >= texiao_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 texiao_id++;
             }
-            else if (a == "diren")
+            else if (lei == "diren")
             {
                 if (diren_dangqianshuliang >= diren_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)diren[xunzhaokongwei(diren, diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, dlkz.diaoluoguize(diaoluo), dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)diren[xunzhaokongwei(diren, diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, dlkz.diaoluoguize(diaoluo), dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 diren_dangqianshuliang++;
             }
-            else if (a == "zidan2")
+            else if (lei == "zidan2")
             {
                 if (zidan2_id >= zidan2_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)zidan2[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidan2weiyong[zidan2_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)zidan2[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidan2weiyong[zidan2_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 zidan2_id++;
             }
         }
@@ -714,7 +710,7 @@ public class youxi_jiaoben : MonoBehaviour
         }
         // After the first three seconds at 60 fps, reads from the save every 120 frames while the
         // block mini game is hidden.
-        if (!((Component)fangkuaiyouxi).gameObject.activeSelf && !(zhenshu <= 180) && zhenshu % 120 == 0)
+        if (!fangkuaiyouxi.gameObject.activeSelf && !(zhenshu <= 180) && zhenshu % 120 == 0)
         {
             jilu.congyouxizhongduqu();
         }
@@ -1006,9 +1002,9 @@ public class youxi_jiaoben : MonoBehaviour
             yinliang = (int)jilu.jilu_yinliang;
             // Saved volume is in steps of one eighth: level 8 gives full volume, level 4 gives
             // 0.5.
-            if (AudioListener.volume != (float)yinliang * 0.125f)
+            if (AudioListener.volume != yinliang * 0.125f)
             {
-                AudioListener.volume = (float)yinliang * 0.125f;
+                AudioListener.volume = yinliang * 0.125f;
             }
             if (jilu.jilu_bgm_guanbi == 1L)
             {
@@ -1139,7 +1135,7 @@ public class youxi_jiaoben : MonoBehaviour
             wancheng_lord = true;
             anniu_bukedian = 0;
             // Only a stored score above zero is sent to the leaderboard.
-            if ((double)zuida_defen > 0)
+            if (zuida_defen > 0)
             {
                 shangchuan_defen();
             }
@@ -1331,7 +1327,7 @@ public class youxi_jiaoben : MonoBehaviour
         num2 = -1;
         for (int i = 0; i < yinxiao_shuliang; i++)
         {
-            if (!((Component)yinxiao_liebiao_jiaoben[i]).gameObject.activeSelf)
+            if (!yinxiao_liebiao_jiaoben[i].gameObject.activeSelf)
             {
                 num2 = i;
                 break;
@@ -1451,7 +1447,7 @@ public class youxi_jiaoben : MonoBehaviour
         {
             return;
         }
-        if ((double)xingyu > (double)xuyao_xingyu)
+        if (xingyu > xuyao_xingyu)
         {
             p_shuxing[0].dengji = p_shuxing[0].dengji + 1;
             p_shuxing[1].dengji = p_shuxing[1].dengji + 1;
@@ -1687,7 +1683,7 @@ public class youxi_jiaoben : MonoBehaviour
         diren = new GameObject[diren_shuliang];
         zuidashuliang = 0;
         jilu_cd = 60;
-        beijingyinyue = (AudioSource)((Component)this).gameObject.GetComponent(typeof(AudioSource));
+        beijingyinyue = (AudioSource)gameObject.GetComponent(typeof(AudioSource));
         zanting = true;
         dongtaiwenzi_shuliang = 100;
         dongtaiwenzi = new GameObject[dongtaiwenzi_shuliang];
