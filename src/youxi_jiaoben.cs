@@ -893,25 +893,23 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void chushihualiaoji()
     {
-        int num = 0;
-        while (num < zhiliao_liaojishuliang)
+        int j = 0;
+        while (j < zhiliao_liaojishuliang)
         {
-            liaoji_zhiliao[num] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("liaoji_zhiliao", typeof(GameObject)), transform.position, Quaternion.identity);
-            liaoji_zhiliao[num].transform.parent = liaojilei;
-            int num2 = -100000;
-            Vector3 localPosition = liaoji_zhiliao[num].transform.localPosition;
-            localPosition.x = num2;
-            liaoji_zhiliao[num].transform.localPosition = localPosition;
-            num++;
+            liaoji_zhiliao[j] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("liaoji_zhiliao", typeof(GameObject)), transform.position, Quaternion.identity);
+            liaoji_zhiliao[j].transform.parent = liaojilei;
+            Vector3 weizhi = liaoji_zhiliao[j].transform.localPosition;
+            weizhi.x = -100000;
+            liaoji_zhiliao[j].transform.localPosition = weizhi;
+            j++;
         }
         for (int i = 0; i < gongji_liaojishuliang; i++)
         {
             liaoji_gongji[i] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("liaoji_gongji", typeof(GameObject)), transform.position, Quaternion.identity);
             liaoji_gongji[i].transform.parent = liaojilei;
-            int num3 = -100000;
-            Vector3 localPosition2 = liaoji_gongji[i].transform.localPosition;
-            localPosition2.x = num3;
-            liaoji_gongji[i].transform.localPosition = localPosition2;
+            Vector3 weizhi = liaoji_gongji[i].transform.localPosition;
+            weizhi.x = -100000;
+            liaoji_gongji[i].transform.localPosition = weizhi;
         }
     }
 
@@ -1399,24 +1397,22 @@ public class youxi_jiaoben : MonoBehaviour
             {
                 doudong = 0;
             }
-            float a = shexiangji.transform.position.x + (float)r(-doudong, doudong);
-            Vector3 position = shexiangji.transform.position;
-            float num = (position.x = a);
-            Vector3 vector = (shexiangji.transform.position = position);
-            float num2 = shexiangji.transform.position.y + (float)r(-doudong, doudong);
-            Vector3 position2 = shexiangji.transform.position;
-            float num3 = (position2.y = num2);
-            Vector3 vector2 = (shexiangji.transform.position = position2);
+            float weizhi_x = shexiangji.transform.position.x + r(-doudong, doudong);
+            Vector3 weizhi = shexiangji.transform.position;
+            weizhi.x = weizhi_x;
+            shexiangji.transform.position = weizhi;
+            float weizhi_y = shexiangji.transform.position.y + r(-doudong, doudong);
+            weizhi = shexiangji.transform.position;
+            weizhi.y = weizhi_y;
+            shexiangji.transform.position = weizhi;
             if (zhenshu % 3 == 0)
             {
-                float a2 = shexiangji_x;
-                Vector3 position3 = shexiangji.transform.position;
-                float num4 = (position3.x = a2);
-                Vector3 vector3 = (shexiangji.transform.position = position3);
-                float a3 = shexiangji_y;
-                Vector3 position4 = shexiangji.transform.position;
-                float num5 = (position4.y = a3);
-                Vector3 vector4 = (shexiangji.transform.position = position4);
+                weizhi = shexiangji.transform.position;
+                weizhi.x = shexiangji_x;
+                shexiangji.transform.position = weizhi;
+                weizhi = shexiangji.transform.position;
+                weizhi.y = shexiangji_y;
+                shexiangji.transform.position = weizhi;
             }
         }
     }
