@@ -1183,30 +1183,30 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual int beidong_suiji()
     {
-        long num = -1L;
+        long xuanzhong = -1L;
         for (int i = 0; i < 100; i++)
         {
-            int num2 = r(0, 19);
-            if (!zhuangbei.jineng_jiesuo[keyong[num2]])
+            int suiji = r(0, 19);
+            if (!zhuangbei.jineng_jiesuo[keyong[suiji]])
             {
-                num = num2;
+                xuanzhong = suiji;
                 break;
             }
         }
-        if (num < 0)
+        if (xuanzhong < 0)
         {
             for (int j = 0; j < 20; j++)
             {
                 if (!zhuangbei.jineng_jiesuo[keyong[j]])
                 {
-                    num = j;
+                    xuanzhong = j;
                     break;
                 }
             }
         }
-        if (num != -1)
+        if (xuanzhong != -1)
         {
-            return keyong[num];
+            return keyong[xuanzhong];
         }
         return 0;
     }
@@ -1218,19 +1218,18 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual int suiji_zhudong()
     {
-        int num = default(int);
-        int num2 = default(int);
-        num2 = 0;
+        int juese = 0;
+        int bianhao = 0;
         for (int i = 0; i < 100; i++)
         {
-            num = r(0, 3);
-            if (zhuangbei.juese_jineng_dengji[num] < 5)
+            juese = r(0, 3);
+            if (zhuangbei.juese_jineng_dengji[juese] < 5)
             {
-                num2 = zhuangbei.juese_jineng_dengji[num] + 1 + (num * 100 + 100);
+                bianhao = zhuangbei.juese_jineng_dengji[juese] + 1 + (juese * 100 + 100);
                 break;
             }
         }
-        return num2;
+        return bianhao;
     }
 
     public virtual void dakai_suoyouxiangji()
@@ -1307,31 +1306,30 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void tianjia_yinxiao(string yinxiao_mingzi, float yinliang, float sulv, GameObject shangji, GameObject weizhi, float x1, float y1, float z1)
     {
-        int num;
+        int j;
         if (bofangzhong_yinxiao_weizhi != 0)
         {
-            num = 0;
-            while (num < bofangzhong_yinxiao_weizhi)
+            j = 0;
+            while (j < bofangzhong_yinxiao_weizhi)
             {
-                if (!(yinxiao_mingzi == bofangzhong_yinxiao[num]))
+                if (!(yinxiao_mingzi == bofangzhong_yinxiao[j]))
                 {
-                    num++;
+                    j++;
                     continue;
                 }
                 return;
             }
         }
-        int num2 = default(int);
-        num2 = -1;
+        int kongwei = -1;
         for (int i = 0; i < yinxiao_shuliang; i++)
         {
             if (!yinxiao_liebiao_jiaoben[i].gameObject.activeSelf)
             {
-                num2 = i;
+                kongwei = i;
                 break;
             }
         }
-        if (num2 == -1)
+        if (kongwei == -1)
         {
             return;
         }
@@ -1342,7 +1340,7 @@ public class youxi_jiaoben : MonoBehaviour
             bofangzhong_yinxiao[bofangzhong_yinxiao_weizhi] = yinxiao_mingzi;
             bofangzhong_yinxiao_weizhi++;
         }
-        yinxiao_liebiao_jiaoben[num2].chushihua_bofang(yinxiao_mingzi, yinliang, sulv, shangji, weizhi.transform.position);
+        yinxiao_liebiao_jiaoben[kongwei].chushihua_bofang(yinxiao_mingzi, yinliang, sulv, shangji, weizhi.transform.position);
     }
 
     /// <summary>
@@ -1351,27 +1349,27 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void tianjia_texiao(GameObject shangji, string mingzi, GameObject weizhi, float x1, float y1, float z1, Quaternion jiaodu)
     {
-        int num = -1;
+        int kongwei = -1;
         for (int i = 0; i < tx_shuliang; i++)
         {
             if (texiao_liebiao[i] == null)
             {
-                num = i;
+                kongwei = i;
                 break;
             }
         }
-        if (num == -1)
+        if (kongwei == -1)
         {
             return;
         }
-        texiao_liebiao[num] = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, mingzi)), new Vector3(weizhi.transform.position.x + x1, weizhi.transform.position.y + y1, weizhi.transform.position.z + z1), jiaodu);
+        texiao_liebiao[kongwei] = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, mingzi)), new Vector3(weizhi.transform.position.x + x1, weizhi.transform.position.y + y1, weizhi.transform.position.z + z1), jiaodu);
         if (shangji == null)
         {
-            texiao_liebiao[num].transform.parent = texiao_zu.transform;
+            texiao_liebiao[kongwei].transform.parent = texiao_zu.transform;
         }
         else
         {
-            texiao_liebiao[num].transform.parent = shangji.transform;
+            texiao_liebiao[kongwei].transform.parent = shangji.transform;
         }
     }
 
@@ -1467,13 +1465,13 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual float huode_xingyu(float a)
     {
-        float num = Mathf.Pow(1.15f, (float)(dangqian_guanka_id - 1)) * a;
-        if (!((double)num >= 1))
+        float huode = Mathf.Pow(1.15f, (float)(dangqian_guanka_id - 1)) * a;
+        if (!(huode >= 1))
         {
-            num = 1f;
+            huode = 1f;
         }
-        xingyu += num;
-        return num;
+        xingyu += huode;
+        return huode;
     }
 
     public virtual void chushihua_texiao()
@@ -1485,30 +1483,30 @@ public class youxi_jiaoben : MonoBehaviour
 
     public virtual void tianjia_texiao2(GameObject shangji, string mingzi, GameObject weizhi, float x1, float y1, float z1, Quaternion jiaodu)
     {
-        int num = -1;
+        int kongwei = -1;
         for (int i = 0; i < texiao2_shuliang; i++)
         {
             if (texiao2_liebiao[i] == null)
             {
-                num = i;
+                kongwei = i;
                 break;
             }
         }
-        if (num == -1)
+        if (kongwei == -1)
         {
             return;
         }
-        texiao2_liebiao[num] = (GameObject)UnityEngine.Object.Instantiate(
+        texiao2_liebiao[kongwei] = (GameObject)UnityEngine.Object.Instantiate(
             Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("texiao2/", mingzi)), 
             new Vector3(weizhi.transform.position.x + x1, weizhi.transform.position.y + y1, weizhi.transform.position.z + z1), 
             jiaodu);
         if (shangji == null)
         {
-            texiao2_liebiao[num].transform.parent = texiao2_zu.transform;
+            texiao2_liebiao[kongwei].transform.parent = texiao2_zu.transform;
         }
         else
         {
-            texiao2_liebiao[num].transform.parent = shangji.transform;
+            texiao2_liebiao[kongwei].transform.parent = shangji.transform;
         }
     }
 
@@ -1601,14 +1599,14 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void shangchuan_defen()
     {
-        float a = zuida_defen;
-        if ((double)a > 2100000000)
+        float fenshu = zuida_defen;
+        if (fenshu > 2100000000)
         {
-            a = 2.1E+09f;
+            fenshu = 2.1E+09f;
         }
         if (!(GameObject.Find("kaifa_gongju") != null))
         {
-            paihang.kaishipaiming(to_int((int)a));
+            paihang.kaishipaiming(to_int((int)fenshu));
         }
     }
 
