@@ -639,7 +639,7 @@ public class youxi_jiaoben : MonoBehaviour
                 {
                     break;
                 }
-                ((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 danmu_id++;
             }
             else if (lei == "zidan")
@@ -657,7 +657,7 @@ public class youxi_jiaoben : MonoBehaviour
                 {
                     break;
                 }
-                ((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 texiao_id++;
             }
             else if (lei == "diren")
@@ -666,7 +666,7 @@ public class youxi_jiaoben : MonoBehaviour
                 {
                     break;
                 }
-                ((shuxing_jiaoben)diren[xunzhaokongwei(diren, diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, dlkz.diaoluoguize(diaoluo), dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)diren[xunzhaokongwei(diren, diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, dlkz.diaoluoguize(diaoluo), dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 diren_dangqianshuliang++;
             }
             else if (lei == "zidan2")
