@@ -145,9 +145,7 @@ public class gm_jiaoben : MonoBehaviour
 							}
 							else if ( Input.GetKeyDown( KeyCode.F10 ) )
 							{
-								// The random special item is converted to Int64 before being
-								// picked up.
-								youxi.zhuangbei.shiqu_jinbeibao( Convert.ToInt64((youxi.suiji_teshu_daoju1())) );
+								youxi.zhuangbei.shiqu_jinbeibao( youxi.suiji_teshu_daoju1() );
 								return;
 							}
 							else if ( Input.GetKeyDown( KeyCode.Alpha0 ) )
