@@ -126,7 +126,7 @@ public class guaiwuduihua_jiaoben : MonoBehaviour
 	{
 		shuohua_cd = 100;
 		((AudioSource) GetComponent( typeof(AudioSource) )).Stop();
-		((AudioSource) GetComponent( typeof(AudioSource) )).clip = (AudioClip) null;
+		((AudioSource) GetComponent( typeof(AudioSource) )).clip = null;
 	}
 	
 	public virtual void ceshiyong()
@@ -152,10 +152,9 @@ public class guaiwuduihua_jiaoben : MonoBehaviour
 			{
 				return;
 			}
-			int suiji = 0;
 			// Picks a random start, then scans forward cyclically from start+1 so every enemy is
 			// checked once and the first one still present speaks.
-			suiji = r( 0, youxi.diren_dangqianshuliang - 1 );
+			int suiji = r( 0, youxi.diren_dangqianshuliang - 1 );
 			{
 				for ( int i = 0; i < youxi.diren_dangqianshuliang; i ++)
 				{
