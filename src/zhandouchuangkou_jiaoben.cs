@@ -20,7 +20,7 @@ public partial class zhandouchuangkou_jiaoben : MonoBehaviour {
 	
 	public virtual Texture huoqutietu( string tietumingzi )
 	{
-		return ((Texture)(Resources.Load(tietumingzi, typeof(Texture))));
+		return (Texture)Resources.Load(tietumingzi, typeof(Texture));
 	}
 
 	public virtual void Update(  )
@@ -99,16 +99,16 @@ public partial class zhandouchuangkou_jiaoben : MonoBehaviour {
 	/// </summary>
 	public virtual void Main(  )
 	{
-		youxi = (youxi_jiaoben)(GameObject.Find("youxi").GetComponent("youxi_jiaoben"));
-		zhandou_xiangji = ((Camera)(((transform.FindChild("zhandou_xiangji"))).GetComponent(typeof(Camera))));
-		yinliang_anniu = (((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu"))).gameObject);
-		bgm_anniu = (((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu"))).gameObject);
-		guaiwuyuyin_anniu = (((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu"))).gameObject);
-		fanhuiyouxi_anniu = (((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/fanhuiyouxi_anniu"))).gameObject);
-		tuichu_zhandou_anniu = (((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/tuichu_zhandou_anniu"))).gameObject);
-		yinliang_1 = ((TextMesh)(((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu/yinliang_1"))).gameObject.GetComponent(typeof(TextMesh))));
-		bgm_anniu_zhuangtai = (((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu/bgm_anniu_zhuangtai"))).gameObject);
-		guaiwuyuyin_anniu_zhuangtai = (((transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai"))).gameObject);		
-		guaiwu_duihua = (guaiwuduihua_jiaoben)(GameObject.Find("guaiwuduihua").GetComponent("guaiwuduihua_jiaoben"));
+		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
+		zhandou_xiangji = (Camera)transform.FindChild("zhandou_xiangji").GetComponent(typeof(Camera));
+		yinliang_anniu = transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu").gameObject;
+		bgm_anniu = transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu").gameObject;
+		guaiwuyuyin_anniu = transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu").gameObject;
+		fanhuiyouxi_anniu = transform.FindChild("zhandou_zantingchuangkou/zanting_3d/fanhuiyouxi_anniu").gameObject;
+		tuichu_zhandou_anniu = transform.FindChild("zhandou_zantingchuangkou/zanting_3d/tuichu_zhandou_anniu").gameObject;
+		yinliang_1 = (TextMesh)transform.FindChild("zhandou_zantingchuangkou/zanting_3d/yinliang_anniu/yinliang_1").gameObject.GetComponent(typeof(TextMesh));
+		bgm_anniu_zhuangtai = transform.FindChild("zhandou_zantingchuangkou/zanting_3d/bgm_anniu/bgm_anniu_zhuangtai").gameObject;
+		guaiwuyuyin_anniu_zhuangtai = transform.FindChild("zhandou_zantingchuangkou/zanting_3d/guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai").gameObject;		
+		guaiwu_duihua = (guaiwuduihua_jiaoben)GameObject.Find("guaiwuduihua").GetComponent("guaiwuduihua_jiaoben");
 	}
 }
