@@ -239,15 +239,15 @@ public class uigongneng_jiaoben : MonoBehaviour
         zhandouchuangkou = GameObject.Find("zhandouchuangkou");
         zhandou_zantingchuangkou = GameObject.Find("zhandou_zantingchuangkou");
 
-        ditu = (GameObject.Find("all").transform.FindChild("ditu")).gameObject;
-        jinengshu = (GameObject.Find("all").transform.FindChild("ditu/jinengshu")).gameObject;
+        ditu = GameObject.Find("all").transform.FindChild("ditu").gameObject;
+        jinengshu = GameObject.Find("all").transform.FindChild("ditu/jinengshu").gameObject;
         zhuangbei = (GameObject.Find("zhuangbei").gameObject.GetComponent("zhuangbei_jiaoben")) as zhuangbei_jiaoben;
         // These four result windows are looked up as children of this object, so they may start
         // inactive.
-        zhandousiwang_chuangkou = (transform.FindChild("zhandousiwang_chuangkou")).gameObject;
-        zhandoushengli_chuangkou = (transform.FindChild("zhandoushengli_chuangkou")).gameObject;
-		tiaozhansiwang_chuangkou = (transform.FindChild("tiaozhansiwang_chuangkou")).gameObject;
-        saoleisiwang_chuangkou = (transform.FindChild("saoleisiwang_chuangkou")).gameObject;
+        zhandousiwang_chuangkou = transform.FindChild("zhandousiwang_chuangkou").gameObject;
+        zhandoushengli_chuangkou = transform.FindChild("zhandoushengli_chuangkou").gameObject;
+		tiaozhansiwang_chuangkou = transform.FindChild("tiaozhansiwang_chuangkou").gameObject;
+        saoleisiwang_chuangkou = transform.FindChild("saoleisiwang_chuangkou").gameObject;
         fangkuaiyouxi = GameObject.Find("fangkuaiyouxi");
 		
 		shuiping_xiangji=GameObject.Find("Main Camera shuiping");
