@@ -14,7 +14,7 @@ public class yinxiao_jiaoben : MonoBehaviour {
 	/// </summary>
 	public virtual void chushihua(  )
 	{
-		a = ((AudioSource)(gameObject.GetComponent(typeof(AudioSource))));
+		a = (AudioSource)gameObject.GetComponent(typeof(AudioSource));
 	}
 
 	/// <summary>
@@ -24,7 +24,7 @@ public class yinxiao_jiaoben : MonoBehaviour {
 	public virtual void chushihua_bofang( string yinxiao_mingzi, float yinliang, float sulv, GameObject shangji, Vector3 weizhi )
 	{
 		gameObject.SetActive(true);
-		a.clip = ((AudioClip)(Resources.Load(("yinxiao/") + (yinxiao_mingzi), typeof(AudioClip))));
+		a.clip = (AudioClip)Resources.Load("yinxiao/" + yinxiao_mingzi, typeof(AudioClip));
 		a.volume = yinliang;
 		a.pitch = sulv;
 		this.shangji = shangji;
@@ -40,7 +40,7 @@ public class yinxiao_jiaoben : MonoBehaviour {
 		{
 			xiaoshi();
 		}
-		else if ( (shangji) != (null) )
+		else if ( shangji != null )
 		{
 			transform.position = shangji.transform.position;
 		}
