@@ -1274,7 +1274,7 @@ public class youxi_jiaoben : MonoBehaviour
         p_shuxing[2].juese_chongzhi1();
         p_shuxing[3].juese_chongzhi1();
         dangqian_guanka_id = id;
-        wujia = Mathf.Pow(1.015f, (float)(dangqian_guanka_id - 1));
+        wujia = Mathf.Pow(1.015f, dangqian_guanka_id - 1);
         jinengshu.shengcheng_ditu();
         jinengshu.dangqianxuanzhong = jinengshu.bianchang * jinengshu.bianchang / 2;
     }
@@ -1457,7 +1457,7 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void xuyao_xingyu_jisuan()
     {
-        xuyao_xingyu = Mathf.Pow(1.065f, (float)p_shuxing[0].dengji) * 350f;
+        xuyao_xingyu = Mathf.Pow(1.065f, p_shuxing[0].dengji) * 350f;
     }
 
     /// <summary>
@@ -1465,7 +1465,7 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual float huode_xingyu(float a)
     {
-        float huode = Mathf.Pow(1.15f, (float)(dangqian_guanka_id - 1)) * a;
+        float huode = Mathf.Pow(1.15f, dangqian_guanka_id - 1) * a;
         if (!(huode >= 1))
         {
             huode = 1f;
