@@ -598,88 +598,84 @@ public class youxi_jiaoben : MonoBehaviour
     public virtual void fashezidan(int weili, string lei, string tuxingmingzi, int shejiai, int ai, float hp, float X, float Y, float Z, float shuliang, float jiaodu1, float jiaodu2, float hudu, float sudu, float jiasudu, float xuanzhuan, float xuanzhuanjiasu, float shejifangxiang, float xuanzhuanshejifangxiang, float daxiao, float gaodu, float bianda, int chuantouli, int siwangxiaoguo, int jizhongxiaoguo, int wudi, int wuxiao, int hphuifu, int diaoluo, int dengji, string bianjiexingwei, int boss, float zizhuan, float zizhuanjiasu, int shoujitexiao, int siwangtexiao, int uvdonghua, float touming, float xx, float yy)
     {
         // Fewer than one shot means nothing is fired; fractions above one are floored below.
-        if ((double)shuliang < 1)
+        if (shuliang < 1)
         {
             return;
         }
         shuliang = Mathf.Floor(shuliang);
         // The arc is taken as a whole non-negative number of degrees and capped at a full circle.
         jiaodu2 = Mathf.Floor(Mathf.Abs(jiaodu2));
-        if ((double)jiaodu2 > 360)
+        if (jiaodu2 > 360)
         {
             jiaodu2 = 360;
         }
         // The count is capped at half the arc in degrees, so shots stay at least two degrees
         // apart; an arc of 6 allows at most 3 shots.
-        if ((double)shuliang > (double)jiaodu2 / 2)
+        if (shuliang > jiaodu2 / 2)
         {
             shuliang = Mathf.Floor(jiaodu2 / 2);
         }
         // An arc of 0 or 1 degree floors the cap to 0, so at least one shot is still fired.
-        if ((double)shuliang == 0)
+        if (shuliang == 0)
         {
             shuliang = 1;
         }
         // Each pool stops the loop when it is exhausted, so a spread can come out with fewer shots
         // than asked.
-        for (int i = 0; (double)i < (double)shuliang; i++)
+        for (int i = 0; i < shuliang; i++)
         {
-            float num = default(float);
-            float num2 = default(float);
-            num2 = sudu;
             // Shots farther from the centre of the spread move faster. With 5 shots, speed 10 and
             // hudu 20, the outer shot (offset 2) gets 10 + 10*2*20*0.01 = 14, the middle one stays
             // at 10.
-            num2 = sudu + sudu * Mathf.Abs((float)i - ((float)shuliang - 1) / 2) * hudu * 0.01f;
+            float fashe_sudu = sudu + sudu * Mathf.Abs(i - (shuliang - 1) / 2) * hudu * 0.01f;
             // Spread angle per shot. With several shots and an arc below 360 the ends land on both
             // edges: 5 shots, arc 60, centre 90 gives 60, 75, 90, 105, 120. A full 360 circle
             // divides by the count instead, so the first and last shot do not overlap: 4 shots
             // give 180, 270, 0, 90 relative steps of 90.
-            num = ((!((double)shuliang == 1)) ? ((!((double)jiaodu2 == 360)) ? (jiaodu2 * (float)i / ((float)shuliang - 1) + jiaodu1 - jiaodu2 / 2) : (jiaodu2 * (float)i / (float)shuliang + jiaodu1 - jiaodu2 / 2)) : jiaodu1);
-            string a = lei;
-            if (a == "danmu")
+            float jiaodu = shuliang != 1 ? (jiaodu2 != 360 ? jiaodu2 * i / (shuliang - 1) + jiaodu1 - jiaodu2 / 2 : jiaodu2 * i / shuliang + jiaodu1 - jiaodu2 / 2) : jiaodu1;
+            if (lei == "danmu")
             {
                 if (danmu_id >= danmu_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)danmu[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(danmuweiyong[danmu_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 danmu_id++;
             }
-            else if (a == "zidan")
+            else if (lei == "zidan")
             {
                 if (zidan_id >= zidan_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)zidan[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidanweiyong[zidan_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)zidan[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidanweiyong[zidan_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 zidan_id++;
             }
-            else if (a == "texiao")
+            else if (lei == "texiao")
             {
                 if (texiao_id >= texiao_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)texiao[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(texiaoweiyong[texiao_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 texiao_id++;
             }
-            else if (a == "diren")
+            else if (lei == "diren")
             {
                 if (diren_dangqianshuliang >= diren_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)diren[xunzhaokongwei(diren, diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, dlkz.diaoluoguize(diaoluo), dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)diren[xunzhaokongwei(diren, diren_shuliang)].GetComponent(typeof(shuxing_jiaoben))).chushihua(weili, tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, dlkz.diaoluoguize(diaoluo), dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 diren_dangqianshuliang++;
             }
-            else if (a == "zidan2")
+            else if (lei == "zidan2")
             {
                 if (zidan2_id >= zidan2_shuliang)
                 {
                     break;
                 }
-                ((shuxing_jiaoben)zidan2[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidan2weiyong[zidan2_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, num, num2, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
+                ((shuxing_jiaoben)zidan2[Boo.Lang.Runtime.RuntimeServices.UnboxInt32(zidan2weiyong[zidan2_id])].GetComponent(typeof(shuxing_jiaoben))).chushihua((float)((double)weili * (double)weili_beilv), tuxingmingzi, shejiai, ai, hp, X, Y, Z, jiaodu, fashe_sudu, jiasudu, xuanzhuan, xuanzhuanjiasu, shejifangxiang, xuanzhuanshejifangxiang, daxiao, gaodu, bianda, chuantouli, siwangxiaoguo, jizhongxiaoguo, wudi, wuxiao, hphuifu, diaoluo, dengji + youxidengji, bianjiexingwei, boss, zizhuan, zizhuanjiasu, shoujitexiao, siwangtexiao, uvdonghua, touming, xx, yy);
                 zidan2_id++;
             }
         }
@@ -714,7 +710,7 @@ public class youxi_jiaoben : MonoBehaviour
         }
         // After the first three seconds at 60 fps, reads from the save every 120 frames while the
         // block mini game is hidden.
-        if (!((Component)fangkuaiyouxi).gameObject.activeSelf && !(zhenshu <= 180) && zhenshu % 120 == 0)
+        if (!fangkuaiyouxi.gameObject.activeSelf && !(zhenshu <= 180) && zhenshu % 120 == 0)
         {
             jilu.congyouxizhongduqu();
         }
@@ -897,25 +893,23 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void chushihualiaoji()
     {
-        int num = 0;
-        while (num < zhiliao_liaojishuliang)
+        int j = 0;
+        while (j < zhiliao_liaojishuliang)
         {
-            liaoji_zhiliao[num] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("liaoji_zhiliao", typeof(GameObject)), transform.position, Quaternion.identity);
-            liaoji_zhiliao[num].transform.parent = liaojilei;
-            int num2 = -100000;
-            Vector3 localPosition = liaoji_zhiliao[num].transform.localPosition;
-            localPosition.x = num2;
-            liaoji_zhiliao[num].transform.localPosition = localPosition;
-            num++;
+            liaoji_zhiliao[j] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("liaoji_zhiliao", typeof(GameObject)), transform.position, Quaternion.identity);
+            liaoji_zhiliao[j].transform.parent = liaojilei;
+            Vector3 weizhi = liaoji_zhiliao[j].transform.localPosition;
+            weizhi.x = -100000;
+            liaoji_zhiliao[j].transform.localPosition = weizhi;
+            j++;
         }
         for (int i = 0; i < gongji_liaojishuliang; i++)
         {
             liaoji_gongji[i] = (GameObject)UnityEngine.Object.Instantiate((GameObject)Resources.Load("liaoji_gongji", typeof(GameObject)), transform.position, Quaternion.identity);
             liaoji_gongji[i].transform.parent = liaojilei;
-            int num3 = -100000;
-            Vector3 localPosition2 = liaoji_gongji[i].transform.localPosition;
-            localPosition2.x = num3;
-            liaoji_gongji[i].transform.localPosition = localPosition2;
+            Vector3 weizhi = liaoji_gongji[i].transform.localPosition;
+            weizhi.x = -100000;
+            liaoji_gongji[i].transform.localPosition = weizhi;
         }
     }
 
@@ -1006,9 +1000,9 @@ public class youxi_jiaoben : MonoBehaviour
             yinliang = (int)jilu.jilu_yinliang;
             // Saved volume is in steps of one eighth: level 8 gives full volume, level 4 gives
             // 0.5.
-            if (AudioListener.volume != (float)yinliang * 0.125f)
+            if (AudioListener.volume != yinliang * 0.125f)
             {
-                AudioListener.volume = (float)yinliang * 0.125f;
+                AudioListener.volume = yinliang * 0.125f;
             }
             if (jilu.jilu_bgm_guanbi == 1L)
             {
@@ -1139,7 +1133,7 @@ public class youxi_jiaoben : MonoBehaviour
             wancheng_lord = true;
             anniu_bukedian = 0;
             // Only a stored score above zero is sent to the leaderboard.
-            if ((double)zuida_defen > 0)
+            if (zuida_defen > 0)
             {
                 shangchuan_defen();
             }
@@ -1189,30 +1183,30 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual int beidong_suiji()
     {
-        long num = -1L;
+        long xuanzhong = -1L;
         for (int i = 0; i < 100; i++)
         {
-            int num2 = r(0, 19);
-            if (!zhuangbei.jineng_jiesuo[keyong[num2]])
+            int suiji = r(0, 19);
+            if (!zhuangbei.jineng_jiesuo[keyong[suiji]])
             {
-                num = num2;
+                xuanzhong = suiji;
                 break;
             }
         }
-        if (num < 0)
+        if (xuanzhong < 0)
         {
             for (int j = 0; j < 20; j++)
             {
                 if (!zhuangbei.jineng_jiesuo[keyong[j]])
                 {
-                    num = j;
+                    xuanzhong = j;
                     break;
                 }
             }
         }
-        if (num != -1)
+        if (xuanzhong != -1)
         {
-            return keyong[num];
+            return keyong[xuanzhong];
         }
         return 0;
     }
@@ -1224,19 +1218,18 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual int suiji_zhudong()
     {
-        int num = default(int);
-        int num2 = default(int);
-        num2 = 0;
+        int juese = 0;
+        int bianhao = 0;
         for (int i = 0; i < 100; i++)
         {
-            num = r(0, 3);
-            if (zhuangbei.juese_jineng_dengji[num] < 5)
+            juese = r(0, 3);
+            if (zhuangbei.juese_jineng_dengji[juese] < 5)
             {
-                num2 = zhuangbei.juese_jineng_dengji[num] + 1 + (num * 100 + 100);
+                bianhao = zhuangbei.juese_jineng_dengji[juese] + 1 + (juese * 100 + 100);
                 break;
             }
         }
-        return num2;
+        return bianhao;
     }
 
     public virtual void dakai_suoyouxiangji()
@@ -1281,7 +1274,7 @@ public class youxi_jiaoben : MonoBehaviour
         p_shuxing[2].juese_chongzhi1();
         p_shuxing[3].juese_chongzhi1();
         dangqian_guanka_id = id;
-        wujia = Mathf.Pow(1.015f, (float)(dangqian_guanka_id - 1));
+        wujia = Mathf.Pow(1.015f, dangqian_guanka_id - 1);
         jinengshu.shengcheng_ditu();
         jinengshu.dangqianxuanzhong = jinengshu.bianchang * jinengshu.bianchang / 2;
     }
@@ -1313,31 +1306,30 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void tianjia_yinxiao(string yinxiao_mingzi, float yinliang, float sulv, GameObject shangji, GameObject weizhi, float x1, float y1, float z1)
     {
-        int num;
+        int j;
         if (bofangzhong_yinxiao_weizhi != 0)
         {
-            num = 0;
-            while (num < bofangzhong_yinxiao_weizhi)
+            j = 0;
+            while (j < bofangzhong_yinxiao_weizhi)
             {
-                if (!(yinxiao_mingzi == bofangzhong_yinxiao[num]))
+                if (!(yinxiao_mingzi == bofangzhong_yinxiao[j]))
                 {
-                    num++;
+                    j++;
                     continue;
                 }
                 return;
             }
         }
-        int num2 = default(int);
-        num2 = -1;
+        int kongwei = -1;
         for (int i = 0; i < yinxiao_shuliang; i++)
         {
-            if (!((Component)yinxiao_liebiao_jiaoben[i]).gameObject.activeSelf)
+            if (!yinxiao_liebiao_jiaoben[i].gameObject.activeSelf)
             {
-                num2 = i;
+                kongwei = i;
                 break;
             }
         }
-        if (num2 == -1)
+        if (kongwei == -1)
         {
             return;
         }
@@ -1348,7 +1340,7 @@ public class youxi_jiaoben : MonoBehaviour
             bofangzhong_yinxiao[bofangzhong_yinxiao_weizhi] = yinxiao_mingzi;
             bofangzhong_yinxiao_weizhi++;
         }
-        yinxiao_liebiao_jiaoben[num2].chushihua_bofang(yinxiao_mingzi, yinliang, sulv, shangji, weizhi.transform.position);
+        yinxiao_liebiao_jiaoben[kongwei].chushihua_bofang(yinxiao_mingzi, yinliang, sulv, shangji, weizhi.transform.position);
     }
 
     /// <summary>
@@ -1357,27 +1349,27 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void tianjia_texiao(GameObject shangji, string mingzi, GameObject weizhi, float x1, float y1, float z1, Quaternion jiaodu)
     {
-        int num = -1;
+        int kongwei = -1;
         for (int i = 0; i < tx_shuliang; i++)
         {
             if (texiao_liebiao[i] == null)
             {
-                num = i;
+                kongwei = i;
                 break;
             }
         }
-        if (num == -1)
+        if (kongwei == -1)
         {
             return;
         }
-        texiao_liebiao[num] = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, mingzi)), new Vector3(weizhi.transform.position.x + x1, weizhi.transform.position.y + y1, weizhi.transform.position.z + z1), jiaodu);
+        texiao_liebiao[kongwei] = (GameObject)UnityEngine.Object.Instantiate(Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition(string.Empty, mingzi)), new Vector3(weizhi.transform.position.x + x1, weizhi.transform.position.y + y1, weizhi.transform.position.z + z1), jiaodu);
         if (shangji == null)
         {
-            texiao_liebiao[num].transform.parent = texiao_zu.transform;
+            texiao_liebiao[kongwei].transform.parent = texiao_zu.transform;
         }
         else
         {
-            texiao_liebiao[num].transform.parent = shangji.transform;
+            texiao_liebiao[kongwei].transform.parent = shangji.transform;
         }
     }
 
@@ -1403,24 +1395,22 @@ public class youxi_jiaoben : MonoBehaviour
             {
                 doudong = 0;
             }
-            float a = shexiangji.transform.position.x + (float)r(-doudong, doudong);
-            Vector3 position = shexiangji.transform.position;
-            float num = (position.x = a);
-            Vector3 vector = (shexiangji.transform.position = position);
-            float num2 = shexiangji.transform.position.y + (float)r(-doudong, doudong);
-            Vector3 position2 = shexiangji.transform.position;
-            float num3 = (position2.y = num2);
-            Vector3 vector2 = (shexiangji.transform.position = position2);
+            float weizhi_x = shexiangji.transform.position.x + r(-doudong, doudong);
+            Vector3 weizhi = shexiangji.transform.position;
+            weizhi.x = weizhi_x;
+            shexiangji.transform.position = weizhi;
+            float weizhi_y = shexiangji.transform.position.y + r(-doudong, doudong);
+            weizhi = shexiangji.transform.position;
+            weizhi.y = weizhi_y;
+            shexiangji.transform.position = weizhi;
             if (zhenshu % 3 == 0)
             {
-                float a2 = shexiangji_x;
-                Vector3 position3 = shexiangji.transform.position;
-                float num4 = (position3.x = a2);
-                Vector3 vector3 = (shexiangji.transform.position = position3);
-                float a3 = shexiangji_y;
-                Vector3 position4 = shexiangji.transform.position;
-                float num5 = (position4.y = a3);
-                Vector3 vector4 = (shexiangji.transform.position = position4);
+                weizhi = shexiangji.transform.position;
+                weizhi.x = shexiangji_x;
+                shexiangji.transform.position = weizhi;
+                weizhi = shexiangji.transform.position;
+                weizhi.y = shexiangji_y;
+                shexiangji.transform.position = weizhi;
             }
         }
     }
@@ -1451,7 +1441,7 @@ public class youxi_jiaoben : MonoBehaviour
         {
             return;
         }
-        if ((double)xingyu > (double)xuyao_xingyu)
+        if (xingyu > xuyao_xingyu)
         {
             p_shuxing[0].dengji = p_shuxing[0].dengji + 1;
             p_shuxing[1].dengji = p_shuxing[1].dengji + 1;
@@ -1467,7 +1457,7 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void xuyao_xingyu_jisuan()
     {
-        xuyao_xingyu = Mathf.Pow(1.065f, (float)p_shuxing[0].dengji) * 350f;
+        xuyao_xingyu = Mathf.Pow(1.065f, p_shuxing[0].dengji) * 350f;
     }
 
     /// <summary>
@@ -1475,13 +1465,13 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual float huode_xingyu(float a)
     {
-        float num = Mathf.Pow(1.15f, (float)(dangqian_guanka_id - 1)) * a;
-        if (!((double)num >= 1))
+        float huode = Mathf.Pow(1.15f, dangqian_guanka_id - 1) * a;
+        if (!(huode >= 1))
         {
-            num = 1f;
+            huode = 1f;
         }
-        xingyu += num;
-        return num;
+        xingyu += huode;
+        return huode;
     }
 
     public virtual void chushihua_texiao()
@@ -1493,30 +1483,30 @@ public class youxi_jiaoben : MonoBehaviour
 
     public virtual void tianjia_texiao2(GameObject shangji, string mingzi, GameObject weizhi, float x1, float y1, float z1, Quaternion jiaodu)
     {
-        int num = -1;
+        int kongwei = -1;
         for (int i = 0; i < texiao2_shuliang; i++)
         {
             if (texiao2_liebiao[i] == null)
             {
-                num = i;
+                kongwei = i;
                 break;
             }
         }
-        if (num == -1)
+        if (kongwei == -1)
         {
             return;
         }
-        texiao2_liebiao[num] = (GameObject)UnityEngine.Object.Instantiate(
+        texiao2_liebiao[kongwei] = (GameObject)UnityEngine.Object.Instantiate(
             Resources.Load(Boo.Lang.Runtime.RuntimeServices.op_Addition("texiao2/", mingzi)), 
             new Vector3(weizhi.transform.position.x + x1, weizhi.transform.position.y + y1, weizhi.transform.position.z + z1), 
             jiaodu);
         if (shangji == null)
         {
-            texiao2_liebiao[num].transform.parent = texiao2_zu.transform;
+            texiao2_liebiao[kongwei].transform.parent = texiao2_zu.transform;
         }
         else
         {
-            texiao2_liebiao[num].transform.parent = shangji.transform;
+            texiao2_liebiao[kongwei].transform.parent = shangji.transform;
         }
     }
 
@@ -1609,14 +1599,14 @@ public class youxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void shangchuan_defen()
     {
-        float a = zuida_defen;
-        if ((double)a > 2100000000)
+        float fenshu = zuida_defen;
+        if (fenshu > 2100000000)
         {
-            a = 2.1E+09f;
+            fenshu = 2.1E+09f;
         }
         if (!(GameObject.Find("kaifa_gongju") != null))
         {
-            paihang.kaishipaiming(to_int((int)a));
+            paihang.kaishipaiming(to_int((int)fenshu));
         }
     }
 
@@ -1687,7 +1677,7 @@ public class youxi_jiaoben : MonoBehaviour
         diren = new GameObject[diren_shuliang];
         zuidashuliang = 0;
         jilu_cd = 60;
-        beijingyinyue = (AudioSource)((Component)this).gameObject.GetComponent(typeof(AudioSource));
+        beijingyinyue = (AudioSource)gameObject.GetComponent(typeof(AudioSource));
         zanting = true;
         dongtaiwenzi_shuliang = 100;
         dongtaiwenzi = new GameObject[dongtaiwenzi_shuliang];
