@@ -19,7 +19,7 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 	
 	public virtual int r(int r1, int r2)
 	{
-		return Convert.ToInt32(UnityEngine.Random.Range(r1, r2 + 1));
+		return UnityEngine.Random.Range(r1, r2 + 1);
 	}
 
 	/// <summary>
@@ -36,7 +36,7 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 		niuidan[3] = GameObject.Find("niudan_donghua_3").gameObject;
 		niuidan[4] = GameObject.Find("niudan_donghua_4").gameObject;
 		niuidan[5] = GameObject.Find("niudan_donghua_5").gameObject;
-		niudan_tubiao = ((Component)gameObject.transform.FindChild("Camera/niudan_tubiao")).gameObject;
+		niudan_tubiao = gameObject.transform.FindChild("Camera/niudan_tubiao").gameObject;
 	}
 
 	/// <summary>
@@ -44,8 +44,8 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void chushihua()
 	{
-		shijian = Convert.ToInt32(0);
-		sudu = Convert.ToInt32(0);
+		shijian = 0;
+		sudu = 0;
 		wancheng = false;
 		var suofang = niudan_tubiao.transform.localScale;
 		suofang.x = 0.001f;
@@ -73,11 +73,11 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 		switch (youxi.choujiang_cishu)
 		{
 		case 0:
-			ri = Convert.ToInt32(200002);
+			ri = 200002;
 			break;
 		
 		case 1:
-			ri = Convert.ToInt32(200001);
+			ri = 200001;
 			break;
 		
 		case 2:
@@ -109,7 +109,7 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 			// Only negative counts reach the < 10 branch, because 0 to 9 are handled by the cases
 			// above.
 			if (youxi.choujiang_cishu < 10)
-				ri = Convert.ToInt32(0);
+				ri = 0;
 			else
 			{
 				if (youxi.choujiang_cishu < 11)
@@ -147,7 +147,7 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 												if (youxi.choujiang_cishu < 19)
 													ri = youxi.suiji_teshu_daoju5();
 												else
-													ri = Convert.ToInt32(0);
+													ri = 0;
 											}
 										}
 									}
@@ -184,20 +184,20 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 	{
 		if (shijian <= 160)
 		{
-			((Animation)niuidan[0].GetComponent(typeof(Animation)))["donghua"].normalizedTime = (float)0;
+			((Animation)niuidan[0].GetComponent(typeof(Animation)))["donghua"].normalizedTime = 0;
 			((Animation)niuidan[0].GetComponent(typeof(Animation))).Play("donghua");
-			((Animation)niuidan[0].GetComponent(typeof(Animation)))["donghua"].speed = (float)0;
+			((Animation)niuidan[0].GetComponent(typeof(Animation)))["donghua"].speed = 0;
 			sudu +=  0.05f;
 			wancheng = false;
 			// Smoke is spawned under all six capsules once, on frame 5 of the spin-up.
 			if (shijian == 5)
 			{
-				youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[0].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-				youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[1].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-				youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[2].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-				youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[3].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-				youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[4].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-				youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[5].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
+				youxi.tianjia_texiao2(null, "niudan_yan", niuidan[0].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+				youxi.tianjia_texiao2(null, "niudan_yan", niuidan[1].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+				youxi.tianjia_texiao2(null, "niudan_yan", niuidan[2].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+				youxi.tianjia_texiao2(null, "niudan_yan", niuidan[3].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+				youxi.tianjia_texiao2(null, "niudan_yan", niuidan[4].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+				youxi.tianjia_texiao2(null, "niudan_yan", niuidan[5].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
 			}
 		}
 		else
@@ -206,9 +206,9 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 				sudu *= 0.93f;
 			// Stops when capsule 0 faces between 175 and 185 degrees. At 3 degrees per frame it
 			// cannot step over that 10-degree window.
-			if (niuidan[0].transform.localEulerAngles.y % 360 > (float)175)
+			if (niuidan[0].transform.localEulerAngles.y % 360 > 175)
 			{
-				if (niuidan[0].transform.localEulerAngles.y % 360 < (float)185)
+				if (niuidan[0].transform.localEulerAngles.y % 360 < 185)
 				{
 					// The wancheng flag makes this block run once. Setting shijian to 1000 starts
 					// the reveal clock, and the menu switches at 1120, which is 120 frames later.
@@ -218,14 +218,14 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 						wancheng = true;
 						((Animation)niuidan[0].GetComponent(typeof(Animation))).Play("donghua");
 						((Animation)niuidan[0].GetComponent(typeof(Animation)))["donghua"].normalizedTime = 0.001f;
-						((Animation)niuidan[0].GetComponent(typeof(Animation)))["donghua"].speed = (float)1;
-						youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[0].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-						youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[1].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-						youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[2].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-						youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[3].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-						youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[4].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-						youxi.tianjia_texiao2(null, "niudan_yan", ((Component)niuidan[5].transform.FindChild("dizuo")).gameObject, (float)0, (float)0, (float)0, Quaternion.Euler((float)0, (float)0, (float)0));
-						shijian = Convert.ToInt32(1000);
+						((Animation)niuidan[0].GetComponent(typeof(Animation)))["donghua"].speed = 1;
+						youxi.tianjia_texiao2(null, "niudan_yan", niuidan[0].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+						youxi.tianjia_texiao2(null, "niudan_yan", niuidan[1].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+						youxi.tianjia_texiao2(null, "niudan_yan", niuidan[2].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+						youxi.tianjia_texiao2(null, "niudan_yan", niuidan[3].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+						youxi.tianjia_texiao2(null, "niudan_yan", niuidan[4].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+						youxi.tianjia_texiao2(null, "niudan_yan", niuidan[5].transform.FindChild("dizuo").gameObject, 0, 0, 0, Quaternion.Euler(0, 0, 0));
+						shijian = 1000;
 					}
 
 					// The icon grows only once the animation's normalizedTime reads 0, which
@@ -253,12 +253,12 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 
 		// The rotation runs every frame in both phases; a speed of 0 after the stop keeps the
 		// capsules still.
-		niuidan[0].transform.Rotate(new Vector3((float)0, sudu, (float)0));
-		niuidan[1].transform.Rotate(new Vector3((float)0, sudu, (float)0));
-		niuidan[2].transform.Rotate(new Vector3((float)0, sudu, (float)0));
-		niuidan[3].transform.Rotate(new Vector3((float)0, sudu, (float)0));
-		niuidan[4].transform.Rotate(new Vector3((float)0, sudu, (float)0));
-		niuidan[5].transform.Rotate(new Vector3((float)0, sudu, (float)0));
+		niuidan[0].transform.Rotate(new Vector3(0, sudu, 0));
+		niuidan[1].transform.Rotate(new Vector3(0, sudu, 0));
+		niuidan[2].transform.Rotate(new Vector3(0, sudu, 0));
+		niuidan[3].transform.Rotate(new Vector3(0, sudu, 0));
+		niuidan[4].transform.Rotate(new Vector3(0, sudu, 0));
+		niuidan[5].transform.Rotate(new Vector3(0, sudu, 0));
 	}
 
 	/// <summary>
@@ -266,8 +266,8 @@ public class niudan_chuangkou_jiaoben : MonoBehaviour
 	/// </summary>
 	public virtual void Main()
 	{
-		shijian = Convert.ToInt32(1000);
+		shijian = 1000;
 		chushihua_diyici();
-		sudu = Convert.ToInt32(0);
+		sudu = 0;
 	}
 }
