@@ -25,7 +25,7 @@ public class kaishi_chuangkou_jiaoben : MonoBehaviour
 	{
 		// Random.Range with int arguments excludes the upper bound, so r2 + 1 makes both r1 and r2
 		// possible results; r(1, 3) yields 1, 2 or 3.
-		return Convert.ToInt32(UnityEngine.Random.Range(r1, r2 + 1));
+		return UnityEngine.Random.Range(r1, r2 + 1);
 	}
 
 	public virtual Texture huoqutietu(string tietumingzi)
@@ -45,20 +45,20 @@ public class kaishi_chuangkou_jiaoben : MonoBehaviour
 		{
 			if (youxi.anniu_bukedian == 1)
 				return;
-			if (Physics.Raycast(((Camera)kaishi_shexiangji.GetComponent(typeof(Camera))).ScreenPointToRay(Input.mousePosition), out hit, Convert.ToSingle(1000)))
+			if (Physics.Raycast(((Camera)kaishi_shexiangji.GetComponent(typeof(Camera))).ScreenPointToRay(Input.mousePosition), out hit, 1000))
 			{
-				if (((Component)hit.collider).tag != Convert.ToString("kaishi_jiemian"))
+				if (hit.collider.tag != "kaishi_jiemian")
 					return;
-				var zichuan = ((UnityEngine.Object)hit.collider).name;
+				var zichuan = hit.collider.name;
 				switch (zichuan)
 				{
 				case "kaishiyouxi_anniu":
 					youxi.uigongneng.zhixing("xuanguanka_chuangkou");
-					youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, Convert.ToSingle(1), Convert.ToSingle(1), null, gameObject, Convert.ToSingle(0), Convert.ToSingle(0), Convert.ToSingle(0));
+					youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, 1, 1, null, gameObject, 0, 0, 0);
 					break;
 				
 				case "tiaozhan_anniu":
-					MonoBehaviour.print(((UnityEngine.Object)hit.collider).name);
+					MonoBehaviour.print(hit.collider.name);
 					break;
 				
 				// Volume is kept as a step from 0 to 8, and the listener gets step * 0.125, so
@@ -92,16 +92,16 @@ public class kaishi_chuangkou_jiaoben : MonoBehaviour
 					switch (RuntimeServices.EqualityOperator(youxi.jilu.jilu_bgm_guanbi, Convert.ToInt64(0)))
 					{
 					case true:
-						((Behaviour)youxi.beijingyinyue).enabled = Convert.ToBoolean(1);
+						youxi.beijingyinyue.enabled = true;
 						youxi.beijingyinyue.Play();
-						youxi.jilu.jilu_bgm_guanbi = Convert.ToInt64(1);
+						youxi.jilu.jilu_bgm_guanbi = 1;
 						break;
 
 					default:
 						if (youxi.jilu.jilu_bgm_guanbi == 1L)
 						{
-							((Behaviour)youxi.beijingyinyue).enabled = Convert.ToBoolean(0);
-							youxi.jilu.jilu_bgm_guanbi = Convert.ToInt64(0);
+							youxi.beijingyinyue.enabled = false;
+							youxi.jilu.jilu_bgm_guanbi = 0;
 						}
 
 						break;
@@ -115,12 +115,12 @@ public class kaishi_chuangkou_jiaoben : MonoBehaviour
 					switch (RuntimeServices.EqualityOperator(youxi.jilu.jilu_guaiwuyuyin_guanbi, Convert.ToInt64(0)))
 					{
 					case true:
-						youxi.jilu.jilu_guaiwuyuyin_guanbi = Convert.ToInt64(1);
+						youxi.jilu.jilu_guaiwuyuyin_guanbi = 1;
 						break;
 					
 					default:
 						if (youxi.jilu.jilu_guaiwuyuyin_guanbi == 1L)
-							youxi.jilu.jilu_guaiwuyuyin_guanbi = Convert.ToInt64(0);
+							youxi.jilu.jilu_guaiwuyuyin_guanbi = 0;
 						break;
 					}
 					break;
@@ -129,12 +129,12 @@ public class kaishi_chuangkou_jiaoben : MonoBehaviour
 				// visible result there.
 				case "tuichuyouxi_anniu":
 					Application.Quit();
-					MonoBehaviour.print(Convert.ToString("退出游戏"));
+					MonoBehaviour.print("退出游戏");
 					break;
 				
 				case "shanchu_cundang":
 					youxi.uigongneng.zhixing("shanchu_cundang_chuangkou");
-					youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, Convert.ToSingle(1), Convert.ToSingle(1), null, gameObject, Convert.ToSingle(0), Convert.ToSingle(0), Convert.ToSingle(0));
+					youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, 1, 1, null, gameObject, 0, 0, 0);
 					break;
 				}
 			}
@@ -160,14 +160,13 @@ public class kaishi_chuangkou_jiaoben : MonoBehaviour
 	public virtual void Main()
 	{
 		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
-		kaishi_shexiangji = ((Component)transform.FindChild("kaishi_shexiangji")).gameObject;
-		var num = Convert.ToInt32(-30);
+		kaishi_shexiangji = transform.FindChild("kaishi_shexiangji").gameObject;
 		var weizhi = kaishi_shexiangji.transform.localPosition;
-		weizhi.z = num;
+		weizhi.z = -30;
 		kaishi_shexiangji.transform.localPosition = weizhi;
 
-		yinliang_1 = (TextMesh)((Component)transform.FindChild("caidan_3d/yinliang_anniu/yinliang_1")).gameObject.GetComponent(typeof(TextMesh));
-		guaiwuyuyin_anniu_zhuangtai = ((Component)transform.FindChild("caidan_3d/guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai")).gameObject;
-		bgm_anniu_zhuangtai = ((Component)transform.FindChild("caidan_3d/bgm_anniu/bgm_anniu_zhuangtai")).gameObject;
+		yinliang_1 = (TextMesh)transform.FindChild("caidan_3d/yinliang_anniu/yinliang_1").gameObject.GetComponent(typeof(TextMesh));
+		guaiwuyuyin_anniu_zhuangtai = transform.FindChild("caidan_3d/guaiwuyuyin_anniu/guaiwuyuyin_anniu_zhuangtai").gameObject;
+		bgm_anniu_zhuangtai = transform.FindChild("caidan_3d/bgm_anniu/bgm_anniu_zhuangtai").gameObject;
 	}
 }
