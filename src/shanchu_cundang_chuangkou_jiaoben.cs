@@ -13,7 +13,7 @@ public class shanchu_cundang_chuangkou_jiaoben : MonoBehaviour
 	
 	public virtual TextMesh xiugai_wenzi(string a)
 	{
-		return (TextMesh)((Component)gameObject.transform.Find(a)).GetComponent(typeof(TextMesh));
+		return (TextMesh)gameObject.transform.Find(a).GetComponent(typeof(TextMesh));
 	}
 
 	public virtual void chushihua()
@@ -28,17 +28,17 @@ public class shanchu_cundang_chuangkou_jiaoben : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			if (Physics.Raycast(((Camera)((Component)cam).GetComponent(typeof(Camera))).ScreenPointToRay(Input.mousePosition), out hit, Convert.ToSingle(1000)))
+			if (Physics.Raycast(((Camera)cam.GetComponent(typeof(Camera))).ScreenPointToRay(Input.mousePosition), out hit, 1000))
 			{
-				var a = ((UnityEngine.Object)hit.collider).name;
-				if (a == "shanchu_cundang")
+				var zichuan = hit.collider.name;
+				if (zichuan == "shanchu_cundang")
 				{
 					youxi.jilu.shanchu();
 					Application.Quit();
 				}
 				else
 				{
-					if (a == "quxiao")
+					if (zichuan == "quxiao")
 						youxi.uigongneng.zhixing("kaishicaidan");
 				}
 			}
@@ -64,25 +64,25 @@ public class shanchu_cundang_chuangkou_jiaoben : MonoBehaviour
 		switch (RuntimeServices.EqualityOperator(youxi.yuyanid, Convert.ToInt64(0)))
 		{
 		case true:
-			xiugai_wenzi("shanchu_cundang_tishi").text = Convert.ToString("是否删除存档?\n(删除存档需要重新启动游戏)");
+			xiugai_wenzi("shanchu_cundang_tishi").text = "是否删除存档?\n(删除存档需要重新启动游戏)";
 			break;
 		
 		default:
 		{
 			if (youxi.yuyanid == 1L)
-				xiugai_wenzi("shanchu_cundang_tishi").text = Convert.ToString("Do you want to delete SAVE?\n(Game restart required to delete SAVE)");
+				xiugai_wenzi("shanchu_cundang_tishi").text = "Do you want to delete SAVE?\n(Game restart required to delete SAVE)";
 			else
 			{
 				if (youxi.yuyanid == 2L)
-					xiugai_wenzi("shanchu_cundang_tishi").text = Convert.ToString("SAVEを削除するかどうか?\n(SAVEを削除するにはゲームを再起動する必要があります)");
+					xiugai_wenzi("shanchu_cundang_tishi").text = "SAVEを削除するかどうか?\n(SAVEを削除するにはゲームを再起動する必要があります)";
 				else
 				{
 					if (youxi.yuyanid == 3L)
-						xiugai_wenzi("shanchu_cundang_tishi").text = Convert.ToString("Удалить ли архив?\n(для удаления архивов Необходимо перезагрузить игру)");
+						xiugai_wenzi("shanchu_cundang_tishi").text = "Удалить ли архив?\n(для удаления архивов Необходимо перезагрузить игру)";
 					else
 					{
 						if (youxi.yuyanid == 4L)
-							xiugai_wenzi("shanchu_cundang_tishi").text = Convert.ToString("보관 파일 삭제 하 시 겠 습 니까?\n(보관 파일 을 삭제 하려 면 게임 을 다시 시작 해 야 합 니 다)");
+							xiugai_wenzi("shanchu_cundang_tishi").text = "보관 파일 삭제 하 시 겠 습 니까?\n(보관 파일 을 삭제 하려 면 게임 을 다시 시작 해 야 합 니 다)";
 					}
 				}
 			}
@@ -94,6 +94,6 @@ public class shanchu_cundang_chuangkou_jiaoben : MonoBehaviour
 	public virtual void Main()
 	{
 		youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
-		cam = (Camera)((Component)transform.FindChild("Camera")).GetComponent(typeof(Camera));
+		cam = (Camera)transform.FindChild("Camera").GetComponent(typeof(Camera));
 	}
 }
