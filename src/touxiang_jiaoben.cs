@@ -61,13 +61,13 @@ public class touxiang_jiaoben : MonoBehaviour
 		youxi = ((youxi_jiaoben)UnityEngine.GameObject.Find("youxi").GetComponent("youxi_jiaoben"));
 		// FindChild with a missing child name returns null, and the .gameObject access then
 		// throws.
-		zhandou_xuetiao = ((UnityEngine.GameObject)((UnityEngine.Component)this).gameObject.transform.FindChild("zhandou_xuetiao").gameObject);
-		zhandou_hpzhi = ((UnityEngine.TextMesh)((UnityEngine.Component)this).gameObject.transform.FindChild("zhandou_hpzhi").gameObject.GetComponent(typeof(UnityEngine.TextMesh)));
-		zhandou_hpzhi_yingzi = ((UnityEngine.TextMesh)((UnityEngine.Component)this).gameObject.transform.FindChild("zhandou_hpzhi_yingzi").gameObject.GetComponent(typeof(UnityEngine.TextMesh)));
-		zhandou_touxiang = ((UnityEngine.GameObject)((UnityEngine.Component)this).gameObject.transform.FindChild("zhandou_touxiang").gameObject);
-		zhandou_gongjicishutiao = ((UnityEngine.GameObject)((UnityEngine.Component)this).gameObject.transform.FindChild("zhandou_gongjicishutiao").gameObject);
-		zhandou_gongjicishu = ((UnityEngine.TextMesh)((UnityEngine.Component)this).gameObject.transform.FindChild("zhandou_gongjicishu").gameObject.GetComponent(typeof(UnityEngine.TextMesh)));
-		zhandou_gongjicishu_yingzi = ((UnityEngine.TextMesh)((UnityEngine.Component)this).gameObject.transform.FindChild("zhandou_gongjicishu_yingzi").gameObject.GetComponent(typeof(UnityEngine.TextMesh)));
+		zhandou_xuetiao = gameObject.transform.FindChild("zhandou_xuetiao").gameObject;
+		zhandou_hpzhi = (UnityEngine.TextMesh)gameObject.transform.FindChild("zhandou_hpzhi").gameObject.GetComponent(typeof(UnityEngine.TextMesh));
+		zhandou_hpzhi_yingzi = (UnityEngine.TextMesh)gameObject.transform.FindChild("zhandou_hpzhi_yingzi").gameObject.GetComponent(typeof(UnityEngine.TextMesh));
+		zhandou_touxiang = gameObject.transform.FindChild("zhandou_touxiang").gameObject;
+		zhandou_gongjicishutiao = gameObject.transform.FindChild("zhandou_gongjicishutiao").gameObject;
+		zhandou_gongjicishu = (UnityEngine.TextMesh)gameObject.transform.FindChild("zhandou_gongjicishu").gameObject.GetComponent(typeof(UnityEngine.TextMesh));
+		zhandou_gongjicishu_yingzi = (UnityEngine.TextMesh)gameObject.transform.FindChild("zhandou_gongjicishu_yingzi").gameObject.GetComponent(typeof(UnityEngine.TextMesh));
 	}
 	#endregion/MonoBehaviourss
 }
