@@ -23,7 +23,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
     {
         // Random.Range with ints excludes the upper bound, so +1 makes r2 reachable: r(1,3) yields
         // 1, 2 or 3.
-        return (int)Random.Range(r1, r2 + 1);
+        return Random.Range(r1, r2 + 1);
     }
     public virtual float px ()
     {
@@ -74,15 +74,13 @@ public class juesecaidan_jiaoben : MonoBehaviour
             // Eases a tenth of the gap per frame toward hp/max × 4.2, so a full bar has x scale
             // 4.2 and half hp settles at 2.1.
             xuetiao += (youxi.p_shuxing[dangqianjuese].hp * (4.2f/ youxi.p_shuxing[dangqianjuese].zuidahp) - xuetiao) / 10;// 计算血条长度
-            float tmp;
-            tmp = xuetiao;
-            Vector3 tmp2 = juese_hp.transform.localScale;
-            tmp2.x = tmp;
-            juese_hp.transform.localScale = tmp2;// 设置血条长度
+            Vector3 suofang = juese_hp.transform.localScale;
+            suofang.x = xuetiao;
+            juese_hp.transform.localScale = suofang;// 设置血条长度
         }
 		
         // Both values are floored for display, so 349.7/1000 shows as "349/1000".
-        juese_hpshuzhi.text = ""+(string.Empty) + Mathf.Floor(youxi.p_shuxing [dangqianjuese].hp) + "/" + Mathf.Floor(youxi.p_shuxing [dangqianjuese].zuidahp);
+        juese_hpshuzhi.text = "" + Mathf.Floor(youxi.p_shuxing [dangqianjuese].hp) + "/" + Mathf.Floor(youxi.p_shuxing [dangqianjuese].zuidahp);
 	}
 	
     /// <summary>
@@ -98,7 +96,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
                     juese_jieng[i].text = "+150";
                 }else{
                     juese_jieng[i].color = Color.white;
-                    juese_jieng[i].text = (string.Empty) + "+" + Mathf.Floor(youxi.zhuangbei.niuniu_jineng[i]*100);
+                    juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.niuniu_jineng[i]*100);
 				}
 			}
             else if (dangqianjuese == 1){// 设置数值
@@ -107,7 +105,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
                     juese_jieng[i].text = "+150";
                 }else{
                     juese_jieng[i].color = Color.white;
-                    juese_jieng[i].text = (string.Empty) + "+" + Mathf.Floor(youxi.zhuangbei.shine_jineng[i]*100);
+                    juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.shine_jineng[i]*100);
 				}
 			}
             else if (dangqianjuese == 2){
@@ -116,7 +114,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
                     juese_jieng[i].text = "+150";
                 }else{
                     juese_jieng[i].color = Color.white;
-                    juese_jieng[i].text = (string.Empty) + "+" + Mathf.Floor(youxi.zhuangbei.nvpu_jineng[i]*100);
+                    juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.nvpu_jineng[i]*100);
 				}
 			}
             else if (dangqianjuese == 3){
@@ -126,7 +124,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
                 }
                 else{
                     juese_jieng[i].color = Color.white;
-                    juese_jieng[i].text = (string.Empty) + "+" + Mathf.Floor(youxi.zhuangbei.xingjianshi_jineng[i]*100);
+                    juese_jieng[i].text = "+" + Mathf.Floor(youxi.zhuangbei.xingjianshi_jineng[i]*100);
 				}
 			}
 		}
@@ -167,7 +165,7 @@ public class juesecaidan_jiaoben : MonoBehaviour
     // Use this for initialization
     public virtual void Main ()
     {
-        youxi = ((youxi_jiaoben)(GameObject.Find("youxi").GetComponent("youxi_jiaoben") as youxi_jiaoben));
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
         bofang("daiji");
         zhenshu = 50;
         // Child names are 1-based, so character 0 uses "juese1_hp".
