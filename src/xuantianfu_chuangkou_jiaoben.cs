@@ -74,46 +74,37 @@ public class xuantianfu_chuangkou_jiaoben : MonoBehaviour {
 
 	public virtual void tianfu_xuanfu_tishi_yunxing(  )
 	{
-		float you_x;
 		Vector3 you_weizhi;
-		float zuo_x;
 		Vector3 zuo_weizhi;
-		float shang_y;
 		Vector3 shang_weizhi;
-		float xia_y;
 		Vector3 xia_weizhi;
 		float suofang_x;
-		Vector3 suofang_1;
+		Vector3 suofang;
 		float suofang_y;
-		Vector3 suofang_2;
 		// Keeps the tooltip inside x from -7.4 to 7.4 and y from -3.45 to 3.45 in local space, one
 		// axis at a time.
 		if ( (tianfu_xuanfu_tishi.transform.localPosition.x) > (7.4F) )
 		{
-			you_x = 7.4F;
 			you_weizhi = tianfu_xuanfu_tishi.transform.localPosition;
-			you_weizhi.x = you_x;
+			you_weizhi.x = 7.4F;
 			tianfu_xuanfu_tishi.transform.localPosition = you_weizhi;
 		}
 		else if ( (tianfu_xuanfu_tishi.transform.localPosition.x) < (-7.4F) )
 		{
-			zuo_x = -7.4F;
 			zuo_weizhi = tianfu_xuanfu_tishi.transform.localPosition;
-			zuo_weizhi.x = zuo_x;
+			zuo_weizhi.x = -7.4F;
 			tianfu_xuanfu_tishi.transform.localPosition = zuo_weizhi;
 		}
 		if ( (tianfu_xuanfu_tishi.transform.localPosition.y) > (3.45F) )
 		{
-			shang_y = 3.45F;
 			shang_weizhi = tianfu_xuanfu_tishi.transform.localPosition;
-			shang_weizhi.y = shang_y;
+			shang_weizhi.y = 3.45F;
 			tianfu_xuanfu_tishi.transform.localPosition = shang_weizhi;
 		}
 		else if ( (tianfu_xuanfu_tishi.transform.localPosition.y) < (-3.45F) )
 		{
-			xia_y = -3.45F;
 			xia_weizhi = tianfu_xuanfu_tishi.transform.localPosition;
-			xia_weizhi.y = xia_y;
+			xia_weizhi.y = -3.45F;
 			tianfu_xuanfu_tishi.transform.localPosition = xia_weizhi;
 		}
 		// Counts down once per frame; whatever resets it controls how long the tooltip stays full
@@ -126,13 +117,13 @@ public class xuantianfu_chuangkou_jiaoben : MonoBehaviour {
 		if ( (tianfu_xuanfu_tishi.transform.localScale.x) > (0.001F) )
 		{
 			suofang_x = (tianfu_xuanfu_tishi.transform.localScale.x) * 0.5F;
-			suofang_1 = tianfu_xuanfu_tishi.transform.localScale;
-			suofang_1.x = suofang_x;
-			tianfu_xuanfu_tishi.transform.localScale = suofang_1;
+			suofang = tianfu_xuanfu_tishi.transform.localScale;
+			suofang.x = suofang_x;
+			tianfu_xuanfu_tishi.transform.localScale = suofang;
 			suofang_y = (tianfu_xuanfu_tishi.transform.localScale.y) * 0.5F;
-			suofang_2 = tianfu_xuanfu_tishi.transform.localScale;
-			suofang_2.y = suofang_y;
-			tianfu_xuanfu_tishi.transform.localScale = suofang_2;
+			suofang = tianfu_xuanfu_tishi.transform.localScale;
+			suofang.y = suofang_y;
+			tianfu_xuanfu_tishi.transform.localScale = suofang;
 		}
 		}
 	}
@@ -168,7 +159,7 @@ public class xuantianfu_chuangkou_jiaoben : MonoBehaviour {
 		{
 			// Only a click on the collider named fanhui_anniu_diban within 1000 units counts; the
 			// name must match exactly.
-			if ( (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, (float)( 1000 ))) && ((hit.collider.name) == ("fanhui_anniu_diban")) )
+			if ( (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, 1000)) && ((hit.collider.name) == ("fanhui_anniu_diban")) )
 			{
 				// From level select the button goes back to the level window, from anywhere else
 				// to the minesweeper screen.
@@ -180,7 +171,7 @@ public class xuantianfu_chuangkou_jiaoben : MonoBehaviour {
 				{
 					youxi.uigongneng.zhixing("jinru_saoleijiemian");
 				}
-				youxi.tianjia_yinxiao((youxi.qiehuan_chuangkou_yinxiao), (float)( 1 ), (float)( 1 ), null, (gameObject), (float)( 0 ), (float)( 0 ), (float)( 0 ));
+				youxi.tianjia_yinxiao((youxi.qiehuan_chuangkou_yinxiao), 1, 1, null, (gameObject), 0, 0, 0);
 			}
 		}
 	}
