@@ -96,7 +96,7 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 		{
 			jineng_tubiao[j] = gameObject.transform.FindChild(RuntimeServices.op_Addition("jineng_tubiao_", j)).gameObject;
 			// Each skill icon needs a child named jineng_weili_tishi that has a TextMesh.
-			jineng_weili_tishi[j] = (TextMesh)((Component)((Component)jineng_tubiao[j].transform.FindChild("jineng_weili_tishi")).GetComponent(typeof(TextMesh)));
+			jineng_weili_tishi[j] = (TextMesh)jineng_tubiao[j].transform.FindChild("jineng_weili_tishi").GetComponent(typeof(TextMesh));
 		}
 	}
 
