@@ -165,10 +165,10 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 
 	public virtual void chushihua_juese_shuxing_tishi1()
 	{
-		GameObject gameObject = this.gameObject.transform.FindChild("juese_shuxing_tishi1").gameObject;
-		GameObject gameObject2 = this.gameObject.transform.FindChild("shengyu_tianfu_tishi").gameObject;
-		juese_shuxing_tishi1 = (TextMesh)gameObject.GetComponent(typeof(TextMesh));
-		shengyu_tianfu_tishi = (TextMesh)gameObject2.GetComponent(typeof(TextMesh));
+		GameObject shuxing_tishi_wuti = gameObject.transform.FindChild("juese_shuxing_tishi1").gameObject;
+		GameObject tianfu_tishi_wuti = gameObject.transform.FindChild("shengyu_tianfu_tishi").gameObject;
+		juese_shuxing_tishi1 = (TextMesh)shuxing_tishi_wuti.GetComponent(typeof(TextMesh));
+		shengyu_tianfu_tishi = (TextMesh)tianfu_tishi_wuti.GetComponent(typeof(TextMesh));
 	}
 
 	public virtual void xianshi_juese_shuxing_tishi1()
@@ -210,28 +210,28 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 	{
 		if (Input.GetMouseButtonDown(0))
 		{
-			RaycastHit val = default(RaycastHit);
+			RaycastHit hit = default(RaycastHit);
 			// Clicks are matched by comparing the hit collider's GameObject with the cached
 			// references. A button whose collider sits on a child object will never match.
-			if (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out val, 1000))
+			if (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, 1000))
 			{
-				if (val.collider.gameObject == juese_shengji_anniu)
+				if (hit.collider.gameObject == juese_shengji_anniu)
 				{
 					youxi.p_shuxing[dangqian_juese_id].dengji_shengji();
 				}
-				else if (val.collider.gameObject == ewai_tianfu_anniu)
+				else if (hit.collider.gameObject == ewai_tianfu_anniu)
 				{
 					youxi.p_shuxing[dangqian_juese_id].goumai_ewai_tianfu();
 				}
-				else if (val.collider.gameObject == tianfu_shengji_anniu[0])
+				else if (hit.collider.gameObject == tianfu_shengji_anniu[0])
 				{
 					youxi.p_shuxing[dangqian_juese_id].shengji_tianfu(0);
 				}
-				else if (val.collider.gameObject == tianfu_shengji_anniu[1])
+				else if (hit.collider.gameObject == tianfu_shengji_anniu[1])
 				{
 					youxi.p_shuxing[dangqian_juese_id].shengji_tianfu(1);
 				}
-				else if (val.collider.gameObject == tianfu_shengji_anniu[2])
+				else if (hit.collider.gameObject == tianfu_shengji_anniu[2])
 				{
 					youxi.p_shuxing[dangqian_juese_id].shengji_tianfu(2);
 				}
@@ -239,18 +239,18 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 		}
 		else if (Input.GetMouseButtonDown(1))
 		{
-			RaycastHit val2 = default(RaycastHit);
-			if (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out val2, 1000))
+			RaycastHit hit = default(RaycastHit);
+			if (Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, 1000))
 			{
-				if (val2.collider.gameObject == tianfu_shengji_anniu[0])
+				if (hit.collider.gameObject == tianfu_shengji_anniu[0])
 				{
 					youxi.p_shuxing[dangqian_juese_id].chexiao_tianfu(0);
 				}
-				else if (val2.collider.gameObject == tianfu_shengji_anniu[1])
+				else if (hit.collider.gameObject == tianfu_shengji_anniu[1])
 				{
 					youxi.p_shuxing[dangqian_juese_id].chexiao_tianfu(1);
 				}
-				else if (val2.collider.gameObject == tianfu_shengji_anniu[2])
+				else if (hit.collider.gameObject == tianfu_shengji_anniu[2])
 				{
 					youxi.p_shuxing[dangqian_juese_id].chexiao_tianfu(2);
 				}
@@ -258,74 +258,74 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 		}
 		else
 		{
-			RaycastHit val3 = default(RaycastHit);
+			RaycastHit hit = default(RaycastHit);
 			// When nothing is under the cursor, the method returns and leaves the last tooltip and
 			// level hint in place.
-			if (!Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out val3, 1000))
+			if (!Physics.Raycast(cam.ScreenPointToRay(Input.mousePosition), out hit, 1000))
 			{
 				return;
 			}
-			if (val3.collider.gameObject == jineng_tubiao[0])
+			if (hit.collider.gameObject == jineng_tubiao[0])
 			{
 				// The tooltip id is 10100 + icon index + character id * 100. Character 2 hovering
 				// icon 3 gives 10100 + 3 + 200 = 10303. Active skills use offsets 00 to 05, and
 				// passives below use 31 to 35.
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10100 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10100 + dangqian_juese_id * 100));
 				// The required level is the icon index times 6: 0, 6, 12, 18, 24, 30. Passives
 				// continue the series from 36 to 60. Level 0 clears the hint text instead of
 				// showing a level.
 				xianshi_tianfu_xuyao_dengji(0);
 			}
-			else if (val3.collider.gameObject == jineng_tubiao[1])
+			else if (hit.collider.gameObject == jineng_tubiao[1])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10101 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10101 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(6);
 			}
-			else if (val3.collider.gameObject == jineng_tubiao[2])
+			else if (hit.collider.gameObject == jineng_tubiao[2])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10102 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10102 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(12);
 			}
-			else if (val3.collider.gameObject == jineng_tubiao[3])
+			else if (hit.collider.gameObject == jineng_tubiao[3])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10103 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10103 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(18);
 			}
-			else if (val3.collider.gameObject == jineng_tubiao[4])
+			else if (hit.collider.gameObject == jineng_tubiao[4])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10104 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10104 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(24);
 			}
-			else if (val3.collider.gameObject == jineng_tubiao[5])
+			else if (hit.collider.gameObject == jineng_tubiao[5])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10105 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10105 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(30);
 			}
 			// This is a separate if-chain from the skill icons, not an else branch. Both chains
 			// are checked on the same hit, but one collider can match only one of them.
-			if (val3.collider.gameObject == beidong_tianfu[0])
+			if (hit.collider.gameObject == beidong_tianfu[0])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10131 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10131 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(36);
 			}
-			else if (val3.collider.gameObject == beidong_tianfu[1])
+			else if (hit.collider.gameObject == beidong_tianfu[1])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10132 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10132 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(42);
 			}
-			else if (val3.collider.gameObject == beidong_tianfu[2])
+			else if (hit.collider.gameObject == beidong_tianfu[2])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10133 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10133 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(48);
 			}
-			else if (val3.collider.gameObject == beidong_tianfu[3])
+			else if (hit.collider.gameObject == beidong_tianfu[3])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10134 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10134 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(54);
 			}
-			else if (val3.collider.gameObject == beidong_tianfu[4])
+			else if (hit.collider.gameObject == beidong_tianfu[4])
 			{
-				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(val3.collider.gameObject.transform.position.x + 1.5f, val3.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10135 + dangqian_juese_id * 100));
+				xuantianfu_chuangkou.xianshi_tianfu_xuanfu_tishi(hit.collider.gameObject.transform.position.x + 1.5f, hit.collider.gameObject.transform.position.y - 0.75f, RuntimeServices.op_Addition(string.Empty, 10135 + dangqian_juese_id * 100));
 				xianshi_tianfu_xuyao_dengji(60);
 			}
 		}
