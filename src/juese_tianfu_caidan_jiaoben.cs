@@ -493,14 +493,14 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 		// The coin icon is shifted left by 0.05 for each digit of the price, so it stays beside
 		// the right-aligned number. A price of 1500 has 4 digits, giving x = 2.15 - 0.2 = 1.95.
 		// The price is cast to int first, so its fraction is dropped.
-		float num = 2.15f - (float)shuzhi_weishu((int)youxi.p_shuxing[dangqian_juese_id].xuyao_xingyu) * 0.05f;
-		Vector3 val = shengji_xingyu_tubiao.transform.localPosition;
-		val.x = num;
-		shengji_xingyu_tubiao.transform.localPosition = val;
-		float num2 = 2.15f - (float)shuzhi_weishu((int)youxi.p_shuxing[dangqian_juese_id].ewai_tianfu_xuyao_xingyu) * 0.05f;
-		Vector3 val4 = tianfu_xingyu_tubiao.transform.localPosition;
-		val4.x = num2;
-		tianfu_xingyu_tubiao.transform.localPosition = val4;
+		float shengji_weizhi_x = 2.15f - shuzhi_weishu((int)youxi.p_shuxing[dangqian_juese_id].xuyao_xingyu) * 0.05f;
+		Vector3 shengji_weizhi = shengji_xingyu_tubiao.transform.localPosition;
+		shengji_weizhi.x = shengji_weizhi_x;
+		shengji_xingyu_tubiao.transform.localPosition = shengji_weizhi;
+		float tianfu_weizhi_x = 2.15f - shuzhi_weishu((int)youxi.p_shuxing[dangqian_juese_id].ewai_tianfu_xuyao_xingyu) * 0.05f;
+		Vector3 tianfu_weizhi = tianfu_xingyu_tubiao.transform.localPosition;
+		tianfu_weizhi.x = tianfu_weizhi_x;
+		tianfu_xingyu_tubiao.transform.localPosition = tianfu_weizhi;
 	}
 
 	public virtual int shuzhi_weishu(int a)
