@@ -687,18 +687,18 @@ public partial class xuanguanka_chuangkou_jiaoben : MonoBehaviour
             // The selected tile is then enlarged, set to z = 15 and shows its hint, so exactly one
             // tile stands out.
             guanka_liebiao[s].transform.localScale = new Vector3(1.5f, 1.5f, 1.5f);
-            int a = 16; guanka_liebiao[s].transform.localPosition = new Vector3(guanka_liebiao[s].transform.localPosition.x, guanka_liebiao[s].transform.localPosition.y, a);
+            guanka_liebiao[s].transform.localPosition = new Vector3(guanka_liebiao[s].transform.localPosition.x, guanka_liebiao[s].transform.localPosition.y, 16);
             guanka_liebiao[s].transform.FindChild("tishi").gameObject.SetActive(false);
         }
         // The index is 1-based minus one. xuanzhong_guanka_id must stay within 1..guanka_shuliang
         // or this indexing throws.
         guanka_liebiao[xuanzhong_guanka_id - 1].transform.localScale = new Vector3(2f, 2f, 2f);
-        int b = 15; guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition = new Vector3(guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition.x, guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition.y, b);
+        guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition = new Vector3(guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition.x, guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition.y, 15);
         guanka_liebiao[xuanzhong_guanka_id - 1].transform.FindChild("tishi").gameObject.SetActive(true);
 
         //-----中心点在左边的
-        float aaa = (guanka_liebiao_zu.transform.localPosition.x + ((0 - (guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition.x) - guanka_liebiao_zu.transform.localPosition.x) / 2));
-        guanka_liebiao_zu.transform.localPosition = new Vector3(aaa, guanka_liebiao_zu.transform.localPosition.y, guanka_liebiao_zu.transform.localPosition.z);
+        float weizhi_x = (guanka_liebiao_zu.transform.localPosition.x + ((0 - (guanka_liebiao[xuanzhong_guanka_id - 1].transform.localPosition.x) - guanka_liebiao_zu.transform.localPosition.x) / 2));
+        guanka_liebiao_zu.transform.localPosition = new Vector3(weizhi_x, guanka_liebiao_zu.transform.localPosition.y, guanka_liebiao_zu.transform.localPosition.z);
     }
 
 
