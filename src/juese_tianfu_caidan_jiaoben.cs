@@ -372,9 +372,8 @@ public partial class juese_tianfu_caidan_jiaoben : MonoBehaviour
 	{
 		beidong_tianfu_shuliang = 5;
 		beidong_tianfu = new GameObject[beidong_tianfu_shuliang];
-		// The literal 5 must match beidong_tianfu_shuliang. Child names run from beidong_tianfu_0
-		// to _4.
-		for (int i = 0; i < 5; i++)
+		// Child names run from beidong_tianfu_0 to _4.
+		for (int i = 0; i < beidong_tianfu_shuliang; i++)
 		{
 			beidong_tianfu[i] = gameObject.transform.FindChild(RuntimeServices.op_Addition("beidong_tianfu_", i)).gameObject;
 		}
