@@ -47,7 +47,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 	/// </summary>
 	public virtual long suijishuaguai(long a0, long a1, long a2, long a3, long a4, long a5, long a6, long a7, long a8, long a9){
 		int a;
-		a= r((int)0, (int)9);
+		a= r(0, 9);
 		switch (a){
 			case 0:
 				return a0;
@@ -70,7 +70,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 			case 9:
 				return a9;
 			default:
-				return (long)0;
+				return 0;
 		}
 	}
 	public virtual Texture huoqutietu(string tietumingzi){
@@ -108,8 +108,8 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 					int a;
 					// Coins are 89-99 times youxi.wujia, truncated to int; at wujia 1.5 and a roll
 					// of 90, that gives 135.
-					a= (int)(r((int)89, (int)99)*youxi.wujia);
-					youxi.xianshi_dongtaiwenzi(this.transform.position.x, this.transform.position.y, RuntimeServices.op_Addition("$ + ", (object)a), (float)2, new Color((float)1, (float)1, (float)0));
+					a= (int)(r(89, 99)*youxi.wujia);
+					youxi.xianshi_dongtaiwenzi(this.transform.position.x, this.transform.position.y, RuntimeServices.op_Addition("$ + ", (object)a), 2, new Color(1, 1, 0));
 					youxi.jinbi=youxi.jinbi+a;
 				}
 				// The state is set to cleared before the neighbours are shown, so this tile is
@@ -120,14 +120,14 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 					dilei_baozha();
 				}
 				else {
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.130f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.140f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.150f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.160f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)0, (int)240), (float)r((int)240, (int)360), (float)0, 0.130f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao5", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)3, (float)r((int)120, (int)360), (float)r((int)240, (int)360), (float)0, 0.160f, -0.0035f, (float)0, (float)0, (float)0, (float)0, 0.600f, 0.7f, -0.03f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao6", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)1, (float)r(-120, (int)120), (float)r((int)210, (int)240), (float)0, 0.01f, (float)0, (float)0, (float)0, (float)0, (float)0, 0.7f, 0.8f, -0.02f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
-					youxi.fashezidan(1, "texiao", "dianjitexiao4", (int)0, (int)4, (int)15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, (float)2, (float)r(-120, (int)120), (float)r((int)210, (int)240), (float)0, 0.01f, (float)0, (float)0, (float)0, (float)0, (float)0, 0.7f, 0.8f, -0.02f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)8, (float)0, 0, 0, 1, (float)5, (float)0, (float)0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 3, r(0, 240), r(240, 360), 0, 0.130f, -0.0035f, 0, 0, 0, 0, 0.600f, 0.7f, -0.03f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 3, r(120, 360), r(240, 360), 0, 0.140f, -0.0035f, 0, 0, 0, 0, 0.600f, 0.7f, -0.03f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 3, r(0, 240), r(240, 360), 0, 0.150f, -0.0035f, 0, 0, 0, 0, 0.600f, 0.7f, -0.03f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 3, r(120, 360), r(240, 360), 0, 0.160f, -0.0035f, 0, 0, 0, 0, 0.600f, 0.7f, -0.03f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 3, r(0, 240), r(240, 360), 0, 0.130f, -0.0035f, 0, 0, 0, 0, 0.600f, 0.7f, -0.03f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao5", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 3, r(120, 360), r(240, 360), 0, 0.160f, -0.0035f, 0, 0, 0, 0, 0.600f, 0.7f, -0.03f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao6", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 1, r(-120, 120), r(210, 240), 0, 0.01f, 0, 0, 0, 0, 0, 0.7f, 0.8f, -0.02f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
+					youxi.fashezidan(1, "texiao", "dianjitexiao4", 0, 4, 15, this.transform.position.x, this.transform.position.y-0.3f, 0.5f, 2, r(-120, 120), r(210, 240), 0, 0.01f, 0, 0, 0, 0, 0, 0.7f, 0.8f, -0.02f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 8, 0, 0, 0, 1, 5, 0, 0);
 					jinengshu.xiaoichu_yinxiao.Play();
 				}
 			}
@@ -136,15 +136,15 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 		else 
 		if (zhuangtai==2){
 			if (id==1000){
-				youxi.gk.jinruzhandou((int)0, (long)id);
+				youxi.gk.jinruzhandou(0, id);
 			}
 			else if (id==900){
-				youxi.gk.jinruzhandou((int)2, (long)id);
+				youxi.gk.jinruzhandou(2, id);
 				jinengshu.jineng_fangkuai_shuxing[jinengshu.dangqianxuanzhong].id=100;
 				jinengshu.qiehuan_zhuangtai3();
 			}
 			else {
-				youxi.gk.jinruzhandou((int)1, (long)id);
+				youxi.gk.jinruzhandou(1, id);
 			}
 			youxi.jilu.congyouxizhongduqu();
 		}
@@ -158,23 +158,23 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 			wupin_id= 0L;
 		}
 		else if (r(1, 100) <= ((youxi.dangqian_guanka_id/2)+1)){
-			wupin_id= (long)youxi.jiesuan_shengli.diaoluo_daoju(youxi.dangqian_guanka_id);
+			wupin_id= youxi.jiesuan_shengli.diaoluo_daoju(youxi.dangqian_guanka_id);
 		}
 		else {
 			wupin_id= 100002L;
 		}
 		if ((int)wupin_id==0){
 			// Gives 5 plus or minus 2: r(-100,100)*0.02 spans -2 to 2.
-			youxi.huode_xingyu((float)(5+r(-100, (int)100)*0.020f));
-			youxi.fashezidan(0, "texiao", "xingyu", (int)0, (int)78, (int)200, this.transform.position.x, this.transform.position.y, -1.100f, (float)1, (float)0, (float)360, (float)0, 0, 0, 0, 0, 0, 0, 2.500f, (float)1, 0, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)78, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0.010f*r((int)10, (int)20));
+			youxi.huode_xingyu(5+r(-100, 100)*0.020f);
+			youxi.fashezidan(0, "texiao", "xingyu", 0, 78, 200, this.transform.position.x, this.transform.position.y, -1.100f, 1, 0, 360, 0, 0, 0, 0, 0, 0, 0, 2.500f, 1, 0, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 78, 0, 0, 0, 0, 1, 0, 0, 0.010f*r(10, 20));
 		}
 		else {
 			youxi.zhuangbei.shiqu_jinbeibao(wupin_id);
 			jinengshu.diaoluo_yinxiao.Play();
-			youxi.fashezidan(0, "texiao", RuntimeServices.op_Addition("", (object)wupin_id), (int)0, (int)78, (int)200, this.transform.position.x, this.transform.position.y, -1.100f, (float)1, (float)0, (float)360, (float)0, 0, 0, 0, 0, 0, 0, 2.500f, (float)1, 0, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)78, (float)0, (float)0, 0, 0, 1, (float)0, (float)0, (float)0.010f*r((int)10, (int)20));
+			youxi.fashezidan(0, "texiao", RuntimeServices.op_Addition("", (object)wupin_id), 0, 78, 200, this.transform.position.x, this.transform.position.y, -1.100f, 1, 0, 360, 0, 0, 0, 0, 0, 0, 0, 2.500f, 1, 0, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 78, 0, 0, 0, 0, 1, 0, 0, 0.010f*r(10, 20));
 		}
 		// Cleared so that a later drop starts from no item.
-		wupin_id=(long)0;
+		wupin_id=0;
 	}
 	/// <summary>
 	/// Places the tile in local space at z 0 and resets the state, so any earlier state or battle
@@ -229,16 +229,16 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 		qingchu_diejiashuxing();
 		switch (id){
 			case 200000:
-				welili=(float)id;
+				welili=id;
 				break;
 			case 200100:
-				gongsu=(float)id;
+				gongsu=id;
 				break;
 			case 200200:
-				zuidahp=(float)id;
+				zuidahp=id;
 				break;
 			case 200300:
-				fangyu=(float)id;
+				fangyu=id;
 				break;
 		}
 	}
@@ -255,13 +255,13 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 	public virtual void dilei_baozha(){
 		jinengshu.bofang_caileiyinxiao();
 		int a;
-		a= r((int)0, (int)3);
+		a= r(0, 3);
 		{
 			for (int _1099=0; _1099<4; ++_1099){
 				int i = _1099;
 				{
 					if (youxi.p_shuxing[a].hp > 0){
-						youxi.p_shuxing[a].cailei((object)10000);
+						youxi.p_shuxing[a].cailei(10000);
 						break;
 					}
 				}
@@ -271,21 +271,21 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 				}
 			}
 		}
-		youxi.fashezidan(0, "texiao", "caileibaozha2", (int)0, (int)0, (int)15, this.transform.position.x, this.transform.position.y, -0.2f, (float)1, (float)0, (float)1, (float)0, 0.050f, (float)0, (float)0, (float)0, (float)0, (float)0, (float)1, (float)1, 0.15f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)0, (float)0, 0, 0, 1, (float)10, (float)0, (float)0);
-		youxi.fashezidan(0, "texiao", "caileibaozha3", (int)0, (int)0, (int)9, this.transform.position.x, this.transform.position.y-0.5f, -0.3f, (float)1, (float)0, (float)1, (float)0, 0.020f, (float)0, (float)0, (float)0, (float)0, (float)0, (float)2, (float)1, 0.35f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)0, (float)0, 0, 0, 1, (float)8, (float)0, (float)0);
-		youxi.fashezidan(0, "texiao", "1103_texiao4", (int)0, (int)0, (int)35, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)0, (float)360, (float)0, 0.020f, -0.0010f, (float)0, (float)0, (float)0, (float)0, r((int)185, (int)285)*0.010f, (float)1, 0.010f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)30, (float)0, (float)0);
-		youxi.fashezidan(0, "texiao", "1103_texiao7", (int)0, (int)0, (int)65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)r((int)-80, (int)80), (float)360, (float)0, 0.010f, (float)0, (float)0, (float)0, (float)0, (float)0, r((int)160, (int)260)*0.010f, (float)1, 0.050f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)20, (float)0, 0.020f);
-		youxi.fashezidan(0, "texiao", "1103_texiao7", (int)0, (int)0, (int)65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, (float)1, (float)r((int)-80, (int)80), (float)360, (float)0, 0.010f, (float)0, (float)0, (float)0, (float)0, (float)0, r((int)160, (int)260)*0.010f, (float)1, 0.050f, (int)0, (int)0, (int)0, (int)0, (int)0, (int)-1, (int)0, (int)0, "wu", (int)79, (float)r((int)-1, (int)1), (float)0, 0, 0, 1, (float)20, (float)0, 0.020f);
+		youxi.fashezidan(0, "texiao", "caileibaozha2", 0, 0, 15, this.transform.position.x, this.transform.position.y, -0.2f, 1, 0, 1, 0, 0.050f, 0, 0, 0, 0, 0, 1, 1, 0.15f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 10, 0, 0);
+		youxi.fashezidan(0, "texiao", "caileibaozha3", 0, 0, 9, this.transform.position.x, this.transform.position.y-0.5f, -0.3f, 1, 0, 1, 0, 0.020f, 0, 0, 0, 0, 0, 2, 1, 0.35f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, 0, 0, 0, 0, 1, 8, 0, 0);
+		youxi.fashezidan(0, "texiao", "1103_texiao4", 0, 0, 35, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, 1, 0, 360, 0, 0.020f, -0.0010f, 0, 0, 0, 0, r(185, 285)*0.010f, 1, 0.010f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, r(-1, 1), 0, 0, 0, 1, 30, 0, 0);
+		youxi.fashezidan(0, "texiao", "1103_texiao7", 0, 0, 65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, 1, r(-80, 80), 360, 0, 0.010f, 0, 0, 0, 0, 0, r(160, 260)*0.010f, 1, 0.050f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, r(-1, 1), 0, 0, 0, 1, 20, 0, 0.020f);
+		youxi.fashezidan(0, "texiao", "1103_texiao7", 0, 0, 65, this.transform.position.x, this.transform.position.y+0.5f, -0.2f, 1, r(-80, 80), 360, 0, 0.010f, 0, 0, 0, 0, 0, r(160, 260)*0.010f, 1, 0.050f, 0, 0, 0, 0, 0, -1, 0, 0, "wu", 79, r(-1, 1), 0, 0, 0, 1, 20, 0, 0.020f);
 	}
 	/// <summary>
 	/// Picks the battle marker prefab by id (1000, 900, or any other) and puts it 0.6 nearer on z
 	/// so it shows in front of the tile.
 	/// </summary>
 	public virtual void shengcheng_jiqiren(){
-		if ((int)id==1000){
+		if (id==1000){
 			jiqiren= ((GameObject)Instantiate(Resources.Load("zhandou_tishi_gaoji"), this.transform.position, Quaternion.identity));
 		}
-		else if ((int)id==900){
+		else if (id==900){
 			jiqiren= ((GameObject)Instantiate(Resources.Load("zhandou_tishi_yincang"), this.transform.position, Quaternion.identity));
 		}
 		else {
@@ -319,8 +319,8 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 	/// -1 so the next call always applies it.
 	/// </summary>
 	public virtual void beibiaoji(){
-		if ((int)dangqian_biaoji!=(int)biaoji){
-			if ((int)biaoji==0){
+		if (dangqian_biaoji!=biaoji){
+			if (biaoji==0){
 				qi.SetActive(false);
 			}
 			else {
