@@ -46,9 +46,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 	/// because r stays between 0 and 9.
 	/// </summary>
 	public virtual long suijishuaguai(long a0, long a1, long a2, long a3, long a4, long a5, long a6, long a7, long a8, long a9){
-		int a;
-		a= r(0, 9);
-		switch (a){
+		switch (r(0, 9)){
 			case 0:
 				return a0;
 			case 1:
@@ -91,8 +89,7 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 				if (id==100){
 					shua_wupin();
 					{
-						for (int _1009=0; _1009<4; ++_1009){
-							int i = _1009;
+						for (int i=0; i<4; ++i){
 							// Heals 5% of maximum HP, capped at the maximum; with zuidahp 200, hp
 							// goes up by 10.
 							youxi.p_shuxing[i].hp=youxi.p_shuxing[i].hp+0.05f*youxi.p_shuxing[i].zuidahp;
@@ -105,12 +102,11 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 					youxi.zhuangbei.juese_caidan_jiaoben[1].zhenshu=0;
 					youxi.zhuangbei.juese_caidan_jiaoben[2].zhenshu=0;
 					youxi.zhuangbei.juese_caidan_jiaoben[3].zhenshu=0;
-					int a;
 					// Coins are 89-99 times youxi.wujia, truncated to int; at wujia 1.5 and a roll
 					// of 90, that gives 135.
-					a= (int)(r(89, 99)*youxi.wujia);
-					youxi.xianshi_dongtaiwenzi(this.transform.position.x, this.transform.position.y, RuntimeServices.op_Addition("$ + ", (object)a), 2, new Color(1, 1, 0));
-					youxi.jinbi=youxi.jinbi+a;
+					int jinbi_shuliang= (int)(r(89, 99)*youxi.wujia);
+					youxi.xianshi_dongtaiwenzi(this.transform.position.x, this.transform.position.y, RuntimeServices.op_Addition("$ + ", (object)jinbi_shuliang), 2, new Color(1, 1, 0));
+					youxi.jinbi=youxi.jinbi+jinbi_shuliang;
 				}
 				// The state is set to cleared before the neighbours are shown, so this tile is
 				// treated as done when that happens.
@@ -181,39 +177,15 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 	/// flag is dropped.
 	/// </summary>
 	public virtual void chushihua(float X, float Y, int id, int bianhao, int lv){
-		float a;
-		a= X;
-		Vector3 b;
-		Vector3 h;
-		float g;
-		b= this.transform.localPosition;
-		g=
-			b.x=
-			a;
-		h= this.transform.localPosition=
-			b;
-		float c;
-		c= Y;
-		Vector3 d;
-		float i;
-		d= this.transform.localPosition;
-		i=
-			d.y=
-			c;
-		Vector3 j;
-		j= this.transform.localPosition=
-			d;
-		int e;
-		e= 0;
-		Vector3 f;
-		float k;
-		f= this.transform.localPosition;
-		k=
-			f.z=
-			e;
-		Vector3 l;
-		l= this.transform.localPosition=
-			f;
+		Vector3 weizhi= this.transform.localPosition;
+		weizhi.x= X;
+		this.transform.localPosition= weizhi;
+		weizhi= this.transform.localPosition;
+		weizhi.y= Y;
+		this.transform.localPosition= weizhi;
+		weizhi= this.transform.localPosition;
+		weizhi.z= 0;
+		this.transform.localPosition= weizhi;
 		this.bianhao=bianhao;
 		this.id=id;
 		this.lv=lv;
@@ -254,20 +226,18 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 	/// </summary>
 	public virtual void dilei_baozha(){
 		jinengshu.bofang_caileiyinxiao();
-		int a;
-		a= r(0, 3);
+		int juese= r(0, 3);
 		{
-			for (int _1099=0; _1099<4; ++_1099){
-				int i = _1099;
+			for (int i=0; i<4; ++i){
 				{
-					if (youxi.p_shuxing[a].hp > 0){
-						youxi.p_shuxing[a].cailei(10000);
+					if (youxi.p_shuxing[juese].hp > 0){
+						youxi.p_shuxing[juese].cailei(10000);
 						break;
 					}
 				}
-				a++;
-				if (a > 3){
-					a=0;
+				juese++;
+				if (juese > 3){
+					juese=0;
 				}
 			}
 		}
@@ -293,17 +263,9 @@ public class jinengfangkuai_jiaoben : MonoBehaviour {
 		}
 		jiqiren.transform.SetParent(this.gameObject.transform);
 		jiqiren.transform.position=this.gameObject.transform.position;
-		float a;
-		a= this.gameObject.transform.position.z-0.6f;
-		Vector3 b;
-		float d;
-		Vector3 e;
-		b= jiqiren.transform.position;
-		d=
-			b.z=
-			a;
-		e= jiqiren.transform.position=
-			b;
+		Vector3 weizhi= jiqiren.transform.position;
+		weizhi.z= this.gameObject.transform.position.z-0.6f;
+		jiqiren.transform.position= weizhi;
 		jiqiren.name=RuntimeServices.op_Addition("ceshi", (object)id);
 		fujia_moxing=true;
 	}
