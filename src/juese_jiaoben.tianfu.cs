@@ -66,7 +66,7 @@ public partial class juese_jiaoben : MonoBehaviour
         // Budget is dengji + 1 + completed stage id + bought extras; zong_tianfu keeps the total
         // before spending.
         shengji_jiangli_tianfu = dengji;
-        guanka_jiangli_tianfu = (int)(youxi.wancheng_guanka_id / 1);
+        guanka_jiangli_tianfu = youxi.wancheng_guanka_id / 1;
         shengyu_tianfu = shengji_jiangli_tianfu + 1;
         shengyu_tianfu += guanka_jiangli_tianfu;
         shengyu_tianfu += ewai_tianfu;
@@ -190,10 +190,10 @@ public partial class juese_jiaoben : MonoBehaviour
     // Use this for initialization
     public virtual void Main ()
     {
-        youxi = ((youxi_jiaoben)(GameObject.Find("youxi").GetComponent("youxi_jiaoben") as youxi_jiaoben));
-        gk = ((guanka_jiaoben)(GameObject.Find("guanka").GetComponent("guanka_jiaoben") as guanka_jiaoben));
-        shengyin = ((shengyin_kongzhi)(GameObject.Find("shengyin").GetComponent("shengyin_kongzhi") as shengyin_kongzhi));
-        txkz = ((texiaokongzhi_jiaoben)(GameObject.Find("texiaokongzhi").GetComponent("texiaokongzhi_jiaoben") as texiaokongzhi_jiaoben));
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
+        gk = (guanka_jiaoben)GameObject.Find("guanka").GetComponent("guanka_jiaoben");
+        shengyin = (shengyin_kongzhi)GameObject.Find("shengyin").GetComponent("shengyin_kongzhi");
+        txkz = (texiaokongzhi_jiaoben)GameObject.Find("texiaokongzhi").GetComponent("texiaokongzhi_jiaoben");
         gongjicishu = 0;
         gongjicishu_cd = 0;
         siwangyinxiao = (transform.FindChild("siwangyinxiao").gameObject.GetComponent(typeof(AudioSource)) as AudioSource);
@@ -203,7 +203,7 @@ public partial class juese_jiaoben : MonoBehaviour
         zhuangtai = "putong";
         wudi = 0;
         wuxiao = 0;
-        mubiao = (null as GameObject);
+        mubiao = null;
         dangqiandonghua = "dengdai";
         jichu_hp = 1000;
         bofang("daiji");
