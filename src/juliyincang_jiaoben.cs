@@ -45,7 +45,7 @@ public class juliyincang_jiaoben : MonoBehaviour
     // Use this for initialization
     public virtual void Main ()
     {
-        youxi = ((youxi_jiaoben)(GameObject.Find("youxi").GetComponent("youxi_jiaoben") as youxi_jiaoben));
+        youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
         cunzai = true;
         cd = 0;
     }
