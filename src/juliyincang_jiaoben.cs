@@ -11,9 +11,8 @@ public class juliyincang_jiaoben : MonoBehaviour
     // Update is called once per frame
     public virtual void Update ()
     {
-        bool paiyi = true;
         // A shown room is hidden once it is more than 5000 units from p1 along x.
-        if (cunzai == paiyi){	// 确认房间还在显示状态下
+        if (cunzai){	// 确认房间还在显示状态下
             if ((Mathf.Abs(transform.position.x - youxi.p1.transform.position.x)) > 5000){
                 fangjian.gameObject.SetActive(false);
                 cunzai = false;
