@@ -193,7 +193,7 @@ public partial class shuxing_jiaoben : MonoBehaviour
         Vector3 jiaoduxiangliang= this.transform.eulerAngles;
         jiaoduxiangliang.z= jiaodu;
         this.transform.eulerAngles= jiaoduxiangliang;
-        tuxing= (GameObject)(GameObject.Instantiate(Resources.Load(tuxingmingzi+string.Empty), this.transform.position, this.transform.rotation) as GameObject);
+        tuxing= GameObject.Instantiate(Resources.Load(tuxingmingzi+string.Empty), this.transform.position, this.transform.rotation) as GameObject;
         tuxing.transform.parent= this.transform;
         tuxing.transform.localScale= new Vector3(daxiao, daxiao, this.tag == "diren" ? daxiao : gaodu);
         donghua= (Animation)tuxing.GetComponent(typeof(Animation));

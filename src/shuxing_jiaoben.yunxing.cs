@@ -49,9 +49,7 @@ public partial class shuxing_jiaoben : MonoBehaviour {
 	}
 	public virtual object texiao_hanshu(object shijian)//特效部分
 	{
-		object obj = shijian;
-		
-		if (RuntimeServices.EqualityOperator(obj, 1))
+		if (RuntimeServices.EqualityOperator(shijian, 1))
 		{
 			shijian = 0;
 		}
@@ -59,7 +57,7 @@ public partial class shuxing_jiaoben : MonoBehaviour {
 		{
 			// When the counter equals uu(10, 1), one effect bullet is fired and the counter
 			// restarts from uu(10, 0). The +1 below then advances it again.
-			if (RuntimeServices.EqualityOperator(obj, uu(10, 1)))
+			if (RuntimeServices.EqualityOperator(shijian, uu(10, 1)))
 			{
 					youxi.fashezidan(1000,"danmu","duqi",0, 0, 40,px()+r(-30,30),py()+r(0,100),0,r(-2,1),r(-10,10),60,0,3,-0.18f,0,0,0,0,35,1,2,0,0,0,1,1,-1,0,0,"wu",1,r(2,5),0,0,0,1, 20, 0, 0);
 				shijian = uu(10,0);
@@ -207,7 +205,7 @@ public partial class shuxing_jiaoben : MonoBehaviour {
 		// The prefab name is tuxingmingzi followed by bianshencishu+1, e.g. "name" with
 		// bianshencishu 1 loads "name2". The old graphic is destroyed with zero delay, so it is
 		// still present for the rest of this frame.
-		tuxing = (GameObject)(GameObject.Instantiate(Resources.Load(((tuxingmingzi+string.Empty))+(bianshencishu+1)), this.transform.position, Quaternion.identity) as GameObject);
+		tuxing = GameObject.Instantiate(Resources.Load(tuxingmingzi+(bianshencishu+1)), this.transform.position, Quaternion.identity) as GameObject;
 		tuxing.transform.parent = this.transform;
 		tuxing.transform.localScale = new Vector3(daxiao,daxiao,daxiao);
 		donghua = (Animation)tuxing.GetComponent(typeof(Animation));
@@ -283,7 +281,7 @@ public partial class shuxing_jiaoben : MonoBehaviour {
 		caizhiqiu_posun = (caizhi_jiaoben)GameObject.Find("caizhi_diaoluo").GetComponent("caizhi_jiaoben");
 		caizhiqiu_daoju = (caizhi_jiaoben)GameObject.Find("caizhi_daoju").GetComponent("caizhi_jiaoben");
 		dangqian_sy = "ll";
-		sy = ((AudioSource)this.GetComponent<AudioSource>()).clip;
+		sy = this.GetComponent<AudioSource>().clip;
 		jiangshi_jiaoshen_cd = 0;
 		dlkz = (diaoluokongzhi_jiaoben)GameObject.Find("diaoluokongzhi").GetComponent("diaoluokongzhi_jiaoben");
 		txkz = (texiaokongzhi_jiaoben)GameObject.Find("texiaokongzhi").GetComponent("texiaokongzhi_jiaoben");
