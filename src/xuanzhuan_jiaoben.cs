@@ -11,18 +11,12 @@ public class xuanzhuan_jiaoben : MonoBehaviour {
 	/// </summary>
 	public virtual void Update(  )
 	{
-		float xin_y;
-		Vector3 jiaodu_1;
-		float xin_z;
-		Vector3 jiaodu_2;
-		xin_y = (transform.localEulerAngles.y) + ((jiaodu_y * Time.deltaTime));
-		jiaodu_1 = transform.localEulerAngles;
-		jiaodu_1.y = xin_y;
-		transform.localEulerAngles = jiaodu_1;
-		xin_z = (transform.localEulerAngles.z) + ((jiaodu_z * Time.deltaTime));
-		jiaodu_2 = transform.localEulerAngles;
-		jiaodu_2.z = xin_z;
-		transform.localEulerAngles = jiaodu_2;
+		Vector3 jiaodu = transform.localEulerAngles;
+		jiaodu.y = transform.localEulerAngles.y + jiaodu_y * Time.deltaTime;
+		transform.localEulerAngles = jiaodu;
+		jiaodu = transform.localEulerAngles;
+		jiaodu.z = transform.localEulerAngles.z + jiaodu_z * Time.deltaTime;
+		transform.localEulerAngles = jiaodu;
 	}
 
 	public virtual void Main(  )
