@@ -46,11 +46,11 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 	/// it also depends on scene objects named "youxi", "cundang0" and "cundang1" being present.
 	/// </summary>
 	public virtual void chushihua_diyici(){
-		this.youxi= ((youxi_jiaoben)(GameObject.Find(RuntimeServices.op_Addition("", "youxi")).GetComponent(RuntimeServices.op_Addition("", "youxi_jiaoben"))));
+		this.youxi= (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
 		chushihua_canshu();
 		this.cundang=new jilu_cundang[2];
-		this.cundang[0]= ((jilu_cundang)(GameObject.Find(RuntimeServices.op_Addition("", "cundang0")).GetComponent(RuntimeServices.op_Addition("", "jilu_cundang"))));
-		this.cundang[1]= ((jilu_cundang)(GameObject.Find(RuntimeServices.op_Addition("", "cundang1")).GetComponent(RuntimeServices.op_Addition("", "jilu_cundang"))));
+		this.cundang[0]= (jilu_cundang)GameObject.Find("cundang0").GetComponent("jilu_cundang");
+		this.cundang[1]= (jilu_cundang)GameObject.Find("cundang1").GetComponent("jilu_cundang");
 	}
 	/// <summary>
 	/// Both slots are opened before either decode step, since duqu_0 and duqu_1 only act when both
