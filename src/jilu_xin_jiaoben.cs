@@ -129,55 +129,55 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		if ((cundang[0].youcundang && cundang[1].youcundang)){
 			// Worked offset: with chushi_canshu at 1000 and a stored 1004, the volume reads back
 			// as 4.
-			youxibanben= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[0])));
-			jilubanben= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[1])));
-			jilu_yinliang= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[2])));
-			jilu_yuyanid= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[3])));
-			jilu_bgm_guanbi= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[4])));
-			jilu_guaiwuyuyin_guanbi= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[5])));
+			youxibanben= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[0])));
+			jilubanben= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[1])));
+			jilu_yinliang= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[2])));
+			jilu_yuyanid= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[3])));
+			jilu_bgm_guanbi= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[4])));
+			jilu_guaiwuyuyin_guanbi= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[5])));
 			jilu_xingyu= to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[50]);
 			jilu_jinbi= to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[51]);
-			jilu_wancheng_guanka_id= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[52])));
-			jilu_zhuangbei_shuliang= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[53])));
-			jilu_nandu= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[56])));
-			jilu_choujiang_cishu= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[57])));
+			jilu_wancheng_guanka_id= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[52])));
+			jilu_zhuangbei_shuliang= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[53])));
+			jilu_nandu= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[56])));
+			jilu_choujiang_cishu= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[57])));
 			jilu_zuida_defen= to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[58]);
-			jilu_zuida_zhandou_id= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[59])));
+			jilu_zuida_zhandou_id= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[59])));
 			{
 				// The challenges have to be decoded before the items, because the item loop tests
 				// wancheng_tiaozhan[0..2].
 				for (int _279=0; _279<10; ++_279){
 					int i = _279;
-					wancheng_tiaozhan[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[250+i]));
+					wancheng_tiaozhan[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[250+i]));
 				}
 			}
 			{
 				for (int _289=0; _289<6; ++_289){
 					int i = _289;
-					jilu_zhuangbei[i]=(long)to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[70+i]);
+					jilu_zhuangbei[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[70+i]);
 				}
 			}
 			jilu_daoju_shuliang=0L;
 			{
 				for (int _309=0; _309<zuida_daoju_shuliang; ++_309){
 					int i = _309;
-					jilu_daoju[i]=(long)to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[90+i]);
+					jilu_daoju[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[90+i]);
 					{
 						// While a challenge is still at 0, its item slot (6, 7 or 8) is forced
 						// back to 999. This happens inside the loop, so a slot already counted
 						// keeps whatever value it was counted with.
 						if ((int)wancheng_tiaozhan[0]==0){
-							jilu_daoju[6]=(long)999L;
+							jilu_daoju[6]=999L;
 						}
 					}
 					{
 						if ((int)wancheng_tiaozhan[1]==0){
-							jilu_daoju[7]=(long)999L;
+							jilu_daoju[7]=999L;
 						}
 					}
 					{
 						if ((int)wancheng_tiaozhan[2]==0){
-							jilu_daoju[8]=(long)999L;
+							jilu_daoju[8]=999L;
 						}
 					}
 					// Only positive ids add to the count, so an empty slot stored as 0 is left
@@ -191,7 +191,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 			{
 				for (int _359=0; _359<48; ++_359){
 					int i = _359;
-					jilu_beibao[i]=(long)to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[110+i]);
+					jilu_beibao[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[110+i]);
 					if ((jilu_beibao[i]>0L)){
 						jilu_beibao_shuliang=jilu_beibao_shuliang+1L;
 					}
@@ -200,11 +200,11 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 			{
 				for (int _399=0; _399<4; ++_399){
 					int i = _399;
-					jilu_juese_dengji[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[200+i]));
-					jilu_juese_ewai_tianfu[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[210+i]));
-					jilu_juese_tianfu_0[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[220+i]));
-					jilu_juese_tianfu_1[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[230+i]));
-					jilu_juese_tianfu_2[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[240+i]));
+					jilu_juese_dengji[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[200+i]));
+					jilu_juese_ewai_tianfu[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[210+i]));
+					jilu_juese_tianfu_0[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[220+i]));
+					jilu_juese_tianfu_1[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[230+i]));
+					jilu_juese_tianfu_2[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[240+i]));
 				}
 			}
 		}
@@ -278,25 +278,25 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		if (shanchu_zhong){
 			return;
 		}
-		jilu_yinliang= (long)youxi.yinliang;
-		jilu_yuyanid= (long)youxi.yuyanid;
-		jilu_zhuangbei_shuliang= (long)youxi.zhuangbei.dangqian_zhuangbei_shuliang;
+		jilu_yinliang= youxi.yinliang;
+		jilu_yuyanid= youxi.yuyanid;
+		jilu_zhuangbei_shuliang= youxi.zhuangbei.dangqian_zhuangbei_shuliang;
 		{
 			for (int _569=0; _569<6; ++_569){
 				int i = _569;
-				jilu_zhuangbei[i]= (long)youxi.zhuangbei.zhuangbei_id[i];
+				jilu_zhuangbei[i]= youxi.zhuangbei.zhuangbei_id[i];
 			}
 		}
 		{
 			for (int _589=0; _589<zuida_daoju_shuliang; ++_589){
 				int i = _589;
-				jilu_daoju[i]= (long)youxi.zhuangbei.daoju_id[i];
+				jilu_daoju[i]= youxi.zhuangbei.daoju_id[i];
 			}
 		}
 		{
 			for (int _609=0; _609<48; ++_609){
 				int i = _609;
-				jilu_beibao[i]= (long)youxi.zhuangbei.beibao_id[i];
+				jilu_beibao[i]= youxi.zhuangbei.beibao_id[i];
 			}
 		}
 		jilu_xingyu= (long)youxi.xingyu;
