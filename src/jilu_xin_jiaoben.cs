@@ -83,28 +83,24 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		cundang[0].shuju[58]= cundang[0].chushi_canshu+to_long(jilu_zuida_defen);
 		cundang[0].shuju[59]= cundang[0].chushi_canshu+to_long(jilu_zuida_zhandou_id);
 		{
-			for (int _109=0; _109<6; ++_109){
-				int i = _109;
+			for (int i=0; i<6; ++i){
 				cundang[0].shuju[70+i]= cundang[0].chushi_canshu+to_long(jilu_zhuangbei[i]);
 			}
 		}
 		{
 			// Item slots begin at 90, so zuida_daoju_shuliang must stay at 20 or lower, or they
 			// run into the backpack block at 110.
-			for (int _119=0; _119<zuida_daoju_shuliang; ++_119){
-				int i = _119;
+			for (int i=0; i<zuida_daoju_shuliang; ++i){
 				cundang[0].shuju[90+i]= cundang[0].chushi_canshu+to_long(jilu_daoju[i]);
 			}
 		}
 		{
-			for (int _129=0; _129<48; ++_129){
-				int i = _129;
+			for (int i=0; i<48; ++i){
 				cundang[0].shuju[110+i]= cundang[0].chushi_canshu+to_long(jilu_beibao[i]);
 			}
 		}
 		{
-			for (int _139=0; _139<4; ++_139){
-				int i = _139;
+			for (int i=0; i<4; ++i){
 				cundang[0].shuju[200+i]= cundang[0].chushi_canshu+to_long(jilu_juese_dengji[i]);
 				cundang[0].shuju[210+i]= cundang[0].chushi_canshu+to_long(jilu_juese_ewai_tianfu[i]);
 				cundang[0].shuju[220+i]= cundang[0].chushi_canshu+to_long(jilu_juese_tianfu_0[i]);
@@ -113,8 +109,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 			}
 		}
 		{
-			for (int _159=0; _159<10; ++_159){
-				int i = _159;
+			for (int i=0; i<10; ++i){
 				cundang[0].shuju[250+i]= cundang[0].chushi_canshu+to_long(wancheng_tiaozhan[i]);
 			}
 		}
@@ -146,21 +141,18 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 			{
 				// The challenges have to be decoded before the items, because the item loop tests
 				// wancheng_tiaozhan[0..2].
-				for (int _279=0; _279<10; ++_279){
-					int i = _279;
+				for (int i=0; i<10; ++i){
 					wancheng_tiaozhan[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[250+i]));
 				}
 			}
 			{
-				for (int _289=0; _289<6; ++_289){
-					int i = _289;
+				for (int i=0; i<6; ++i){
 					jilu_zhuangbei[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[70+i]);
 				}
 			}
 			jilu_daoju_shuliang=0L;
 			{
-				for (int _309=0; _309<zuida_daoju_shuliang; ++_309){
-					int i = _309;
+				for (int i=0; i<zuida_daoju_shuliang; ++i){
 					jilu_daoju[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[90+i]);
 					{
 						// While a challenge is still at 0, its item slot (6, 7 or 8) is forced
@@ -189,8 +181,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 			}
 			jilu_beibao_shuliang=0L;
 			{
-				for (int _359=0; _359<48; ++_359){
-					int i = _359;
+				for (int i=0; i<48; ++i){
 					jilu_beibao[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[110+i]);
 					if ((jilu_beibao[i]>0L)){
 						jilu_beibao_shuliang=jilu_beibao_shuliang+1L;
@@ -198,8 +189,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 				}
 			}
 			{
-				for (int _399=0; _399<4; ++_399){
-					int i = _399;
+				for (int i=0; i<4; ++i){
 					jilu_juese_dengji[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[200+i]));
 					jilu_juese_ewai_tianfu[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[210+i]));
 					jilu_juese_tianfu_0[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[220+i]));
@@ -229,16 +219,14 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		this.jilu_guaiwuyuyin_guanbi= 1L;
 		this.jilu_zhuangbei_shuliang= 0L;
 		{
-			for (int _449=0; _449<6; ++_449){
-				int i = _449;
+			for (int i=0; i<6; ++i){
 				this.jilu_zhuangbei[i]= 0L;
 			}
 		}
 		// Every slot starts filled, so the count equals the array size.
 		this.jilu_daoju_shuliang=zuida_daoju_shuliang;
 		{
-			for (int _469=0; _469<zuida_daoju_shuliang; ++_469){
-				int i = _469;
+			for (int i=0; i<zuida_daoju_shuliang; ++i){
 				this.jilu_daoju[i]= 100002L;
 			}
 		}
@@ -250,8 +238,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		this.jilu_daoju[8]= 999L;
 		this.jilu_beibao_shuliang= 0L;
 		{
-			for (int _489=0; _489<48; ++_489){
-				int i = _489;
+			for (int i=0; i<48; ++i){
 				this.jilu_beibao[i]= 0L;
 			}
 		}
@@ -260,8 +247,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		this.jilu_wancheng_guanka_id= 0L;
 		this.jilu_nandu= -300L;
 		{
-			for (int _509=0; _509<4; ++_509){
-				int i = _509;
+			for (int i=0; i<4; ++i){
 				this.jilu_juese_dengji[i]= 0L;
 				this.jilu_juese_ewai_tianfu[i]= 0L;
 				this.jilu_juese_tianfu_0[i]= 0L;
@@ -282,20 +268,17 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		jilu_yuyanid= youxi.yuyanid;
 		jilu_zhuangbei_shuliang= youxi.zhuangbei.dangqian_zhuangbei_shuliang;
 		{
-			for (int _569=0; _569<6; ++_569){
-				int i = _569;
+			for (int i=0; i<6; ++i){
 				jilu_zhuangbei[i]= youxi.zhuangbei.zhuangbei_id[i];
 			}
 		}
 		{
-			for (int _589=0; _589<zuida_daoju_shuliang; ++_589){
-				int i = _589;
+			for (int i=0; i<zuida_daoju_shuliang; ++i){
 				jilu_daoju[i]= youxi.zhuangbei.daoju_id[i];
 			}
 		}
 		{
-			for (int _609=0; _609<48; ++_609){
-				int i = _609;
+			for (int i=0; i<48; ++i){
 				jilu_beibao[i]= youxi.zhuangbei.beibao_id[i];
 			}
 		}
@@ -307,8 +290,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		jilu_zuida_defen= (long)youxi.zuida_defen;
 		jilu_zuida_zhandou_id= youxi.zuida_zhandou_id;
 		{
-			for (int _629=0; _629<4; ++_629){
-				int i = _629;
+			for (int i=0; i<4; ++i){
 				jilu_juese_dengji[i]= youxi.p_shuxing[i].dengji;
 				jilu_juese_ewai_tianfu[i]= youxi.p_shuxing[i].ewai_tianfu;
 				jilu_juese_tianfu_0[i]= youxi.p_shuxing[i].tianfu[0];
