@@ -70,8 +70,8 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
                 if (this.hit.collider.tag != "fangkuai") { return; }
                 // xiaochu only marks the block. Removal, effects and rewards happen later in the
                 // same frame in xiaochu_fangkuai, which Update calls after this.
-                UnityRuntimeServices.Invoke((((UnityEngine.Component)this.hit.collider).GetComponent("fangkuai_jiaoben")), "xiaochu", new object[0], typeof(MonoBehaviour));
-                this.zaisheng_hang = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty((((UnityEngine.Component)this.hit.collider).GetComponent("fangkuai_jiaoben")), "hang"));
+                UnityRuntimeServices.Invoke(this.hit.collider.GetComponent("fangkuai_jiaoben"), "xiaochu", new object[0], typeof(MonoBehaviour));
+                this.zaisheng_hang = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(this.hit.collider.GetComponent("fangkuai_jiaoben"), "hang"));
                 this.jizhongzuobiao_x = this.hit.collider.transform.position.x;
                 this.jizhongzuobiao_y = this.hit.collider.transform.position.y;
                 this.shubiaomeidong = 0;
@@ -179,7 +179,7 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
     {
         for (int i = 0; i < this.fangkuai_shuliang; i++)
         {
-            this.fangkuai[i] = ((GameObject)UnityEngine.Object.Instantiate(Resources.Load("fangkuai"), ((UnityEngine.Component)this).transform.position, Quaternion.identity));
+            this.fangkuai[i] = (GameObject)UnityEngine.Object.Instantiate(Resources.Load("fangkuai"), this.transform.position, Quaternion.identity);
             this.fangkuai_shuxing[i] = ((fangkuai_jiaoben)this.fangkuai[i].GetComponent("fangkuai_jiaoben"));
             this.fangkuai[i].transform.SetParent(this.fangkuai_zong.transform);
             this.fangkuai[i].name = RuntimeServices.op_Addition("f_", i);
@@ -1038,8 +1038,8 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
             weizhi.x = -100;
             this.dongtai_dengguang.transform.position = weizhi;
         }
-        shubiaobili_x = Input.mousePosition.x / ((float)Screen.width);
-        shubiaobili_y = Input.mousePosition.y / ((float)Screen.height);
+        shubiaobili_x = Input.mousePosition.x / Screen.width;
+        shubiaobili_y = Input.mousePosition.y / Screen.height;
         weizhi = this.dongtai_dengguang.transform.position;
         weizhi.x = (shubiaobili_x * 45) - 30;
         this.dongtai_dengguang.transform.position = weizhi;
@@ -1086,8 +1086,8 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void Main()
     {
-        this.youxi = ((youxi_jiaoben)((GameObject)GameObject.Find("youxi")).GetComponent("youxi_jiaoben"));
-        this.caizhiqiu = ((caizhi_jiaoben)((GameObject)GameObject.Find("caizhi_fangkuai")).GetComponent("caizhi_jiaoben"));
+        this.youxi = (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
+        this.caizhiqiu = (caizhi_jiaoben)GameObject.Find("caizhi_fangkuai").GetComponent("caizhi_jiaoben");
         this.zuidafangkuaishuliang = 16;
         this.hang_shuliang[0] = null;
         this.hang_shuliang[1] = 0;
@@ -1105,7 +1105,7 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         this.hang[3] = this.hang_3;
         this.hang[4] = this.hang_4;
         this.fangkai_miaoshu = GameObject.Find("fangkai_miaoshu");
-        this.fangkuai_miaoshu_diban = ((UnityEngine.Component)this).gameObject.transform.FindChild("fangkai_miaoshu/fangkuai_miaoshu_diban").gameObject;
+        this.fangkuai_miaoshu_diban = this.gameObject.transform.FindChild("fangkai_miaoshu/fangkuai_miaoshu_diban").gameObject;
         this.fangkuai_kucun = 0;
         this.fangkuai_zong = GameObject.Find("fangkuaiyouxi");
         this.fangkuai_shuliang = 120;
@@ -1115,6 +1115,6 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
         this.xiaoditu_chuangjian();
         this.dongtai_dengguang = GameObject.Find("dongtai_dengguang");
         this.dongtai_dengguang2 = GameObject.Find("dongtai_dengguang2");
-        this.fangkuaiyouxi_yinxiao = ((AudioSource)((UnityEngine.Component)((UnityEngine.Component)this).gameObject.transform.FindChild("fangkuaiyouxi_yinxiao")).GetComponent(typeof(AudioSource)));
+        this.fangkuaiyouxi_yinxiao = (AudioSource)this.gameObject.transform.FindChild("fangkuaiyouxi_yinxiao").GetComponent(typeof(AudioSource));
     }
 }
