@@ -1052,9 +1052,9 @@ public partial class fangkuaiyouxi_jiaoben : MonoBehaviour
             bendiweizhi.y = 5;
             this.dongtai_dengguang.transform.localPosition = bendiweizhi;
         }
-        Vector3 weizhi2 = this.dongtai_dengguang2.transform.position;
-        weizhi2.x = (shubiaobili_x * 45) - 30;
-        this.dongtai_dengguang2.transform.position = weizhi2;
+        weizhi = this.dongtai_dengguang2.transform.position;
+        weizhi.x = (shubiaobili_x * 45) - 30;
+        this.dongtai_dengguang2.transform.position = weizhi;
     }
 
     /// <summary>
