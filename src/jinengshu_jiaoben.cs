@@ -58,19 +58,16 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	public virtual void jinengfangkuai_chuangjian() {
 		var x = 0;
 		var y = 0;
-		var z = 0;
-		var xuanzhuanjiaodu_z = 0;
 		// The parent's z rotation is zeroed while the children are created and parented, then set
 		// to 45 at the end, so the whole board turns as one piece.
 		var jiaodu = transform.eulerAngles;
-		jiaodu.z = xuanzhuanjiaodu_z;
+		jiaodu.z = 0;
 		transform.eulerAngles = jiaodu;
 		
 		for (var i=0; i < jineng_shuliang; i++) {
 			jineng_fangkuai[i] = (GameObject) Instantiate(Resources.Load("jineng_fangkuai_ceshi"),transform.position,Quaternion.identity);
-			var jineng_fangkuai_xuanzhuan_z = 180;
 			var fangkuai_jiaodu = jineng_fangkuai[i].transform.eulerAngles;
-			fangkuai_jiaodu.z = jineng_fangkuai_xuanzhuan_z;
+			fangkuai_jiaodu.z = 180;
 			jineng_fangkuai[i].transform.eulerAngles = fangkuai_jiaodu;
 			jineng_fangkuai_shuxing[i] = (jinengfangkuai_jiaoben) jineng_fangkuai[i].GetComponent("jinengfangkuai_jiaoben");
 			jineng_fangkuai[i].transform.SetParent(transform);
@@ -82,10 +79,9 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 			}
 		}
 		
-		var xuanzhuanjiaodu_zz = 45;
-		var jiaodu_zz = transform.eulerAngles;
-		jiaodu_zz.z = xuanzhuanjiaodu_zz;
-		transform.eulerAngles = jiaodu_zz;
+		jiaodu = transform.eulerAngles;
+		jiaodu.z = 45;
+		transform.eulerAngles = jiaodu;
 	}
 	
 	/// <summary>
