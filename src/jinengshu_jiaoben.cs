@@ -682,7 +682,6 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 		for (var i=0;i<bianchang*bianchang;i++) {
 			if (jineng_fangkuai_shuxing[i].zhuangtai == 3) {
 				
-				var dangqian = i;
 				var shang = i+bianchang;
 				if (shang < bianchang*bianchang) if (jineng_fangkuai_shuxing[shang].zhuangtai < 1) jineng_fangkuai_shuxing[shang].zhuangtai = 1;
 				var xia = i-bianchang;
