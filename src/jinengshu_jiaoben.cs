@@ -964,11 +964,10 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The loop uses 625, which equals bianchang*bianchang only when bianchang is 25. Tiles that
-	/// are cleared or already shown are skipped, so models are not spawned twice.
+	/// Tiles that are cleared or already shown are skipped, so models are not spawned twice.
 	/// </summary>
 	public virtual void xianshi_zhandou_gezi() {//战斗完全显示
-		for (var i=0;i<625;i++) {
+		for (var i=0;i<jineng_shuliang;i++) {
 			if (jineng_fangkuai_shuxing[i].id == 1000) continue;
 			if (jineng_fangkuai_shuxing[i].id > 499 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
 				jineng_fangkuai_shuxing[i].zhuangtai = 2;
@@ -983,13 +982,13 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	/// </summary>
 	public virtual void xianshi_yige_zhandou_gezi() {//显示一个战斗格
 		
-		for (var i=0;i<625;i++) if (jineng_fangkuai_shuxing[i].id > 499 && jineng_fangkuai_shuxing[i].id != 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
+		for (var i=0;i<jineng_shuliang;i++) if (jineng_fangkuai_shuxing[i].id > 499 && jineng_fangkuai_shuxing[i].id != 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
 			jineng_fangkuai_shuxing[i].zhuangtai = 2;
 			jineng_fangkuai_shuxing[i].shengcheng_jiqiren();
 			return;
 		}
 
-		for (var i=0;i<625;i++) if (jineng_fangkuai_shuxing[i].id == 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
+		for (var i=0;i<jineng_shuliang;i++) if (jineng_fangkuai_shuxing[i].id == 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
 			jineng_fangkuai_shuxing[i].zhuangtai = 2;
 			jineng_fangkuai_shuxing[i].shengcheng_jiqiren();
 			break;
