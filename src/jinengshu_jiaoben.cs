@@ -828,9 +828,9 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	/// <summary>
 	/// Field of view is clamped to 25..70. Scrolling forward lowers it by 3.1, which zooms in.
 	/// </summary>
-	public virtual void xiangji_suofang(float num) {
+	public virtual void xiangji_suofang(float zengliang) {
 		
-		cam.fieldOfView = cam.fieldOfView + num;
+		cam.fieldOfView = cam.fieldOfView + zengliang;
 		
 		if(cam.fieldOfView <= 25) //这果又增大了
 			cam.fieldOfView = 25;
