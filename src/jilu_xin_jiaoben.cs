@@ -46,11 +46,11 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 	/// it also depends on scene objects named "youxi", "cundang0" and "cundang1" being present.
 	/// </summary>
 	public virtual void chushihua_diyici(){
-		this.youxi= ((youxi_jiaoben)(GameObject.Find(RuntimeServices.op_Addition("", "youxi")).GetComponent(RuntimeServices.op_Addition("", "youxi_jiaoben"))));
+		this.youxi= (youxi_jiaoben)GameObject.Find("youxi").GetComponent("youxi_jiaoben");
 		chushihua_canshu();
 		this.cundang=new jilu_cundang[2];
-		this.cundang[0]= ((jilu_cundang)(GameObject.Find(RuntimeServices.op_Addition("", "cundang0")).GetComponent(RuntimeServices.op_Addition("", "jilu_cundang"))));
-		this.cundang[1]= ((jilu_cundang)(GameObject.Find(RuntimeServices.op_Addition("", "cundang1")).GetComponent(RuntimeServices.op_Addition("", "jilu_cundang"))));
+		this.cundang[0]= (jilu_cundang)GameObject.Find("cundang0").GetComponent("jilu_cundang");
+		this.cundang[1]= (jilu_cundang)GameObject.Find("cundang1").GetComponent("jilu_cundang");
 	}
 	/// <summary>
 	/// Both slots are opened before either decode step, since duqu_0 and duqu_1 only act when both
@@ -83,28 +83,24 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		cundang[0].shuju[58]= cundang[0].chushi_canshu+to_long(jilu_zuida_defen);
 		cundang[0].shuju[59]= cundang[0].chushi_canshu+to_long(jilu_zuida_zhandou_id);
 		{
-			for (int _109=0; _109<6; ++_109){
-				int i = _109;
+			for (int i=0; i<6; ++i){
 				cundang[0].shuju[70+i]= cundang[0].chushi_canshu+to_long(jilu_zhuangbei[i]);
 			}
 		}
 		{
 			// Item slots begin at 90, so zuida_daoju_shuliang must stay at 20 or lower, or they
 			// run into the backpack block at 110.
-			for (int _119=0; _119<zuida_daoju_shuliang; ++_119){
-				int i = _119;
+			for (int i=0; i<zuida_daoju_shuliang; ++i){
 				cundang[0].shuju[90+i]= cundang[0].chushi_canshu+to_long(jilu_daoju[i]);
 			}
 		}
 		{
-			for (int _129=0; _129<48; ++_129){
-				int i = _129;
+			for (int i=0; i<48; ++i){
 				cundang[0].shuju[110+i]= cundang[0].chushi_canshu+to_long(jilu_beibao[i]);
 			}
 		}
 		{
-			for (int _139=0; _139<4; ++_139){
-				int i = _139;
+			for (int i=0; i<4; ++i){
 				cundang[0].shuju[200+i]= cundang[0].chushi_canshu+to_long(jilu_juese_dengji[i]);
 				cundang[0].shuju[210+i]= cundang[0].chushi_canshu+to_long(jilu_juese_ewai_tianfu[i]);
 				cundang[0].shuju[220+i]= cundang[0].chushi_canshu+to_long(jilu_juese_tianfu_0[i]);
@@ -113,8 +109,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 			}
 		}
 		{
-			for (int _159=0; _159<10; ++_159){
-				int i = _159;
+			for (int i=0; i<10; ++i){
 				cundang[0].shuju[250+i]= cundang[0].chushi_canshu+to_long(wancheng_tiaozhan[i]);
 			}
 		}
@@ -129,55 +124,52 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		if ((cundang[0].youcundang && cundang[1].youcundang)){
 			// Worked offset: with chushi_canshu at 1000 and a stored 1004, the volume reads back
 			// as 4.
-			youxibanben= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[0])));
-			jilubanben= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[1])));
-			jilu_yinliang= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[2])));
-			jilu_yuyanid= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[3])));
-			jilu_bgm_guanbi= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[4])));
-			jilu_guaiwuyuyin_guanbi= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[5])));
+			youxibanben= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[0])));
+			jilubanben= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[1])));
+			jilu_yinliang= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[2])));
+			jilu_yuyanid= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[3])));
+			jilu_bgm_guanbi= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[4])));
+			jilu_guaiwuyuyin_guanbi= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[5])));
 			jilu_xingyu= to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[50]);
 			jilu_jinbi= to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[51]);
-			jilu_wancheng_guanka_id= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[52])));
-			jilu_zhuangbei_shuliang= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[53])));
-			jilu_nandu= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[56])));
-			jilu_choujiang_cishu= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[57])));
+			jilu_wancheng_guanka_id= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[52])));
+			jilu_zhuangbei_shuliang= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[53])));
+			jilu_nandu= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[56])));
+			jilu_choujiang_cishu= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[57])));
 			jilu_zuida_defen= to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[58]);
-			jilu_zuida_zhandou_id= (long)to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[59])));
+			jilu_zuida_zhandou_id= to_int((int)((-1L * cundang[0].chushi_canshu+cundang[0].shuju[59])));
 			{
 				// The challenges have to be decoded before the items, because the item loop tests
 				// wancheng_tiaozhan[0..2].
-				for (int _279=0; _279<10; ++_279){
-					int i = _279;
-					wancheng_tiaozhan[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[250+i]));
+				for (int i=0; i<10; ++i){
+					wancheng_tiaozhan[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[250+i]));
 				}
 			}
 			{
-				for (int _289=0; _289<6; ++_289){
-					int i = _289;
-					jilu_zhuangbei[i]=(long)to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[70+i]);
+				for (int i=0; i<6; ++i){
+					jilu_zhuangbei[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[70+i]);
 				}
 			}
 			jilu_daoju_shuliang=0L;
 			{
-				for (int _309=0; _309<zuida_daoju_shuliang; ++_309){
-					int i = _309;
-					jilu_daoju[i]=(long)to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[90+i]);
+				for (int i=0; i<zuida_daoju_shuliang; ++i){
+					jilu_daoju[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[90+i]);
 					{
 						// While a challenge is still at 0, its item slot (6, 7 or 8) is forced
 						// back to 999. This happens inside the loop, so a slot already counted
 						// keeps whatever value it was counted with.
 						if ((int)wancheng_tiaozhan[0]==0){
-							jilu_daoju[6]=(long)999L;
+							jilu_daoju[6]=999L;
 						}
 					}
 					{
 						if ((int)wancheng_tiaozhan[1]==0){
-							jilu_daoju[7]=(long)999L;
+							jilu_daoju[7]=999L;
 						}
 					}
 					{
 						if ((int)wancheng_tiaozhan[2]==0){
-							jilu_daoju[8]=(long)999L;
+							jilu_daoju[8]=999L;
 						}
 					}
 					// Only positive ids add to the count, so an empty slot stored as 0 is left
@@ -189,22 +181,20 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 			}
 			jilu_beibao_shuliang=0L;
 			{
-				for (int _359=0; _359<48; ++_359){
-					int i = _359;
-					jilu_beibao[i]=(long)to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[110+i]);
+				for (int i=0; i<48; ++i){
+					jilu_beibao[i]=to_long(-1L * cundang[0].chushi_canshu+cundang[0].shuju[110+i]);
 					if ((jilu_beibao[i]>0L)){
 						jilu_beibao_shuliang=jilu_beibao_shuliang+1L;
 					}
 				}
 			}
 			{
-				for (int _399=0; _399<4; ++_399){
-					int i = _399;
-					jilu_juese_dengji[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[200+i]));
-					jilu_juese_ewai_tianfu[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[210+i]));
-					jilu_juese_tianfu_0[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[220+i]));
-					jilu_juese_tianfu_1[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[230+i]));
-					jilu_juese_tianfu_2[i]=(long)to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[240+i]));
+				for (int i=0; i<4; ++i){
+					jilu_juese_dengji[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[200+i]));
+					jilu_juese_ewai_tianfu[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[210+i]));
+					jilu_juese_tianfu_0[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[220+i]));
+					jilu_juese_tianfu_1[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[230+i]));
+					jilu_juese_tianfu_2[i]=to_int((int)(-1L * cundang[0].chushi_canshu+cundang[0].shuju[240+i]));
 				}
 			}
 		}
@@ -229,16 +219,14 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		this.jilu_guaiwuyuyin_guanbi= 1L;
 		this.jilu_zhuangbei_shuliang= 0L;
 		{
-			for (int _449=0; _449<6; ++_449){
-				int i = _449;
+			for (int i=0; i<6; ++i){
 				this.jilu_zhuangbei[i]= 0L;
 			}
 		}
 		// Every slot starts filled, so the count equals the array size.
 		this.jilu_daoju_shuliang=zuida_daoju_shuliang;
 		{
-			for (int _469=0; _469<zuida_daoju_shuliang; ++_469){
-				int i = _469;
+			for (int i=0; i<zuida_daoju_shuliang; ++i){
 				this.jilu_daoju[i]= 100002L;
 			}
 		}
@@ -250,8 +238,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		this.jilu_daoju[8]= 999L;
 		this.jilu_beibao_shuliang= 0L;
 		{
-			for (int _489=0; _489<48; ++_489){
-				int i = _489;
+			for (int i=0; i<48; ++i){
 				this.jilu_beibao[i]= 0L;
 			}
 		}
@@ -260,8 +247,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		this.jilu_wancheng_guanka_id= 0L;
 		this.jilu_nandu= -300L;
 		{
-			for (int _509=0; _509<4; ++_509){
-				int i = _509;
+			for (int i=0; i<4; ++i){
 				this.jilu_juese_dengji[i]= 0L;
 				this.jilu_juese_ewai_tianfu[i]= 0L;
 				this.jilu_juese_tianfu_0[i]= 0L;
@@ -278,25 +264,22 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		if (shanchu_zhong){
 			return;
 		}
-		jilu_yinliang= (long)youxi.yinliang;
-		jilu_yuyanid= (long)youxi.yuyanid;
-		jilu_zhuangbei_shuliang= (long)youxi.zhuangbei.dangqian_zhuangbei_shuliang;
+		jilu_yinliang= youxi.yinliang;
+		jilu_yuyanid= youxi.yuyanid;
+		jilu_zhuangbei_shuliang= youxi.zhuangbei.dangqian_zhuangbei_shuliang;
 		{
-			for (int _569=0; _569<6; ++_569){
-				int i = _569;
-				jilu_zhuangbei[i]= (long)youxi.zhuangbei.zhuangbei_id[i];
+			for (int i=0; i<6; ++i){
+				jilu_zhuangbei[i]= youxi.zhuangbei.zhuangbei_id[i];
 			}
 		}
 		{
-			for (int _589=0; _589<zuida_daoju_shuliang; ++_589){
-				int i = _589;
-				jilu_daoju[i]= (long)youxi.zhuangbei.daoju_id[i];
+			for (int i=0; i<zuida_daoju_shuliang; ++i){
+				jilu_daoju[i]= youxi.zhuangbei.daoju_id[i];
 			}
 		}
 		{
-			for (int _609=0; _609<48; ++_609){
-				int i = _609;
-				jilu_beibao[i]= (long)youxi.zhuangbei.beibao_id[i];
+			for (int i=0; i<48; ++i){
+				jilu_beibao[i]= youxi.zhuangbei.beibao_id[i];
 			}
 		}
 		jilu_xingyu= (long)youxi.xingyu;
@@ -307,8 +290,7 @@ public class jilu_xin_jiaoben : MonoBehaviour {
 		jilu_zuida_defen= (long)youxi.zuida_defen;
 		jilu_zuida_zhandou_id= youxi.zuida_zhandou_id;
 		{
-			for (int _629=0; _629<4; ++_629){
-				int i = _629;
+			for (int i=0; i<4; ++i){
 				jilu_juese_dengji[i]= youxi.p_shuxing[i].dengji;
 				jilu_juese_ewai_tianfu[i]= youxi.p_shuxing[i].ewai_tianfu;
 				jilu_juese_tianfu_0[i]= youxi.p_shuxing[i].tianfu[0];

@@ -58,19 +58,16 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	public virtual void jinengfangkuai_chuangjian() {
 		var x = 0;
 		var y = 0;
-		var z = 0;
-		var xuanzhuanjiaodu_z = 0;
 		// The parent's z rotation is zeroed while the children are created and parented, then set
 		// to 45 at the end, so the whole board turns as one piece.
 		var jiaodu = transform.eulerAngles;
-		jiaodu.z = xuanzhuanjiaodu_z;
+		jiaodu.z = 0;
 		transform.eulerAngles = jiaodu;
 		
 		for (var i=0; i < jineng_shuliang; i++) {
 			jineng_fangkuai[i] = (GameObject) Instantiate(Resources.Load("jineng_fangkuai_ceshi"),transform.position,Quaternion.identity);
-			var jineng_fangkuai_xuanzhuan_z = 180;
 			var fangkuai_jiaodu = jineng_fangkuai[i].transform.eulerAngles;
-			fangkuai_jiaodu.z = jineng_fangkuai_xuanzhuan_z;
+			fangkuai_jiaodu.z = 180;
 			jineng_fangkuai[i].transform.eulerAngles = fangkuai_jiaodu;
 			jineng_fangkuai_shuxing[i] = (jinengfangkuai_jiaoben) jineng_fangkuai[i].GetComponent("jinengfangkuai_jiaoben");
 			jineng_fangkuai[i].transform.SetParent(transform);
@@ -82,10 +79,9 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 			}
 		}
 		
-		var xuanzhuanjiaodu_zz = 45;
-		var jiaodu_zz = transform.eulerAngles;
-		jiaodu_zz.z = xuanzhuanjiaodu_zz;
-		transform.eulerAngles = jiaodu_zz;
+		jiaodu = transform.eulerAngles;
+		jiaodu.z = 45;
+		transform.eulerAngles = jiaodu;
 	}
 	
 	/// <summary>
@@ -686,7 +682,6 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 		for (var i=0;i<bianchang*bianchang;i++) {
 			if (jineng_fangkuai_shuxing[i].zhuangtai == 3) {
 				
-				var dangqian = i;
 				var shang = i+bianchang;
 				if (shang < bianchang*bianchang) if (jineng_fangkuai_shuxing[shang].zhuangtai < 1) jineng_fangkuai_shuxing[shang].zhuangtai = 1;
 				var xia = i-bianchang;
@@ -833,9 +828,9 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	/// <summary>
 	/// Field of view is clamped to 25..70. Scrolling forward lowers it by 3.1, which zooms in.
 	/// </summary>
-	public virtual void xiangji_suofang(float num) {
+	public virtual void xiangji_suofang(float zengliang) {
 		
-		cam.fieldOfView = cam.fieldOfView + num;
+		cam.fieldOfView = cam.fieldOfView + zengliang;
 		
 		if(cam.fieldOfView <= 25) //这果又增大了
 			cam.fieldOfView = 25;
@@ -969,11 +964,10 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// The loop uses 625, which equals bianchang*bianchang only when bianchang is 25. Tiles that
-	/// are cleared or already shown are skipped, so models are not spawned twice.
+	/// Tiles that are cleared or already shown are skipped, so models are not spawned twice.
 	/// </summary>
 	public virtual void xianshi_zhandou_gezi() {//战斗完全显示
-		for (var i=0;i<625;i++) {
+		for (var i=0;i<jineng_shuliang;i++) {
 			if (jineng_fangkuai_shuxing[i].id == 1000) continue;
 			if (jineng_fangkuai_shuxing[i].id > 499 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
 				jineng_fangkuai_shuxing[i].zhuangtai = 2;
@@ -988,13 +982,13 @@ public partial class jinengshu_jiaoben : MonoBehaviour {
 	/// </summary>
 	public virtual void xianshi_yige_zhandou_gezi() {//显示一个战斗格
 		
-		for (var i=0;i<625;i++) if (jineng_fangkuai_shuxing[i].id > 499 && jineng_fangkuai_shuxing[i].id != 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
+		for (var i=0;i<jineng_shuliang;i++) if (jineng_fangkuai_shuxing[i].id > 499 && jineng_fangkuai_shuxing[i].id != 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
 			jineng_fangkuai_shuxing[i].zhuangtai = 2;
 			jineng_fangkuai_shuxing[i].shengcheng_jiqiren();
 			return;
 		}
 
-		for (var i=0;i<625;i++) if (jineng_fangkuai_shuxing[i].id == 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
+		for (var i=0;i<jineng_shuliang;i++) if (jineng_fangkuai_shuxing[i].id == 1000 && jineng_fangkuai_shuxing[i].zhuangtai != 3 && jineng_fangkuai_shuxing[i].zhuangtai !=2) {
 			jineng_fangkuai_shuxing[i].zhuangtai = 2;
 			jineng_fangkuai_shuxing[i].shengcheng_jiqiren();
 			break;
