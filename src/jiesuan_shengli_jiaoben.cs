@@ -81,22 +81,19 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 	{
 		if (moshi == "yiban")
 		{
-			Vector3 aa;
-			aa= jiesuan_shengli_tubiao[0].transform.localPosition;
-			aa.x = -1.8f;
-			jiesuan_shengli_tubiao[0].transform.localPosition = aa;
-			Vector3 ab;
-			ab= jiesuan_shengli_tubiao[1].transform.localPosition;
-			ab.x = -0.6f;
-			jiesuan_shengli_tubiao[1].transform.localPosition = ab;
-			Vector3 ac;
-			ac= jiesuan_shengli_tubiao[2].transform.localPosition;
-			ac.x = 0.6f;
-			jiesuan_shengli_tubiao[2].transform.localPosition = ac;
-			Vector3 af;
-			af= jiesuan_shengli_tubiao[3].transform.localPosition;
-			af.x = 1.8f;
-			jiesuan_shengli_tubiao[3].transform.localPosition = af;
+			Vector3 weizhi;
+			weizhi= jiesuan_shengli_tubiao[0].transform.localPosition;
+			weizhi.x = -1.8f;
+			jiesuan_shengli_tubiao[0].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[1].transform.localPosition;
+			weizhi.x = -0.6f;
+			jiesuan_shengli_tubiao[1].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[2].transform.localPosition;
+			weizhi.x = 0.6f;
+			jiesuan_shengli_tubiao[2].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[3].transform.localPosition;
+			weizhi.x = 1.8f;
+			jiesuan_shengli_tubiao[3].transform.localPosition = weizhi;
 		}else if (moshi == "suiji")
 		{
 			int[] a;
@@ -130,22 +127,19 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 				a[2]= 0;
 				a[3]= 2;
 			}
-			Vector3 ah;
-			ah= jiesuan_shengli_tubiao[(int)a[0]].transform.localPosition;
-			ah.x = -1.8f;
-			jiesuan_shengli_tubiao[(int)a[0]].transform.localPosition = ah;
-			Vector3 ai;
-			ai= jiesuan_shengli_tubiao[(int)a[1]].transform.localPosition;
-			ai.x = -0.6f;
-			jiesuan_shengli_tubiao[(int)a[1]].transform.localPosition = ai;
-			Vector3 aj;
-			aj= jiesuan_shengli_tubiao[(int)a[2]].transform.localPosition;
-			aj.x = 0.6f;
-			jiesuan_shengli_tubiao[(int)a[2]].transform.localPosition = aj;
-			Vector3 ak;
-			ak= jiesuan_shengli_tubiao[(int)a[3]].transform.localPosition;
-			ak.x = 1.8f;
-			jiesuan_shengli_tubiao[(int)a[3]].transform.localPosition = ak;
+			Vector3 weizhi;
+			weizhi= jiesuan_shengli_tubiao[a[0]].transform.localPosition;
+			weizhi.x = -1.8f;
+			jiesuan_shengli_tubiao[a[0]].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[a[1]].transform.localPosition;
+			weizhi.x = -0.6f;
+			jiesuan_shengli_tubiao[a[1]].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[a[2]].transform.localPosition;
+			weizhi.x = 0.6f;
+			jiesuan_shengli_tubiao[a[2]].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[a[3]].transform.localPosition;
+			weizhi.x = 1.8f;
+			jiesuan_shengli_tubiao[a[3]].transform.localPosition = weizhi;
 		}else if (moshi == "yiban_2ge")
 		{
 			int c;
@@ -155,39 +149,36 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 			{
 				if (diaoluo_bianhao[d]!= 0)
 				{
-					Vector3 al;
-					al= jiesuan_shengli_tubiao[d].transform.localPosition;
+					Vector3 weizhi;
+					weizhi= jiesuan_shengli_tubiao[d].transform.localPosition;
 					// Filled slots are packed from the left in slot order, and empty ones (id 0)
 					// are moved away.
-					al.x = -1.8f+ c* 1.2f;
-					jiesuan_shengli_tubiao[d].transform.localPosition = al;
+					weizhi.x = -1.8f+ c* 1.2f;
+					jiesuan_shengli_tubiao[d].transform.localPosition = weizhi;
 					c++;
 				}else
 				{
-					Vector3 am;
-					am= jiesuan_shengli_tubiao[d].transform.localPosition;
-					am.x = 500;
-					jiesuan_shengli_tubiao[d].transform.localPosition = am;
+					Vector3 weizhi;
+					weizhi= jiesuan_shengli_tubiao[d].transform.localPosition;
+					weizhi.x = 500;
+					jiesuan_shengli_tubiao[d].transform.localPosition = weizhi;
 				}
 			}
 		}else if (moshi == "yiban_1ge")
 		{
-			Vector3 an;
-			an= jiesuan_shengli_tubiao[0].transform.localPosition;
-			an.x = -1.8f;
-			jiesuan_shengli_tubiao[0].transform.localPosition = an;
-			Vector3 ao;
-			ao= jiesuan_shengli_tubiao[1].transform.localPosition;
-			ao.x = 500;
-			jiesuan_shengli_tubiao[1].transform.localPosition = ao;
-			Vector3 ap;
-			ap= jiesuan_shengli_tubiao[2].transform.localPosition;
-			ap.x = 500;
-			jiesuan_shengli_tubiao[2].transform.localPosition = ap;
-			Vector3 aq;
-			aq= jiesuan_shengli_tubiao[3].transform.localPosition;
-			aq.x = 500;
-			jiesuan_shengli_tubiao[3].transform.localPosition = aq;
+			Vector3 weizhi;
+			weizhi= jiesuan_shengli_tubiao[0].transform.localPosition;
+			weizhi.x = -1.8f;
+			jiesuan_shengli_tubiao[0].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[1].transform.localPosition;
+			weizhi.x = 500;
+			jiesuan_shengli_tubiao[1].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[2].transform.localPosition;
+			weizhi.x = 500;
+			jiesuan_shengli_tubiao[2].transform.localPosition = weizhi;
+			weizhi= jiesuan_shengli_tubiao[3].transform.localPosition;
+			weizhi.x = 500;
+			jiesuan_shengli_tubiao[3].transform.localPosition = weizhi;
 		}
 	}
 
@@ -252,14 +243,13 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 
 	public virtual void chushihua()
 	{
-		Vector3 y;
-		y= this.transform.localScale;
-		y.x = 0.001f;
-		this.transform.localScale = y;
-		Vector3 z;
-		z= this.transform.localScale;
-		z.y = 0.001f;
-		this.transform.localScale = z;
+		Vector3 suofang;
+		suofang= this.transform.localScale;
+		suofang.x = 0.001f;
+		this.transform.localScale = suofang;
+		suofang= this.transform.localScale;
+		suofang.y = 0.001f;
+		this.transform.localScale = suofang;
 	}
 
 	public virtual void Update()
@@ -268,14 +258,13 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		// 1.021.
 		if (this.gameObject.transform.localScale.x < 1)
 		{
-			Vector3 y;
-			y= this.gameObject.transform.localScale;
-			y.x = this.gameObject.transform.localScale.x+ 0.03f;
-			this.gameObject.transform.localScale = y;
-			Vector3 z;
-			z= this.gameObject.transform.localScale;
-			z.y = this.gameObject.transform.localScale.y+ 0.03f;
-			this.gameObject.transform.localScale = z;
+			Vector3 suofang;
+			suofang= this.gameObject.transform.localScale;
+			suofang.x = this.gameObject.transform.localScale.x+ 0.03f;
+			this.gameObject.transform.localScale = suofang;
+			suofang= this.gameObject.transform.localScale;
+			suofang.y = this.gameObject.transform.localScale.y+ 0.03f;
+			this.gameObject.transform.localScale = suofang;
 		};
 		// Each frame on this path spawns six explosions at random offsets and shakes the screen.
 		// About one frame in ten also plays the explosion sound.
@@ -329,11 +318,11 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 	public virtual void xianshi_xuanfukuang(long id)
 	{
 		xuanfu_jishi= 10;
-		Vector3 y;
-		y= xuanfu.transform.localScale;
-		y.x = 1;
-		y.y = 1;
-		xuanfu.transform.localScale = y;
+		Vector3 suofang;
+		suofang= xuanfu.transform.localScale;
+		suofang.x = 1;
+		suofang.y = 1;
+		xuanfu.transform.localScale = suofang;
 		((Renderer)tupian.GetComponent(typeof(Renderer))).material.mainTexture = youxi.zhuangbei.xuanfu_tietu(id);
 	}
 
@@ -348,14 +337,13 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		};
 		if (xuanfu.transform.localScale.x > 0.001f)
 		{
-			Vector3 y;
-			y= xuanfu.transform.localScale;
-			y.x = xuanfu.transform.localScale.x* 0.5f;
-			xuanfu.transform.localScale = y;
-			Vector3 z;
-			z= xuanfu.transform.localScale;
-			z.y = xuanfu.transform.localScale.y* 0.5f;
-			xuanfu.transform.localScale = z;
+			Vector3 suofang;
+			suofang= xuanfu.transform.localScale;
+			suofang.x = xuanfu.transform.localScale.x* 0.5f;
+			xuanfu.transform.localScale = suofang;
+			suofang= xuanfu.transform.localScale;
+			suofang.y = xuanfu.transform.localScale.y* 0.5f;
+			xuanfu.transform.localScale = suofang;
 		}
 	}
 
