@@ -765,12 +765,12 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 {
                     return;
                 }
-                if (!(((Component)hit.collider).tag == "zhuangbei"))
+                if (!(hit.collider.tag == "zhuangbei"))
                 {
                     return;
                 }
-                int num = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
-                zhandouzhong_shiyongdaoju(num, daoju_id[num]);
+                int bianhao = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
+                zhandouzhong_shiyongdaoju(bianhao, daoju_id[bianhao]);
             }
             else
             {
@@ -778,7 +778,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 {
                     return;
                 }
-                if (((Component)hit.collider).tag == "zhuangbei_anniu")
+                if (hit.collider.tag == "zhuangbei_anniu")
                 {
                     if (((UnityEngine.Object)hit.collider).name == "zanting_anniu")
                     {
@@ -786,10 +786,10 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                         youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, 1f, 1f, null, gameObject, 0f, 0f, 0f);
                     }
                 }
-                else if (((Component)hit.collider).tag == "zhuangbei")
+                else if (hit.collider.tag == "zhuangbei")
                 {
-                    int num2 = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
-                    zhandouzhong_shiyongdaoju(num2, daoju_id[num2]);
+                    int bianhao = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
+                    zhandouzhong_shiyongdaoju(bianhao, daoju_id[bianhao]);
                 }
             }
         }
@@ -799,24 +799,24 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             {
                 return;
             }
-            if (((Component)hit.collider).tag == "zhuangbei")
+            if (hit.collider.tag == "zhuangbei")
             {
-                int num3 = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
-                if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"), 0))
+                int bianhao = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
+                if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"), 0))
                 {
-                    xiexia_zhuangbei(num3, zhuangbei_id[num3]);
+                    xiexia_zhuangbei(bianhao, zhuangbei_id[bianhao]);
                 }
-                else if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"), 1))
+                else if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"), 1))
                 {
-                    xiexia_daoju(num3, daoju_id[num3]);
+                    xiexia_daoju(bianhao, daoju_id[bianhao]);
                 }
-                else if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"), 2))
+                else if (RuntimeServices.EqualityOperator(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"), 2))
                 {
                     // A second click on the already selected cell equips it. Ids above 1e17 go to
                     // gear slots, and everything else goes to item slots.
-                    if (dangqianxuanzhong_bianhao == num3)
+                    if (dangqianxuanzhong_bianhao == bianhao)
                     {
-                        if (beibao_id[num3] > 100000000000000000L)
+                        if (beibao_id[bianhao] > 100000000000000000L)
                         {
                             tianjia_zhuangbei(dangqianxuanzhong_bianhao, beibao_id[dangqianxuanzhong_bianhao]);
                         }
@@ -827,9 +827,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                     }
                     else
                     {
-                        dangqianxuanzhong_bianhao = num3;
+                        dangqianxuanzhong_bianhao = bianhao;
                         Vector3 position = beibao_xuanzhongkuang.transform.position;
-                        position.x = ((Component)hit.collider).gameObject.transform.position.x;
+                        position.x = hit.collider.gameObject.transform.position.x;
                         beibao_xuanzhongkuang.transform.position = position;
                         position = beibao_xuanzhongkuang.transform.position;
                         position.y = hit.collider.gameObject.transform.position.y;
@@ -839,7 +839,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             }
             else
             {
-                if (!(((Component)hit.collider).tag == "zhuangbei_anniu"))
+                if (!(hit.collider.tag == "zhuangbei_anniu"))
                 {
                     return;
                 }
@@ -883,10 +883,10 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 }
             }
         }
-        else if (Input.GetMouseButtonDown(1) && Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) && ((Component)hit.collider).tag == "zhuangbei")
+        else if (Input.GetMouseButtonDown(1) && Physics.Raycast(zhuangbei_xiangji.ScreenPointToRay(Input.mousePosition), out hit, 1000f) && hit.collider.tag == "zhuangbei")
         {
-            int bianhao = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
-            int leixing = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(((Component)hit.collider).GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"));
+            int bianhao = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "bianhao"));
+            int leixing = RuntimeServices.UnboxInt32(UnityRuntimeServices.GetProperty(hit.collider.GetComponent("zhuangbeifangkuai_jiaoben"), "leixing"));
             // A right click on a backpack cell first moves the selection frame onto it, so the
             // frame shows which cell was sold.
             if (leixing == 2)
