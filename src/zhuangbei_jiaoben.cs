@@ -462,43 +462,42 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         {
             return;
         }
-        long num = id;
-        if (num == 100001L)
+        if (id == 100001L)
         {
             youxi.p_shuxing[0].hp += 200f;
             youxi.p_shuxing[1].hp += 200f;
             youxi.p_shuxing[2].hp += 200f;
             youxi.p_shuxing[3].hp += 200f;
         }
-        else if (num == 100002L)
+        else if (id == 100002L)
         {
             youxi.p_shuxing[0].hp += 200f;
             youxi.p_shuxing[1].hp += 200f;
             youxi.p_shuxing[2].hp += 200f;
             youxi.p_shuxing[3].hp += 200f;
         }
-        else if (num == 100003L)
+        else if (id == 100003L)
         {
             youxi.p_shuxing[0].hp += 400f;
             youxi.p_shuxing[1].hp += 400f;
             youxi.p_shuxing[2].hp += 400f;
             youxi.p_shuxing[3].hp += 400f;
         }
-        else if (num == 100004L)
+        else if (id == 100004L)
         {
             youxi.p_shuxing[0].hp += 400f;
             youxi.p_shuxing[1].hp += 400f;
             youxi.p_shuxing[2].hp += 400f;
             youxi.p_shuxing[3].hp += 400f;
         }
-        else if (num == 100005L)
+        else if (id == 100005L)
         {
             youxi.p_shuxing[0].hp += 600f;
             youxi.p_shuxing[1].hp += 600f;
             youxi.p_shuxing[2].hp += 600f;
             youxi.p_shuxing[3].hp += 600f;
         }
-        else if (num == 100006L)
+        else if (id == 100006L)
         {
             youxi.p_shuxing[0].hp += 600f;
             youxi.p_shuxing[1].hp += 600f;
