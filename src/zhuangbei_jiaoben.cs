@@ -230,21 +230,21 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         {
             return;
         }
-        long num = 0L;
+        long jiu_id = 0L;
         if (beibao[bianhao].zhuangbei_duixiang != 0)
         {
             // An item with zhuangbei_duixiang 12 goes into gear slot 2. Values below 10 would
             // index outside the array.
-            num = zhuangbei_id[beibao[bianhao].zhuangbei_duixiang - 10];
+            jiu_id = zhuangbei_id[beibao[bianhao].zhuangbei_duixiang - 10];
             zhuangbei_id[beibao[bianhao].zhuangbei_duixiang - 10] = id;
         }
         else
         {
-            num = zhuangbei_id[4];
+            jiu_id = zhuangbei_id[4];
             zhuangbei_id[4] = id;
         }
-        beibao_id[bianhao] = num;
-        if (num == 0L)
+        beibao_id[bianhao] = jiu_id;
+        if (jiu_id == 0L)
         {
             dangqian_beibao_shuliang--;
         }
@@ -664,16 +664,16 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         }
         else
         {
-            int num;
+            int dengji;
             // Gear ids are read as decimal strings, and digit groups are summed into a level. Ids
             // above 1.5e18 use three 3-digit groups divided by 3. Others use six 2-digit groups
             // divided by 12. The price is 500 × 1.05^level. For example, level 10 gives 814, and
             // levels of 40 or more hit the 3500 cap.
             if (id > 1500000000000000000L)
             {
-                num = int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(16, 3)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(13, 3)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(10, 3));
-                num = num / 3 + 1;
-                daoju_jiage = (int)(Mathf.Pow(1.05f, num) * 500f);
+                dengji = int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(16, 3)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(13, 3)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(10, 3));
+                dengji = dengji / 3 + 1;
+                daoju_jiage = (int)(Mathf.Pow(1.05f, dengji) * 500f);
                 if (daoju_jiage > 3500)
                 {
                     daoju_jiage = 3500;
@@ -681,9 +681,9 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
             }
             else
             {
-                num = int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(17, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(15, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(13, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(11, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(9, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(7, 2));
-                num = num / 12 + 1;
-                daoju_jiage = (int)(Mathf.Pow(1.05f, num) * 500f);
+                dengji = int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(17, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(15, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(13, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(11, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(9, 2)) + int.Parse(RuntimeServices.op_Addition(string.Empty, id).Substring(7, 2));
+                dengji = dengji / 12 + 1;
+                daoju_jiage = (int)(Mathf.Pow(1.05f, dengji) * 500f);
                 if (daoju_jiage > 3500)
                 {
                     daoju_jiage = 3500;
@@ -1234,17 +1234,17 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (jineng_jiesuo[332])
         {
-            int num = 0;
+            int zuidi_juese = 0;
             if (r(0, 99) < 100)
             {
                 for (int i = 0; i < 3; i++)
                 {
-                    if (!(youxi.p_shuxing[i + 1].hp / youxi.p_shuxing[i + 1].zuidahp >= youxi.p_shuxing[num].hp / youxi.p_shuxing[num].zuidahp))
+                    if (!(youxi.p_shuxing[i + 1].hp / youxi.p_shuxing[i + 1].zuidahp >= youxi.p_shuxing[zuidi_juese].hp / youxi.p_shuxing[zuidi_juese].zuidahp))
                     {
-                        num = i + 1;
+                        zuidi_juese = i + 1;
                     }
                 }
-                youxi.shuachu_liaoji2(r(-1250, -1150), r(80, 300), (int)(youxi.p_shuxing[num].zuidahp * 0.25f), num);
+                youxi.shuachu_liaoji2(r(-1250, -1150), r(80, 300), (int)(youxi.p_shuxing[zuidi_juese].zuidahp * 0.25f), zuidi_juese);
             }
         }
     }
