@@ -43,17 +43,17 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		diaoluo_bianhao[0]= 0L;
 		if (r(0,1)== 1)
 		{
-			diaoluo_bianhao[1]= diaoluo_daoju((int)youxi.dangqian_guanka_id);
+			diaoluo_bianhao[1]= diaoluo_daoju(youxi.dangqian_guanka_id);
 		}else
 		{
-			diaoluo_bianhao[1]= diaoluo_wuqi((int)r((int)(youxi.dangqian_guanka_id/ 3)+ 1,(int)(youxi.dangqian_guanka_id/ 1.2f+ 1)));
+			diaoluo_bianhao[1]= diaoluo_wuqi(r(youxi.dangqian_guanka_id/ 3+ 1,(int)(youxi.dangqian_guanka_id/ 1.2f+ 1)));
 		}
 		if (r(0,1)== 1)
 		{
-			diaoluo_bianhao[2]= diaoluo_daoju((int)youxi.dangqian_guanka_id);
+			diaoluo_bianhao[2]= diaoluo_daoju(youxi.dangqian_guanka_id);
 		}else
 		{
-			diaoluo_bianhao[2]= diaoluo_hujia((int)r((int)(youxi.dangqian_guanka_id/ 3)+ 1,(int)(youxi.dangqian_guanka_id/ 1.2f+ 1)));
+			diaoluo_bianhao[2]= diaoluo_hujia(r(youxi.dangqian_guanka_id/ 3+ 1,(int)(youxi.dangqian_guanka_id/ 1.2f+ 1)));
 		}
 		diaoluo_bianhao[3]= 0L;
 		xianshi_tubiao();
@@ -65,10 +65,10 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 	/// </summary>
 	public virtual void shuachu_boss()
 	{
-		diaoluo_bianhao[0]= diaoluo_wuqi((int)r((int)youxi.dangqian_guanka_id,(int)(youxi.dangqian_guanka_id+ 3)));
-		diaoluo_bianhao[1]= diaoluo_wuqi((int)r((int)youxi.dangqian_guanka_id,(int)(youxi.dangqian_guanka_id+ 3)));
-		diaoluo_bianhao[2]= diaoluo_hujia((int)r((int)youxi.dangqian_guanka_id,(int)(youxi.dangqian_guanka_id+ 3)));
-		diaoluo_bianhao[3]= diaoluo_daoju((int)r((int)youxi.dangqian_guanka_id,(int)(youxi.dangqian_guanka_id+ 3)));
+		diaoluo_bianhao[0]= diaoluo_wuqi(r(youxi.dangqian_guanka_id,youxi.dangqian_guanka_id+ 3));
+		diaoluo_bianhao[1]= diaoluo_wuqi(r(youxi.dangqian_guanka_id,youxi.dangqian_guanka_id+ 3));
+		diaoluo_bianhao[2]= diaoluo_hujia(r(youxi.dangqian_guanka_id,youxi.dangqian_guanka_id+ 3));
+		diaoluo_bianhao[3]= diaoluo_daoju(r(youxi.dangqian_guanka_id,youxi.dangqian_guanka_id+ 3));
 		xianshi_tubiao();
 		tubiao_weizhi("suiji");
 	}
