@@ -385,9 +385,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		id= 1000000000000000000;
 		for(idx= 0;idx < duoliang; idx++)
 		{
-			long xz;
-			xz= (long)duoshu[(int)idx]* (long)UnityEngine.Mathf.Pow(10,idx* 2);
-			id+= xz;
+			id+= (long)duoshu[idx]* (long)UnityEngine.Mathf.Pow(10,idx* 2);
 		}
 		float pinzhi;
 		// Quality grows by 0.1 per level and is clamped to 1..3. lv 10 gives 2 and lv 25 gives 3.
@@ -440,9 +438,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		id= 1000000000000000000;
 		for(idx= 0;idx < duoliang; idx++)
 		{
-			long xz;
-			xz= (long)duoshu[(int)idx]* (long)UnityEngine.Mathf.Pow(10,idx* 3);
-			id+= xz;
+			id+= (long)duoshu[idx]* (long)UnityEngine.Mathf.Pow(10,idx* 3);
 		}
 		float pinzhi;
 		pinzhi= lv* 0.1f+ 1;
