@@ -1116,8 +1116,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (jineng_jiesuo[131] && jineng131_cd <= 0)
         {
-            int num = (int)((100f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 0.3f);
-            if (r(1, 100) < num)
+            int gailv = (int)((100f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 0.3f);
+            if (r(1, 100) < gailv)
             {
                 youxi.fangkuaiyouxi.tianjia_fangkuai(92, r(1, 4), 0);
                 jineng131_cd = 10;
@@ -1129,8 +1129,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (jineng_jiesuo[132])
         {
-            int num = (int)((100f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 0.3f);
-            if (r(1, 100) < num)
+            int gailv = (int)((100f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 0.3f);
+            if (r(1, 100) < gailv)
             {
                 youxi.fangkuaiyouxi.tianjia_fangkuai(92, r(1, 4), 0);
             }
