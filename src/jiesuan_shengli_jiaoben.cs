@@ -198,7 +198,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 						{
 							continue;
 						};
-						if (youxi.jinengshu.jineng_fangkuai_shuxing[(int)youxi.jinengshu.dangqianxuanzhong].id == 1000)
+						if (youxi.jinengshu.jineng_fangkuai_shuxing[youxi.jinengshu.dangqianxuanzhong].id == 1000)
 						{
 							// The first win of a new stage records it and raises nandu by 150. A
 							// repeat win lowers a positive nandu by 20 and otherwise raises it by
@@ -270,7 +270,7 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		// About one frame in ten also plays the explosion sound.
 		if (youxi.lording_cd > 100)
 		{
-			if (youxi.jinengshu.jineng_fangkuai_shuxing[(int)youxi.jinengshu.dangqianxuanzhong].id == 1000)
+			if (youxi.jinengshu.jineng_fangkuai_shuxing[youxi.jinengshu.dangqianxuanzhong].id == 1000)
 			{
 				if (r(1,10)== 10)
 				{
