@@ -779,7 +779,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 }
                 if (hit.collider.tag == "zhuangbei_anniu")
                 {
-                    if (((UnityEngine.Object)hit.collider).name == "zanting_anniu")
+                    if (hit.collider.name == "zanting_anniu")
                     {
                         youxi.uigongneng.zhixing("zantingyouxi");
                         youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, 1f, 1f, null, gameObject, 0f, 0f, 0f);
@@ -842,7 +842,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                 {
                     return;
                 }
-                if (((UnityEngine.Object)hit.collider).name == "tuichu_guanka_anniu")
+                if (hit.collider.name == "tuichu_guanka_anniu")
                 {
                     // Leaving an uncleared stage lowers difficulty by 75, 50 or 25 when nandu_cd
                     // is above 3, 2 or 1 hours' worth of the counter. nandu_fanwei then clamps the
@@ -867,15 +867,15 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
                     youxi.uigongneng.zhixing("xuanguanka_chuangkou");
                     youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, 1f, 1f, null, gameObject, 0f, 0f, 0f);
                 }
-                else if (((UnityEngine.Object)hit.collider).name == "goumai_yaoshui_anniu")
+                else if (hit.collider.name == "goumai_yaoshui_anniu")
                 {
                     goumai_yaoshui();
                 }
-                else if (((UnityEngine.Object)hit.collider).name == "goumai_zhuangbei_anniu")
+                else if (hit.collider.name == "goumai_zhuangbei_anniu")
                 {
                     goumai_zhuangbei();
                 }
-                else if (((UnityEngine.Object)hit.collider).name == "dakai_tianfu_anniu")
+                else if (hit.collider.name == "dakai_tianfu_anniu")
                 {
                     youxi.uigongneng.zhixing("xuantianfu_chuangkou");
                     youxi.tianjia_yinxiao(youxi.qiehuan_chuangkou_yinxiao, 1f, 1f, null, gameObject, 0f, 0f, 0f);
@@ -1145,10 +1145,10 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (jineng_jiesuo[133] && jineng133_cd <= 0)
         {
-            int num = (int)((50f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 1f);
-            if (num > 0)
+            int ewai_shijian = (int)((50f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 1f);
+            if (ewai_shijian > 0)
             {
-                youxi.p_shuxing[0].hudun_shijian += num + 60;
+                youxi.p_shuxing[0].hudun_shijian += ewai_shijian + 60;
                 jineng133_cd = 10;
             }
         }
@@ -1158,10 +1158,10 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     {
         if (jineng_jiesuo[134] && jineng134_cd <= 0)
         {
-            int num = (int)((50f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 1f);
-            if (num > 0)
+            int ewai_shijian = (int)((50f - youxi.p_shuxing[0].hp / youxi.p_shuxing[0].zuidahp * 100f) * 1f);
+            if (ewai_shijian > 0)
             {
-                youxi.p_shuxing[0].weilifanbei_shijian += num + 60;
+                youxi.p_shuxing[0].weilifanbei_shijian += ewai_shijian + 60;
                 jineng134_cd = 10;
             }
         }
