@@ -904,7 +904,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
 
     public virtual void chushihua_zhuangbeifangkuai()
     {
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < zhuangbei_shuliang; i++)
         {
             feizhandou_zhuangbei[i].chushihua(0L, 0, i);
         }
@@ -912,7 +912,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         {
             feizhandou_daoju[j].chushihua(0L, 1, j);
         }
-        for (int k = 0; k < 6; k++)
+        for (int k = 0; k < zhuangbei_shuliang; k++)
         {
             zhandouzhong_zhuangbei[k].chushihua(0L, 0, k);
         }
@@ -1673,7 +1673,7 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
     /// </summary>
     public virtual void duqu_jilu()
     {
-        for (int i = 0; i < 6; i++)
+        for (int i = 0; i < zhuangbei_shuliang; i++)
         {
             zhuangbei_id[i] = youxi.jilu.jilu_zhuangbei[i];
         }
@@ -1933,8 +1933,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         daoju_id = new long[daoju_shuliang];
         zhuangbei_shuliang = 6;
         zhuangbei_id = new long[zhuangbei_shuliang];
-        zhandouzhong_zhuangbei = new zhuangbeifangkuai_jiaoben[6];
-        for (int j = 0; j < 6; j++)
+        zhandouzhong_zhuangbei = new zhuangbeifangkuai_jiaoben[zhuangbei_shuliang];
+        for (int j = 0; j < zhuangbei_shuliang; j++)
         {
             zhandouzhong_zhuangbei[j] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("zhandouzhong_zhuangbei/zhuangbei_", j)).gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
@@ -1943,8 +1943,8 @@ public partial class zhuangbei_jiaoben : MonoBehaviour
         {
             zhandouzhong_daoju[k] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("zhandouzhong_daoju/daoju_", k)).gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
-        feizhandou_zhuangbei = new zhuangbeifangkuai_jiaoben[6];
-        for (int l = 0; l < 6; l++)
+        feizhandou_zhuangbei = new zhuangbeifangkuai_jiaoben[zhuangbei_shuliang];
+        for (int l = 0; l < zhuangbei_shuliang; l++)
         {
             feizhandou_zhuangbei[l] = (zhuangbeifangkuai_jiaoben)gameObject.transform.FindChild(RuntimeServices.op_Addition("feizhandou_zhuangbei/zhuangbei_", l)).gameObject.GetComponent("zhuangbeifangkuai_jiaoben");
         }
