@@ -368,17 +368,17 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		// (int)(120/390*65) = 20.
 		for(idx= 0;idx < duoliang; idx++)
 		{
-			duoshu[(int)idx]= r(30,99);
-			fenmu+= duoshu[(int)idx];
+			duoshu[idx]= r(30,99);
+			fenmu+= duoshu[idx];
 		}
 		for(idx= 0;idx < duoliang; idx++)
 		{
 			// The cap of 99 keeps each value within its two digits so it cannot carry into the
 			// next stat.
-			duoshu[(int)idx]= (int)(lv* 12f/ fenmu* duoshu[(int)idx]);
-			if (duoshu[(int)idx] > 99)
+			duoshu[idx]= (int)(lv* 12f/ fenmu* duoshu[idx]);
+			if (duoshu[idx] > 99)
 			{
-				duoshu[(int)idx]= 99;
+				duoshu[idx]= 99;
 			}
 		}
 		long id;
@@ -423,15 +423,15 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 		int idx;
 		for(idx= 0;idx < duoliang; idx++)
 		{
-			duoshu[(int)idx]= r(30,99);
-			fenmu+= duoshu[(int)idx];
+			duoshu[idx]= r(30,99);
+			fenmu+= duoshu[idx];
 		}
 		for(idx= 0;idx < duoliang; idx++)
 		{
-			duoshu[(int)idx]= (int)(lv* 3f/ fenmu* duoshu[(int)idx]);
-			if (duoshu[(int)idx] > 50)
+			duoshu[idx]= (int)(lv* 3f/ fenmu* duoshu[idx]);
+			if (duoshu[idx] > 50)
 			{
-				duoshu[(int)idx]= 50;
+				duoshu[idx]= 50;
 			}
 		}
 		long id;
@@ -542,21 +542,21 @@ public partial class jiesuan_shengli_jiaoben :MonoBehaviour
 			id= 261;
 		};if (id == 150)
 		{
-			id+= (int)r(1,(int)youxi.dangqian_guanka_id/ 15+ 1);
+			id+= r(1,youxi.dangqian_guanka_id/ 15+ 1);
 			if (id > 153)
 			{
 				id= 153;
 			}
 		}else if (id == 160)
 		{
-			id+= (int)youxi.dangqian_guanka_id/ 5+ 1;
+			id+= youxi.dangqian_guanka_id/ 5+ 1;
 			if (id > 165)
 			{
 				id= 165;
 			}
 		}else if (id == 210)
 		{
-			id+= (int)youxi.dangqian_guanka_id/ 5+ 1;
+			id+= youxi.dangqian_guanka_id/ 5+ 1;
 			if (id > 215)
 			{
 				id= 215;
