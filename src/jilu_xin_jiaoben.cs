@@ -1,7 +1,6 @@
 using System;
 using UnityEngine;
 using UnityEngine.Audio;
-using Boo.Lang.Runtime;
 [Serializable]
 public class jilu_xin_jiaoben : MonoBehaviour {
 	public youxi_jiaoben youxi;
